@@ -1,0 +1,685 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Management;
+using CLINICAL_AYURVEDA.CLASS;
+
+namespace CLINICAL_AYURVEDA
+{
+    public partial class GENERATEBILL : Form
+    {
+        ///<summary> 
+        /// Sesion Variables
+        /// </summary>
+        DataLAccess dlac = new DataLAccess();
+        SqlConnection con;
+        SqlCommand cmd;
+        SqlDataAdapter da;
+        SqlDataAdapter daSETTBILL;
+        DataSet ds;
+        DataSet dsSETTBILL;
+
+        DataSet dsBILLINFO, dsSETTMODE, dsBILLPVID, dsBALAMTPVID, dsPARTICULARDETAIL, dsPARTICULAR;
+        DataSet dsTSN, dsETAX, dsTXN;
+        DataSet dsFACTOR1, dsFACTOR2;
+        DataSet dsTOPDATE, dsOPNBAL;
+        DataSet dsDMENU, dsMMENU;
+        DataTable dt, dtBILLDETAIL, dtBILLSETTLE;
+        bool printimage = false;
+
+        string taxcode, date, userlevel, organization;
+        string session, taxon, tsn, taxon1, stax, stax1;
+        string cumtype, cumtype1, Structaxtype, Structaxtype1;
+        string taxod, taxtype, valuetype, sdt;
+        string imagepath;
+
+        Double vat, vat1, vat2;
+        Double rate, quantity, total;
+        Double cessper, cessamt;
+        Double value, caldiscount;
+        Double calVAT1, calVAT2;
+        Double gettt = 0;
+        Double nontax, calTaxAmt, calVAT;
+        Double totquantity, tottaxamt, totnontaxamt, totsgst, totcgst, totigst, totamount;
+        Double roundtax, roundvalue;
+        Double settamount;
+        Double values, getroundvalue;
+        Double subtotal;
+        Double trAmt, tbAmt;
+
+        int row, rowSETT;
+
+        private System.ComponentModel.IContainer components;
+        private ToolStrip toolStrip1;
+        private ToolStripButton toolStripClose;
+        private ToolStripButton toolStripNew;
+        private ToolStripButton toolStripAlert;
+        private ToolStripButton toolStripPrint;
+        private PictureBox pbBILLHELP;
+        private TextBox txtBILLNO;
+        private RadioButton rbtnMODIFY;
+        private RadioButton rbtnNEW;
+        private Label label3;
+        private Label label1;
+        private TextBox txtGROSSAMOUNT;
+        private TextBox txtIGST;
+        private TextBox txtCGST;
+        private TextBox txtSGST;
+        private TextBox txtNONTAXAMT;
+        private TextBox txtTAXAMT;
+        private TextBox txtTOTQTY;
+        private Label label18;
+        private Label label17;
+        private Label label16;
+        private Label label15;
+        private Label label14;
+        private Label label13;
+        private Label label12;
+        private PictureBox pbPRODUCTHELP;
+        private TextBox txtQUANTITY;
+        private Label label11;
+        private Label label10;
+        private Label label9;
+        private Label label7;
+        private Label label5;
+        private Panel panel1;
+        private DataGridView dgvITEM;
+        private Button btnCLOSE;
+        private Button btnDELETE;
+        private Button btnRESET;
+        private Button btnSAVE;
+        private TextBox txtPVID;
+        private PictureBox pbPVHELP;
+        private Panel panel2;
+        private RadioButton rbtnVISITOR;
+        private RadioButton rbtnPATEINT;
+        private Label label2;
+        private TextBox txtPVMOBILENO;
+        private Label label19;
+        private Label label4;
+        private ComboBox cmbPARTICULAR;
+        private Panel panel3;
+        private RadioButton rbtnPVMODIFY;
+        private RadioButton rbtnPVNEW;
+        private DataGridView dgvSETTMODE;
+        private TextBox txtPREVBALAMT;
+        private TextBox txtREMAMT;
+        private TextBox txtSETTAMOUNT;
+        private ComboBox cmbSETTMODE;
+        private Label label6;
+        private Label label8;
+        private Label label20;
+        private Label label21;
+        private Button btnADD;
+        private Button btnSETTADD;
+        private DataGridViewButtonColumn Column12;
+        private DataGridViewTextBoxColumn Column13;
+        private DataGridViewTextBoxColumn Column14;
+        private PictureBox pbNEWPVID;
+        private Label label22;
+        private TextBox txtNETAMOUNT;
+        public TextBox txtPVNAME;
+        public DateTimePicker dateBILL;
+        public TextBox txtCOST;
+        private TextBox txtROUNDOFF;
+        private Label label23;
+        private Panel panel4;
+        private Button btnBH;
+        private DataGridViewButtonColumn Column15;
+        private DataGridViewTextBoxColumn Column24;
+        private DataGridViewTextBoxColumn Column1;
+        private DataGridViewTextBoxColumn Column2;
+        private DataGridViewTextBoxColumn Column3;
+        private DataGridViewTextBoxColumn Column5;
+        private DataGridViewTextBoxColumn Column11;
+        private DataGridViewTextBoxColumn Column20;
+        private DataGridViewTextBoxColumn Column6;
+        private DataGridViewTextBoxColumn Column4;
+        private DataGridViewTextBoxColumn Column16;
+        private DataGridViewTextBoxColumn Column7;
+        private DataGridViewTextBoxColumn Column8;
+        private DataGridViewTextBoxColumn Column17;
+        private DataGridViewTextBoxColumn Column9;
+        private DataGridViewTextBoxColumn Column18;
+        private DataGridViewTextBoxColumn Column10;
+        private DataGridViewTextBoxColumn Column19;
+        private DataGridViewTextBoxColumn Column21;
+        private DataGridViewTextBoxColumn Column22;
+        private DataGridViewTextBoxColumn Column23;
+        private Label label24;
+
+        ///<summary> 
+        /// Global Variables
+        /// </summary>
+        bool billmodify = true, billdelete = true;
+        ToolTip toolTip = new ToolTip();
+        string helptext = "";
+        string subvalue1 = "0";
+        string pvtype = "Patient";
+        string particulartype = "";
+        string mrp = "0", discper = "0", defgst = "N", sno = "";
+        string bheader = "", bfooter = "", mname = "";
+        /// <summary>
+        /// These defaults apply only until Load overwrites them with the settings file's values.
+        /// </summary>
+        string billformat = "GA4-B1", buid = "", obuid = "", cmpsettamt = "Y", billdate = "", billdateenb = "Y", billdatetop = "N", checkonesettmode = "N";
+        string dramt = "0.00", cramt = "0.00", getcdr = "0.00", getccr = "0.00", getdiscount = "0.00";
+        string doctorname = "";
+        string userid = "", password = "", gettype = "";
+        int prowindex = -1, settrowindex = -1, count = 1;
+
+        /// <summary>
+        /// The form owns its own SqlConnection, built from DataLAccess's connection string. Every
+        /// method opens and closes it around one call, so only one command is in flight at a time.
+        /// </summary>
+        public GENERATEBILL()
+        {
+            dlac.CreateConnection();
+            con = new SqlConnection(dlac.SqlCon.ConnectionString);
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Keeps the login id for the permission lookups in Load. It must be called before the form
+        /// loads, or userid is empty and both rights stay at their defaults.
+        /// </summary>
+        public void DATA(string uid, string pwd, string type)
+        {
+            userid = uid;
+            password = pwd;
+            gettype = type;
+        }
+
+        /// <summary>
+        /// Fills the party fields from a patient id picked elsewhere. An id with no match still
+        /// stays in txtPVID, with the name fields untouched.
+        /// </summary>
+        public void PassPartyCode(string p)
+        {
+            try
+            {
+                txtPVID.Text = p;
+                string mysql = "select PateintName,MobileNo from PCSNP_PATEINT where PateintId=@PateintId";
+                da = new SqlDataAdapter(mysql, con);
+                da.SelectCommand.Parameters.AddWithValue("@PateintId", txtPVID.Text.Trim());
+                ds = new DataSet();
+                da.Fill(ds, "PCSNP_PATEINT");
+                if (ds.Tables["PCSNP_PATEINT"].Rows.Count > 0)
+                {
+                    txtPVNAME.Text = ds.Tables["PCSNP_PATEINT"].Rows[0]["PateintName"].ToString();
+                    txtPVMOBILENO.Text = ds.Tables["PCSNP_PATEINT"].Rows[0]["MobileNo"].ToString();
+                    rbtnPVMODIFY.Checked = true;
+                }
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                // SqlDataAdapter.Fill opens and closes a closed connection itself; this Close
+                // covers the paths where the connection was left open.
+                con.Close();
+            }
+        }
+
+        public void PassBillNo(string p)
+        {
+            try
+            {
+                dgvITEM.DataSource = null;
+                dgvITEM.Rows.Clear();
+                dgvSETTMODE.DataSource = null;
+                dgvSETTMODE.Rows.Clear();
+                txtPREVBALAMT.Text = "0.00";
+                // obuid is cleared so a bill that is not found does not keep the UID of the bill
+                // loaded before it.
+                obuid = "";
+                // Clearing both grids and recalculating before the lookup means a bill number with
+                // no rows leaves zeroed totals, not the previous bill's figures.
+                RECALCULATE();
+                CALCULATESETTAMOUNT();
+
+                txtBILLNO.Text = p;
+                string mysql = "select SNO,PARTICULARNAME,MRP,PRICE,QUANTITY,DISCPER,DISCAMT,AMOUNT,TAXCODE,TAX,TAXABLEAMT,NONTAXAMT,GST,SGSTPER,SGSTAMT,CGSTPER,CGSTAMT,CESSPER,CESSAMT,PARTICULARTYPE from PCSNP_BILL where BILLNO=@BILLNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
+                da = new SqlDataAdapter(mysql, con);
+                da.SelectCommand.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
+                da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
+                da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
+                da.SelectCommand.Parameters.AddWithValue("@FIRM", organization);
+                dtBILLDETAIL = new DataTable();
+                da.Fill(dtBILLDETAIL);
+                if (dtBILLDETAIL.Rows.Count > 0)
+                {
+                    // Only the designer's columns are bound. Column 0 is left unbound, and columns
+                    // 1 to 20 must stay in the same order as the SELECT list above; moving a grid
+                    // column changes which field it shows.
+                    dgvITEM.AutoGenerateColumns = false;
+                    dgvITEM.Columns[1].Name = "SNO"; dgvITEM.Columns[1].DataPropertyName = "SNO";
+                    dgvITEM.Columns[2].Name = "PARTICULARNAME"; dgvITEM.Columns[2].DataPropertyName = "PARTICULARNAME";
+                    dgvITEM.Columns[3].Name = "MRP"; dgvITEM.Columns[3].DataPropertyName = "MRP";
+                    dgvITEM.Columns[4].Name = "PRICE"; dgvITEM.Columns[4].DataPropertyName = "PRICE";
+                    dgvITEM.Columns[5].Name = "QUANTITY"; dgvITEM.Columns[5].DataPropertyName = "QUANTITY";
+                    dgvITEM.Columns[6].Name = "DISCPER"; dgvITEM.Columns[6].DataPropertyName = "DISCPER";
+                    dgvITEM.Columns[7].Name = "DISCAMT"; dgvITEM.Columns[7].DataPropertyName = "DISCAMT";
+                    dgvITEM.Columns[8].Name = "AMOUNT"; dgvITEM.Columns[8].DataPropertyName = "AMOUNT";
+                    dgvITEM.Columns[9].Name = "TAXCODE"; dgvITEM.Columns[9].DataPropertyName = "TAXCODE";
+                    dgvITEM.Columns[10].Name = "TAX"; dgvITEM.Columns[10].DataPropertyName = "TAX";
+                    dgvITEM.Columns[11].Name = "TAXABLEAMT"; dgvITEM.Columns[11].DataPropertyName = "TAXABLEAMT";
+                    dgvITEM.Columns[12].Name = "NONTAXAMT"; dgvITEM.Columns[12].DataPropertyName = "NONTAXAMT";
+                    dgvITEM.Columns[13].Name = "GST"; dgvITEM.Columns[13].DataPropertyName = "GST";
+                    dgvITEM.Columns[14].Name = "SGSTPER"; dgvITEM.Columns[14].DataPropertyName = "SGSTPER";
+                    dgvITEM.Columns[15].Name = "SGSTAMT"; dgvITEM.Columns[15].DataPropertyName = "SGSTAMT";
+                    dgvITEM.Columns[16].Name = "CGSTPER"; dgvITEM.Columns[16].DataPropertyName = "CGSTPER";
+                    dgvITEM.Columns[17].Name = "CGSTAMT"; dgvITEM.Columns[17].DataPropertyName = "CGSTAMT";
+                    dgvITEM.Columns[18].Name = "CESSPER"; dgvITEM.Columns[18].DataPropertyName = "CESSPER";
+                    dgvITEM.Columns[19].Name = "CESSAMT"; dgvITEM.Columns[19].DataPropertyName = "CESSAMT";
+                    dgvITEM.Columns[20].Name = "PARTICULARTYPE"; dgvITEM.Columns[20].DataPropertyName = "PARTICULARTYPE";
+                    // The grid now shows the table directly, so dgvITEM.Rows.Clear must be
+                    // preceded by clearing DataSource, as this method and the New and Modify
+                    // handlers do.
+                    dgvITEM.DataSource = dtBILLDETAIL;
+                }
+
+                string mysql2 = "select SETTBILLMODE,SETTBILLAMOUNT from PCSNP_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and FIRM=@FIRM";
+                da = new SqlDataAdapter(mysql2, con);
+                da.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", txtBILLNO.Text.Trim());
+                da.SelectCommand.Parameters.AddWithValue("@SETTFORM", "BILL");
+                da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
+                da.SelectCommand.Parameters.AddWithValue("@FIRM", organization);
+                dtBILLSETTLE = new DataTable();
+                da.Fill(dtBILLSETTLE);
+                if (dtBILLSETTLE.Rows.Count > 0)
+                {
+                    dgvSETTMODE.AutoGenerateColumns = false;
+                    // Column 0 of the settlement grid is left unbound; only mode and amount come
+                    // from the saved settlement rows.
+                    dgvSETTMODE.Columns[1].Name = "SETTBILLMODE"; dgvSETTMODE.Columns[1].DataPropertyName = "SETTBILLMODE";
+                    dgvSETTMODE.Columns[2].Name = "SETTBILLAMOUNT"; dgvSETTMODE.Columns[2].DataPropertyName = "SETTBILLAMOUNT";
+                    dgvSETTMODE.DataSource = dtBILLSETTLE;
+                }
+
+                // DISTINCT collapses the repeated header fields on every item row of the bill, and
+                // only the first row is read. If rows disagree, the first one wins.
+                string mysql3 = "select distinct PVID,PVTYPE,BILLDATE,BALAMOUNT,UID from PCSNP_BILL where BILLNO=@BILLNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
+                da = new SqlDataAdapter(mysql3, con);
+                da.SelectCommand.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
+                da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
+                da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
+                da.SelectCommand.Parameters.AddWithValue("@FIRM", organization);
+                dsBILLINFO = new DataSet();
+                da.Fill(dsBILLINFO, "PCSNP_BILL");
+                if (dsBILLINFO.Tables["PCSNP_BILL"].Rows.Count > 0)
+                {
+                    dateBILL.Text = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["BILLDATE"].ToString();
+                    txtPREVBALAMT.Text = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["BALAMOUNT"].ToString();
+
+                    // Only the exact text "Patient" selects the patient option; any other stored
+                    // type, including a blank, is shown as Visitor.
+                    if (dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["PVTYPE"].ToString().Equals("Patient"))
+                    {
+                        rbtnPATEINT.Checked = true;
+                        pvtype = "Patient";
+                    }
+                    else
+                    {
+                        rbtnVISITOR.Checked = true;
+                        pvtype = "Visitor";
+                    }
+
+                    // obuid keeps the UID stored on the bill being reopened, separate from buid,
+                    // the current login's UID.
+                    obuid = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["UID"].ToString();
+                    txtPVID.Text = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["PVID"].ToString();
+                    string mysql4 = "select PateintName,MobileNo from PCSNP_PATEINT where PateintId=@PateintId";
+                    da = new SqlDataAdapter(mysql4, con);
+                    da.SelectCommand.Parameters.AddWithValue("@PateintId", txtPVID.Text.Trim());
+                    dsBILLPVID = new DataSet();
+                    da.Fill(dsBILLPVID, "PCSNP_PATEINT");
+                    // If the patient record is missing, the name and mobile fields keep their
+                    // earlier contents and the modify option is not switched on.
+                    if (dsBILLPVID.Tables["PCSNP_PATEINT"].Rows.Count > 0)
+                    {
+                        txtPVNAME.Text = dsBILLPVID.Tables["PCSNP_PATEINT"].Rows[0]["PateintName"].ToString();
+                        txtPVMOBILENO.Text = dsBILLPVID.Tables["PCSNP_PATEINT"].Rows[0]["MobileNo"].ToString();
+                        rbtnPVMODIFY.Checked = true;
+                    }
+                }
+                // Totals are computed again now that the item grid holds the loaded rows; the
+                // earlier call only reset them.
+                RECALCULATE();
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        /// <summary>
+        /// Sets only the combo text. If no product with that name is listed, nothing is selected.
+        /// </summary>
+        public void PassParticular(string p)
+        {
+            cmbPARTICULAR.Text = p;
+        }
+
+        private void GENERATEBILL_Load(object sender, EventArgs e)
+        {
+            // The owner must be the LOGIN form; any other owner, or none, makes this cast throw
+            // before anything else loads.
+            LOGIN lg = (LOGIN)this.Owner;
+            date = lg.label9.Text;
+            userlevel = lg.lbluserlevel.Text;
+            // The firm name is the part of the owner's title after "->". If the title has no "->",
+            // IndexOf gives -1 and the substring starts at index 1, so the whole title minus its
+            // first character is used.
+            organization = lg.Text.Substring((lg.Text.IndexOf("->") + 2));
+            // Session and organization must be set before the lookups below, since every bill and
+            // settlement query and both series procedures filter on them.
+            session = lg.label13.Text;
+            buid = lg.lbluid.Text;
+            mname = Environment.MachineName;
+            this.Text = "GENERATE BILL->" + organization;
+            IniFile ini = new IniFile("C:\\CLINICALAYURVEDAREPORTS\\SETTING.ini");
+            defgst = ini.IniReadValue("SP", "DEFGST");
+            billformat = ini.IniReadValue("SP", "BILLFORMAT");
+            cmpsettamt = ini.IniReadValue("SP", "CMPSETTAMT");
+            billdateenb = ini.IniReadValue("SP", "BILLDATEENB");
+            billdatetop = ini.IniReadValue("SP", "BILLDATETOP");
+            checkonesettmode = ini.IniReadValue("SP", "CHECKONESETTMODE");
+
+            // The date picker is locked only when BILLDATEENB is exactly "N". The latest day-book
+            // date is loaded only in that case, and only when BILLDATETOP is "Y".
+            if (billdateenb == "N")
+            {
+                dateBILL.Enabled = false;
+                if (billdatetop == "Y")
+                {
+                    TOPDATE();
+                }
+            }
+
+            string mysql1 = "select RoundOffTax,RoundOffValue,Tax_Type,Value_Type from PCSNP_ROUNDOFF";
+            da = new SqlDataAdapter(mysql1, con);
+            ds = new DataSet();
+            da.Fill(ds, "PCSNP_ROUNDOFF");
+            // If PCSNP_ROUNDOFF has no rows, the round-off fields keep their default values of
+            // zero and null.
+            if (ds.Tables["PCSNP_ROUNDOFF"].Rows.Count > 0)
+            {
+                roundtax = Convert.ToDouble(ds.Tables["PCSNP_ROUNDOFF"].Rows[0]["RoundOffTax"].ToString());
+                roundvalue = Convert.ToDouble(ds.Tables["PCSNP_ROUNDOFF"].Rows[0]["RoundOffValue"].ToString());
+                taxtype = ds.Tables["PCSNP_ROUNDOFF"].Rows[0]["Tax_Type"].ToString();
+                valuetype = ds.Tables["PCSNP_ROUNDOFF"].Rows[0]["Value_Type"].ToString();
+            }
+
+            #region DELETE MENU
+            // Both rights default to allowed and stay that way when the user has no permission row
+            // for the menu; only a stored row can turn a right off.
+            billdelete = true;
+            billmodify = true;
+            string nmysql = "select IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName=@MenuName";
+            da = new SqlDataAdapter(nmysql, con);
+            da.SelectCommand.Parameters.AddWithValue("@UserId", userid);
+            da.SelectCommand.Parameters.AddWithValue("@MenuName", "DELETE BILL");
+            dsDMENU = new DataSet();
+            da.Fill(dsDMENU, "PCSNP_USERPERMISSION");
+            if (dsDMENU.Tables["PCSNP_USERPERMISSION"].Rows.Count > 0)
+            {
+                // IsTrue must hold text bool.Parse accepts, such as "True" or "False"; any other
+                // value throws here.
+                billdelete = bool.Parse(dsDMENU.Tables["PCSNP_USERPERMISSION"].Rows[0]["IsTrue"].ToString());
+            }
+            string nmysql2 = "select IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName=@MenuName";
+            da = new SqlDataAdapter(nmysql2, con);
+            da.SelectCommand.Parameters.AddWithValue("@UserId", userid);
+            da.SelectCommand.Parameters.AddWithValue("@MenuName", "MODIFY BILL");
+            dsMMENU = new DataSet();
+            da.Fill(dsMMENU, "PCSNP_USERPERMISSION");
+            if (dsMMENU.Tables["PCSNP_USERPERMISSION"].Rows.Count > 0)
+            {
+                billmodify = bool.Parse(dsMMENU.Tables["PCSNP_USERPERMISSION"].Rows[0]["IsTrue"].ToString());
+            }
+            #endregion
+
+            // The bill series lookup needs session and organization, which were set above, so
+            // these binds must stay after that block.
+            PARTICULARBIND();
+            GETBILLSERIESBIND();
+            SETTMODEBIND();
+            this.ActiveControl = dateBILL;
+        }
+
+        private void TOPDATE()
+        {
+            try
+            {
+                // Takes the most recent opening or closing date for this session and firm, so a
+                // locked picker shows the day book's current day.
+                string mysql2 = "select TOP 1 OpnClsDate from PCSNP_DAYBOOK_OPNCLS where OpnClsSession=@OpnClsSession and OpnClsFirm=@OpnClsFirm order by OpnClsDate DESC";
+                da = new SqlDataAdapter(mysql2, con);
+                da.SelectCommand.Parameters.AddWithValue("@OpnClsSession", session);
+                da.SelectCommand.Parameters.AddWithValue("@OpnClsFirm", organization);
+                dsTOPDATE = new DataSet();
+                da.Fill(dsTOPDATE, "PCSNP_DAYBOOK_OPNCLS");
+                if (dsTOPDATE.Tables["PCSNP_DAYBOOK_OPNCLS"].Rows.Count > 0)
+                {
+                    dateBILL.Text = dsTOPDATE.Tables["PCSNP_DAYBOOK_OPNCLS"].Rows[0]["OpnClsDate"].ToString();
+                }
+                else
+                {
+                    // When the day book has no row for this session and firm, today's date is
+                    // used, written as day/month/year text.
+                    dateBILL.Text = DateTime.Now.ToString("dd/MM/yyyy");
+                }
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void PARTICULARBIND()
+        {
+            try
+            {
+                // The data source is cleared first so a rebind does not keep the old list. When
+                // the product table is empty, the combo stays unbound.
+                cmbPARTICULAR.DataSource = null;
+                string mysql = "select PRODUCTNAME from PCSNP_PRODUCTMASTER";
+                da = new SqlDataAdapter(mysql, con);
+                dsPARTICULAR = new DataSet();
+                da.Fill(dsPARTICULAR, "PCSNP_PRODUCTMASTER");
+                if (dsPARTICULAR.Tables["PCSNP_PRODUCTMASTER"].Rows.Count > 0)
+                {
+                    cmbPARTICULAR.DataSource = dsPARTICULAR.Tables["PCSNP_PRODUCTMASTER"]; cmbPARTICULAR.DisplayMember = "PRODUCTNAME";
+                    // Starts with no product selected even though the list is filled.
+                    cmbPARTICULAR.SelectedIndex = -1;
+                }
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message.ToString());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void SETTMODEBIND()
+        {
+            try
+            {
+                cmbSETTMODE.DataSource = null;
+                string mysql = "select Description from PCSNP_SETTLEMENTMASTER";
+                da = new SqlDataAdapter(mysql, con);
+                dsSETTMODE = new DataSet();
+                da.Fill(dsSETTMODE, "PCSNP_SETTLEMENTMASTER");
+                if (dsSETTMODE.Tables["PCSNP_SETTLEMENTMASTER"].Rows.Count > 0)
+                {
+                    cmbSETTMODE.DataSource = dsSETTMODE.Tables["PCSNP_SETTLEMENTMASTER"]; cmbSETTMODE.DisplayMember = "Description";
+                    // Starts with no settlement mode selected, so the user must pick one.
+                    cmbSETTMODE.SelectedIndex = -1;
+                }
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message.ToString());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void GETBILLSERIESBIND()
+        {
+            try
+            {
+                cmd = new SqlCommand("GETBILLSERIES", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Transaction_Description", "Bill");
+                cmd.Parameters.AddWithValue("@Session", session);
+                cmd.Parameters.AddWithValue("@Firm", organization);
+                // The new bill number comes back through this output parameter as text of up to 30
+                // characters.
+                cmd.Parameters.Add("@CurrNo", SqlDbType.VarChar, 30);
+                cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                // The connection is closed before the output value is read, which is still
+                // available on the parameter after the call.
+                con.Close();
+                // If the procedure leaves the output unset, DBNull converts to an empty string and
+                // the bill number box is blank.
+                txtBILLNO.Text = cmd.Parameters["@CurrNo"].Value.ToString();
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void rbtnNEW_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbtnNEW.Checked)
+            {
+                dgvITEM.DataSource = null;
+                dgvITEM.Rows.Clear();
+                dgvSETTMODE.DataSource = null;
+                dgvSETTMODE.Rows.Clear();
+                RECALCULATE();
+                CALCULATESETTAMOUNT();
+                pvtype = "Patient";
+                txtPVID.Text = "";
+                txtPVNAME.Text = "";
+                txtPVMOBILENO.Text = "";
+                cmbPARTICULAR.Text = "";
+                // Checking Patient keeps the radio button in line with pvtype, which is reset just
+                // above.
+                rbtnPATEINT.Checked = true;
+                // Every switch to New asks the series procedure again, so the box shows the number
+                // current at that moment.
+                GETBILLSERIESBIND();
+                dateBILL.Focus();
+            }
+        }
+
+        private void rbtnMODIFY_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbtnMODIFY.Checked)
+            {
+                dgvITEM.DataSource = null;
+                dgvITEM.Rows.Clear();
+                dgvSETTMODE.DataSource = null;
+                dgvSETTMODE.Rows.Clear();
+                RECALCULATE();
+                CALCULATESETTAMOUNT();
+                pvtype = "Patient";
+                // Modify clears the bill number so the user has to choose an existing bill, which
+                // is then loaded through PassBillNo.
+                txtBILLNO.Text = "";
+                // The previous balance is reset here but not in New. It only gets a value when an
+                // existing bill is loaded.
+                txtPREVBALAMT.Text = "0.00";
+                txtPVID.Text = "";
+                txtPVNAME.Text = "";
+                txtPVMOBILENO.Text = "";
+                cmbPARTICULAR.Text = "";
+                rbtnPATEINT.Checked = true;
+                dateBILL.Focus();
+            }
+        }
+
+        private void GETCURRBILLSERIESBIND()
+        {
+            try
+            {
+                cmd = new SqlCommand("GETCURRBILLSERIES", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Transaction_Description", "Bill");
+                cmd.Parameters.AddWithValue("@Session", session);
+                cmd.Parameters.AddWithValue("@Firm", organization);
+                cmd.Parameters.Add("@CurrNo", SqlDbType.VarChar, 30);
+                cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                // Uses the same parameters and output size as GETBILLSERIESBIND, but calls a
+                // different procedure.
+                txtBILLNO.Text = cmd.Parameters["@CurrNo"].Value.ToString();
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+    }
+}
