@@ -12,7 +12,6 @@ using System.Speech.Synthesis;
 using System.Media;
 using System.IO.Ports;
 using System.Management;
-using Google.Apis.Drive.v3;
 
 using CLINICAL_AYURVEDA.CLASS;
 namespace CLINICAL_AYURVEDA

@@ -7,7 +7,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Security;
 using System.Security.Cryptography;
-using System.Speech.Recognition;
 using CLINICAL_AYURVEDA.CLASS;
 
 namespace CLINICAL_AYURVEDA
@@ -764,6 +763,21 @@ namespace CLINICAL_AYURVEDA
             {
                 frmpsp.BringToFront();
                 frmpsp.Focus();
+            }
+        }
+
+        private void btnCDOUTSTANDING_Click(object sender, EventArgs e)
+        {
+            DEBTORCREDITOROUTSTANDING frmcdo = new DEBTORCREDITOROUTSTANDING();
+            if (IsFormAlreadyOpen(typeof(DEBTORCREDITOROUTSTANDING)) == null)
+            {
+                frmcdo.Owner = this;
+                frmcdo.Show();
+            }
+            else
+            {
+                frmcdo.BringToFront();
+                frmcdo.Focus();
             }
         }
 
