@@ -1,0 +1,51 @@
+namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
+    using CrystalDecisions.CrystalReports.Engine;
+    
+    
+    /// <summary>
+    /// The typed report that CachedEMOPRINT creates, shaped like CONSULTREPORTOLD and the day book
+    /// reports. Its layout's sections and parameters are not in the project, so it names none.
+    /// </summary>
+    public class EMOPRINT : ReportClass
+    {
+        public EMOPRINT()
+        {
+        }
+        
+        public override string ResourceName
+        {
+            get
+            {
+                return "EMOPRINT.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+        
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+        
+        public override string FullResourceName
+        {
+            get
+            {
+                return "CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS.EMOPRINT.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+    }
+}
