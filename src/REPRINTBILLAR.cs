@@ -17,11 +17,9 @@ namespace CLINICAL_AYURVEDA
         SqlConnection con = new SqlConnection();
         DataLAccess dlac = new DataLAccess();
         SqlDataAdapter da;
-        SqlDataAdapter daSETTBILL;
         SqlCommand cmd;
         SqlDataReader readBILL;
         DataSet ds;
-        DataSet dsSETTBILL;
         DataTable dt;
         string session;
         string date;
@@ -35,13 +33,6 @@ namespace CLINICAL_AYURVEDA
         string defgst="N";
         string billformat = "GA4-B1";
         string arreceiptformat = "GA5-AR1";
-
-        string bheader;
-        string bfooter;
-        string imagepath;
-        string sno;
-        bool printimage;
-        string doctorname = "";
 
         /// <summary>
         /// Hands the selection to a preview form. The ComboBox itself is passed, not its text.
@@ -353,150 +344,25 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                sno = "Developed by TELRONO - +00-0000000000";
-              
-                // Only the first header/footer row is used.
-                string HF = "select BILLHEADER,BILLFOOTER,IMAGEPATH,PRINTIMAGE,DOCTORNAME from TELRONO_HEADERFOOTER";
-                da = new SqlDataAdapter(HF, con);
-                ds = new DataSet();
-                da.Fill(ds, "TELRONO_HEADERFOOTER");
-
-                if (ds.Tables["TELRONO_HEADERFOOTER"].Rows.Count > 0)
-                {
-                    bheader = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLHEADER"].ToString();
-                    bfooter = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLFOOTER"].ToString();
-                    imagepath = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["IMAGEPATH"].ToString();
-                    // A NULL PRINTIMAGE makes Convert.ToBoolean throw. The message box then shows
-                    // and nothing prints.
-                    printimage = Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
-                    doctorname = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["DOCTORNAME"].ToString();
-                }
-                else
-                {
-                    // With no header/footer row, the print uses blank texts, no image and the
-                    // fixed logo path.
-                    bheader = "";
-                    bfooter = "";
-                    imagepath = "C:\\CLINICALAYURVEDAREPORTS\\LOGO.jpg";
-                    printimage = false;
-                    doctorname = "";
-                }
-
+                ReportDocument rptDCT = null;
                 if (rbtnBILL.Checked)
                 {
-                    string select = "";
-                    // When DEFGST is not "Y", the query also inner-joins TELRONO_PRODUCTMASTER on
-                    // the product name. Only lines whose PARTICULARNAME equals a PRODUCTNAME
-                    // print, and a name found in several products repeats the line.
-                    if (defgst == "Y")
-                    {
-                        select = "select TELRONO_BILL.BILLNO,TELRONO_BILL.BILLDATE,TELRONO_BILL.PVID,TELRONO_BILL.PVTYPE,TELRONO_BILL.PARTICULARNAME,TELRONO_BILL.SHORTNAME,TELRONO_BILL.PRICE,TELRONO_BILL.MRP,TELRONO_BILL.QUANTITY,TELRONO_BILL.AMOUNT,TELRONO_BILL.TAX,TELRONO_BILL.TAXCODE,TELRONO_BILL.DISCPER,TELRONO_BILL.DISCAMT,TELRONO_BILL.TAXABLEAMT,TELRONO_BILL.NONTAXAMT,TELRONO_BILL.GST,TELRONO_BILL.SGSTPER,TELRONO_BILL.SGSTAMT,TELRONO_BILL.CGSTPER,TELRONO_BILL.CGSTAMT,TELRONO_BILL.CESSPER,TELRONO_BILL.CESSAMT,TELRONO_BILL.PARTICULARTYPE,TELRONO_BILL.ROUNDOFF,TELRONO_BILL.PREVBALAMOUNT,TELRONO_BILL.BALAMOUNT,TELRONO_BILL.RXDOCTOR,TELRONO_BILL.STATUS,TELRONO_BILL.SESSION,TELRONO_BILL.FIRM,TELRONO_PATEINT.Address,TELRONO_PATEINT.PateintName,TELRONO_PATEINT.MobileNo,TELRONO_PATEINT.Pincode,TELRONO_PATEINT.District,TELRONO_PATEINT.State,TELRONO_PATEINT.Tehsil from TELRONO_BILL INNER JOIN TELRONO_PATEINT ON TELRONO_BILL.PVID=TELRONO_PATEINT.PateintId WHERE TELRONO_BILL.BILLNO=@BILLNO AND TELRONO_BILL.STATUS<>@STATUS AND TELRONO_BILL.BILLDATE=@BILLDATE AND TELRONO_BILL.TRANSACTIONTYPE=@TRANSACTIONTYPE AND TELRONO_BILL.SESSION=@SESSION AND TELRONO_BILL.FIRM=@FIRM";
-                    }
-                    else
-                    {
-                        select = "select TELRONO_BILL.BILLNO,TELRONO_BILL.BILLDATE,TELRONO_BILL.PVID,TELRONO_BILL.PVTYPE,TELRONO_BILL.PARTICULARNAME,TELRONO_BILL.SHORTNAME,TELRONO_BILL.PRICE,TELRONO_BILL.MRP,TELRONO_BILL.QUANTITY,TELRONO_BILL.AMOUNT,TELRONO_BILL.TAX,TELRONO_BILL.TAXCODE,TELRONO_BILL.DISCPER,TELRONO_BILL.DISCAMT,TELRONO_BILL.TAXABLEAMT,TELRONO_BILL.NONTAXAMT,TELRONO_BILL.GST,TELRONO_BILL.SGSTPER,TELRONO_BILL.SGSTAMT,TELRONO_BILL.CGSTPER,TELRONO_BILL.CGSTAMT,TELRONO_BILL.CESSPER,TELRONO_BILL.CESSAMT,TELRONO_BILL.PARTICULARTYPE,TELRONO_BILL.ROUNDOFF,TELRONO_BILL.PREVBALAMOUNT,TELRONO_BILL.BALAMOUNT,TELRONO_BILL.RXDOCTOR,TELRONO_BILL.STATUS,TELRONO_BILL.SESSION,TELRONO_BILL.FIRM,TELRONO_PATEINT.Address,TELRONO_PATEINT.PateintName,TELRONO_PATEINT.MobileNo,TELRONO_PATEINT.Pincode,TELRONO_PATEINT.District,TELRONO_PATEINT.State,TELRONO_PATEINT.Tehsil from TELRONO_BILL INNER JOIN TELRONO_PATEINT ON TELRONO_BILL.PVID=TELRONO_PATEINT.PateintId INNER JOIN TELRONO_PRODUCTMASTER ON TELRONO_BILL.PARTICULARNAME=TELRONO_PRODUCTMASTER.PRODUCTNAME WHERE TELRONO_BILL.BILLNO=@BILLNO AND TELRONO_BILL.STATUS<>@STATUS AND TELRONO_BILL.BILLDATE=@BILLDATE AND TELRONO_BILL.TRANSACTIONTYPE=@TRANSACTIONTYPE AND TELRONO_BILL.SESSION=@SESSION AND TELRONO_BILL.FIRM=@FIRM";
-                    }
-                    da = new SqlDataAdapter(select, con);
-                    da.SelectCommand.Parameters.AddWithValue("@BILLNO",cmbBILLNO.Text.Trim());
-                    da.SelectCommand.Parameters.AddWithValue("@STATUS", "CANCELLED");
-                    da.SelectCommand.Parameters.AddWithValue("@BILLDATE", Convert.ToDateTime(dateSELECT.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
-                    da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
-                    da.SelectCommand.Parameters.AddWithValue("@FIRM", organization);
-                    dt = new DataTable();
-                    da.Fill(dt);
-                    // With no matching rows, for example an empty or unknown number, nothing
-                    // prints and no message is shown.
-                    if (dt.Rows.Count > 0)
-                    {
-
-                        // The payment breakdown for the subreport comes from settlement rows keyed
-                        // by the same number and date. SETTFORM is "BILL" here and "AR SETTLEMENT"
-                        // in the receipt branch.
-                        string select2 = "SELECT SETTBILLMODE,SETTBILLAMOUNT FROM TELRONO_SETTBILLMASTER WHERE SETTBILLNO=@SETTBILLNO AND SETTBILLSTATUS<>@SETTBILLSTATUS AND SETTBILLDATE=@SETTBILLDATE AND SETTFORM=@SETTFORM AND SESSION=@SESSION AND FIRM=@FIRM";
-                        daSETTBILL = new SqlDataAdapter(select2, con);
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", cmbBILLNO.Text.Trim());
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSTATUS", "CANCELLED");
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateSELECT.Text));
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTFORM", "BILL");
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SESSION",session);
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@FIRM",organization);
-                        dsSETTBILL = new DataSet();
-                        daSETTBILL.Fill(dsSETTBILL, "TELRONO_SETTBILLMASTER");
-
-
-                        ReportDocument rptDCT = new ReportDocument();
-                        rptDCT.Load(@"C:\CLINICALAYURVEDAREPORTS\" + billformat + ".rpt");
-                        // The .rpt must hold at least one subreport; the first one takes the
-                        // payment-mode rows, and the main report takes the bill lines. Each
-                        // parameter name set below must exist in the report file.
-                        rptDCT.Subreports[0].SetDataSource(dsSETTBILL.Tables["TELRONO_SETTBILLMASTER"]);
-                        rptDCT.SetDataSource(dt);
-                        rptDCT.SetParameterValue("Header", organization);
-                        rptDCT.SetParameterValue("BILLHEADER", bheader);
-                        rptDCT.SetParameterValue("BILLFOOTER", bfooter);
-                        rptDCT.SetParameterValue("IMAGEPATH", imagepath);
-                        rptDCT.SetParameterValue("PRINTIMAGE", printimage);
-                        rptDCT.SetParameterValue("DOCTORNAME", doctorname);
-                        rptDCT.SetParameterValue("SNO", sno);
-
-                        PrintDocument pd = new PrintDocument();
-                        // A new PrintDocument starts with the system default printer.
-                        // PrintToPrinter prints one collated copy, and 0, 0 means all pages.
-                        rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
-                        rptDCT.PrintToPrinter(1, true, 0, 0);
-
-                        rptDCT.Close();
-                        rptDCT.Dispose();
-                    }
+                    rptDCT = GETREPORT(con, dateSELECT.Text, cmbBILLNO, session, organization, defgst, billformat, true);
                 }
                 if (rbtnAR.Checked)
                 {
-                    string select = "select TELRONO_BILL.BILLNO,TELRONO_BILL.ARRECEIPTNO,TELRONO_BILL.BILLDATE,TELRONO_BILL.PVID,TELRONO_BILL.PVTYPE,TELRONO_BILL.PARTICULARNAME,TELRONO_BILL.SHORTNAME,TELRONO_BILL.PRICE,TELRONO_BILL.MRP,TELRONO_BILL.QUANTITY,TELRONO_BILL.AMOUNT,TELRONO_BILL.TAX,TELRONO_BILL.TAXCODE,TELRONO_BILL.DISCPER,TELRONO_BILL.DISCAMT,TELRONO_BILL.TAXABLEAMT,TELRONO_BILL.NONTAXAMT,TELRONO_BILL.GST,TELRONO_BILL.SGSTPER,TELRONO_BILL.SGSTAMT,TELRONO_BILL.CGSTPER,TELRONO_BILL.CGSTAMT,TELRONO_BILL.CESSPER,TELRONO_BILL.CESSAMT,TELRONO_BILL.PARTICULARTYPE,TELRONO_BILL.ROUNDOFF,TELRONO_BILL.PREVBALAMOUNT,TELRONO_BILL.BALAMOUNT,TELRONO_BILL.DR,TELRONO_BILL.CR,TELRONO_BILL.RXDOCTOR,TELRONO_BILL.STATUS,TELRONO_BILL.SESSION,TELRONO_BILL.FIRM,TELRONO_PATEINT.Address,TELRONO_PATEINT.PateintName,TELRONO_PATEINT.MobileNo,TELRONO_PATEINT.Pincode,TELRONO_PATEINT.District,TELRONO_PATEINT.State,TELRONO_PATEINT.Tehsil from TELRONO_BILL INNER JOIN TELRONO_PATEINT ON TELRONO_BILL.PVID=TELRONO_PATEINT.PateintId WHERE TELRONO_BILL.ARRECEIPTNO=@ARRECEIPTNO AND TELRONO_BILL.STATUS<>@STATUS AND TELRONO_BILL.BILLDATE=@BILLDATE and TELRONO_BILL.TRANSACTIONTYPE=@TRANSACTIONTYPE AND TELRONO_BILL.SESSION=@SESSION and TELRONO_BILL.FIRM=@FIRM";
-                    da = new SqlDataAdapter(select, con);
-                    da.SelectCommand.Parameters.AddWithValue("@ARRECEIPTNO", cmbBILLNO.Text.Trim());
-                    da.SelectCommand.Parameters.AddWithValue("@STATUS", "CANCELLED");
-                    da.SelectCommand.Parameters.AddWithValue("@BILLDATE", Convert.ToDateTime(dateSELECT.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "AR");
-                    da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
-                    da.SelectCommand.Parameters.AddWithValue("@FIRM", organization);
-                    dt = new DataTable();
-                    da.Fill(dt);
-                    if (dt.Rows.Count > 0)
-                    {
+                    rptDCT = GETREPORT(con, dateSELECT.Text, cmbBILLNO, session, organization, defgst, arreceiptformat, false);
+                }
+                if (rptDCT != null)
+                {
+                    PrintDocument pd = new PrintDocument();
+                    // A new PrintDocument starts with the system default printer.
+                    // PrintToPrinter prints one collated copy, and 0, 0 means all pages.
+                    rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
+                    rptDCT.PrintToPrinter(1, true, 0, 0);
 
-                        // The parameter names differ from the bill branch but take the same
-                        // session and firm values.
-                        string select2 = "SELECT SETTBILLMODE,SETTBILLAMOUNT FROM TELRONO_SETTBILLMASTER WHERE SETTBILLNO=@SETTBILLNO AND SETTBILLSTATUS<>@SETTBILLSTATUS AND SETTBILLDATE=@SETTBILLDATE AND SETTFORM=@SETTFORM AND SESSION=@SETTBILLSESSION AND FIRM=@SETTBILLFIRM";
-                        daSETTBILL = new SqlDataAdapter(select2, con);
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", cmbBILLNO.Text.Trim());
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSTATUS", "CANCELLED");
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateSELECT.Text));
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTFORM", "AR SETTLEMENT");
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSESSION", session);
-                        daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLFIRM", organization);
-                        dsSETTBILL = new DataSet();
-                        daSETTBILL.Fill(dsSETTBILL, "TELRONO_SETTBILLMASTER");
-
-                        ReportDocument rptDCT = new ReportDocument();
-                        rptDCT.Load(@"C:\CLINICALAYURVEDAREPORTS\" + arreceiptformat + ".rpt");
-                        rptDCT.Subreports[0].SetDataSource(dsSETTBILL.Tables["TELRONO_SETTBILLMASTER"]);
-                        rptDCT.SetDataSource(dt);
-                        rptDCT.SetParameterValue("Header", organization);
-                        rptDCT.SetParameterValue("BILLHEADER", bheader);
-                        rptDCT.SetParameterValue("BILLFOOTER", bfooter);
-                        rptDCT.SetParameterValue("IMAGEPATH", imagepath);
-                        rptDCT.SetParameterValue("PRINTIMAGE", printimage);
-                        rptDCT.SetParameterValue("DOCTORNAME", doctorname);
-                        rptDCT.SetParameterValue("SNO", sno);
-
-                        PrintDocument pd = new PrintDocument();
-                        rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
-                        rptDCT.PrintToPrinter(1, true, 0, 0);
-
-                        rptDCT.Close();
-                        rptDCT.Dispose();
-                    }
+                    rptDCT.Close();
+                    rptDCT.Dispose();
                 }
             }
             catch (SqlException sqle)
@@ -511,6 +377,158 @@ namespace CLINICAL_AYURVEDA
             {
                 con.Close();
             }
+        }
+
+        /// <summary>
+        /// Builds the report of one bill (bill true, BILL rows) or AR receipt (AR rows) of the date
+        /// sdt: its lines, the settlement subreport and the header/footer parameters. btnPRINT
+        /// prints it; REPORT.REPRINTBILLFORM and REPORT.REPRINTARFORM show it. Null when the number
+        /// has no rows.
+        /// </summary>
+        internal static ReportDocument GETREPORT(SqlConnection con, string sdt, ComboBox cmbBILLNO, string session, string organization, string defgst, string format, bool bill)
+        {
+            SqlDataAdapter da;
+            SqlDataAdapter daSETTBILL;
+            DataSet ds;
+            DataSet dsSETTBILL;
+            DataTable dt;
+            string bheader;
+            string bfooter;
+            string imagepath;
+            string sno = "Developed by TELRONO - +00-0000000000";
+            bool printimage;
+            string doctorname;
+          
+            // Only the first header/footer row is used.
+            string HF = "select BILLHEADER,BILLFOOTER,IMAGEPATH,PRINTIMAGE,DOCTORNAME from TELRONO_HEADERFOOTER";
+            da = new SqlDataAdapter(HF, con);
+            ds = new DataSet();
+            da.Fill(ds, "TELRONO_HEADERFOOTER");
+
+            if (ds.Tables["TELRONO_HEADERFOOTER"].Rows.Count > 0)
+            {
+                bheader = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLHEADER"].ToString();
+                bfooter = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLFOOTER"].ToString();
+                imagepath = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["IMAGEPATH"].ToString();
+                // A NULL PRINTIMAGE makes Convert.ToBoolean throw. The message box then shows
+                // and nothing prints.
+                printimage = Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
+                doctorname = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["DOCTORNAME"].ToString();
+            }
+            else
+            {
+                // With no header/footer row, the print uses blank texts, no image and the
+                // fixed logo path.
+                bheader = "";
+                bfooter = "";
+                imagepath = "C:\\CLINICALAYURVEDAREPORTS\\LOGO.jpg";
+                printimage = false;
+                doctorname = "";
+            }
+
+            if (bill)
+            {
+                string select = "";
+                // When DEFGST is not "Y", the query also inner-joins TELRONO_PRODUCTMASTER on
+                // the product name. Only lines whose PARTICULARNAME equals a PRODUCTNAME
+                // print, and a name found in several products repeats the line.
+                if (defgst == "Y")
+                {
+                    select = "select TELRONO_BILL.BILLNO,TELRONO_BILL.BILLDATE,TELRONO_BILL.PVID,TELRONO_BILL.PVTYPE,TELRONO_BILL.PARTICULARNAME,TELRONO_BILL.SHORTNAME,TELRONO_BILL.PRICE,TELRONO_BILL.MRP,TELRONO_BILL.QUANTITY,TELRONO_BILL.AMOUNT,TELRONO_BILL.TAX,TELRONO_BILL.TAXCODE,TELRONO_BILL.DISCPER,TELRONO_BILL.DISCAMT,TELRONO_BILL.TAXABLEAMT,TELRONO_BILL.NONTAXAMT,TELRONO_BILL.GST,TELRONO_BILL.SGSTPER,TELRONO_BILL.SGSTAMT,TELRONO_BILL.CGSTPER,TELRONO_BILL.CGSTAMT,TELRONO_BILL.CESSPER,TELRONO_BILL.CESSAMT,TELRONO_BILL.PARTICULARTYPE,TELRONO_BILL.ROUNDOFF,TELRONO_BILL.PREVBALAMOUNT,TELRONO_BILL.BALAMOUNT,TELRONO_BILL.RXDOCTOR,TELRONO_BILL.STATUS,TELRONO_BILL.SESSION,TELRONO_BILL.FIRM,TELRONO_PATEINT.Address,TELRONO_PATEINT.PateintName,TELRONO_PATEINT.MobileNo,TELRONO_PATEINT.Pincode,TELRONO_PATEINT.District,TELRONO_PATEINT.State,TELRONO_PATEINT.Tehsil from TELRONO_BILL INNER JOIN TELRONO_PATEINT ON TELRONO_BILL.PVID=TELRONO_PATEINT.PateintId WHERE TELRONO_BILL.BILLNO=@BILLNO AND TELRONO_BILL.STATUS<>@STATUS AND TELRONO_BILL.BILLDATE=@BILLDATE AND TELRONO_BILL.TRANSACTIONTYPE=@TRANSACTIONTYPE AND TELRONO_BILL.SESSION=@SESSION AND TELRONO_BILL.FIRM=@FIRM";
+                }
+                else
+                {
+                    select = "select TELRONO_BILL.BILLNO,TELRONO_BILL.BILLDATE,TELRONO_BILL.PVID,TELRONO_BILL.PVTYPE,TELRONO_BILL.PARTICULARNAME,TELRONO_BILL.SHORTNAME,TELRONO_BILL.PRICE,TELRONO_BILL.MRP,TELRONO_BILL.QUANTITY,TELRONO_BILL.AMOUNT,TELRONO_BILL.TAX,TELRONO_BILL.TAXCODE,TELRONO_BILL.DISCPER,TELRONO_BILL.DISCAMT,TELRONO_BILL.TAXABLEAMT,TELRONO_BILL.NONTAXAMT,TELRONO_BILL.GST,TELRONO_BILL.SGSTPER,TELRONO_BILL.SGSTAMT,TELRONO_BILL.CGSTPER,TELRONO_BILL.CGSTAMT,TELRONO_BILL.CESSPER,TELRONO_BILL.CESSAMT,TELRONO_BILL.PARTICULARTYPE,TELRONO_BILL.ROUNDOFF,TELRONO_BILL.PREVBALAMOUNT,TELRONO_BILL.BALAMOUNT,TELRONO_BILL.RXDOCTOR,TELRONO_BILL.STATUS,TELRONO_BILL.SESSION,TELRONO_BILL.FIRM,TELRONO_PATEINT.Address,TELRONO_PATEINT.PateintName,TELRONO_PATEINT.MobileNo,TELRONO_PATEINT.Pincode,TELRONO_PATEINT.District,TELRONO_PATEINT.State,TELRONO_PATEINT.Tehsil from TELRONO_BILL INNER JOIN TELRONO_PATEINT ON TELRONO_BILL.PVID=TELRONO_PATEINT.PateintId INNER JOIN TELRONO_PRODUCTMASTER ON TELRONO_BILL.PARTICULARNAME=TELRONO_PRODUCTMASTER.PRODUCTNAME WHERE TELRONO_BILL.BILLNO=@BILLNO AND TELRONO_BILL.STATUS<>@STATUS AND TELRONO_BILL.BILLDATE=@BILLDATE AND TELRONO_BILL.TRANSACTIONTYPE=@TRANSACTIONTYPE AND TELRONO_BILL.SESSION=@SESSION AND TELRONO_BILL.FIRM=@FIRM";
+                }
+                da = new SqlDataAdapter(select, con);
+                da.SelectCommand.Parameters.AddWithValue("@BILLNO",cmbBILLNO.Text.Trim());
+                da.SelectCommand.Parameters.AddWithValue("@STATUS", "CANCELLED");
+                da.SelectCommand.Parameters.AddWithValue("@BILLDATE", Convert.ToDateTime(sdt));
+                da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
+                da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
+                da.SelectCommand.Parameters.AddWithValue("@FIRM", organization);
+                dt = new DataTable();
+                da.Fill(dt);
+                // With no matching rows, for example an empty or unknown number, nothing
+                // prints and no message is shown.
+                if (dt.Rows.Count > 0)
+                {
+
+                    // The payment breakdown for the subreport comes from settlement rows keyed
+                    // by the same number and date. SETTFORM is "BILL" here and "AR SETTLEMENT"
+                    // in the receipt branch.
+                    string select2 = "SELECT SETTBILLMODE,SETTBILLAMOUNT FROM TELRONO_SETTBILLMASTER WHERE SETTBILLNO=@SETTBILLNO AND SETTBILLSTATUS<>@SETTBILLSTATUS AND SETTBILLDATE=@SETTBILLDATE AND SETTFORM=@SETTFORM AND SESSION=@SESSION AND FIRM=@FIRM";
+                    daSETTBILL = new SqlDataAdapter(select2, con);
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", cmbBILLNO.Text.Trim());
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSTATUS", "CANCELLED");
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(sdt));
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTFORM", "BILL");
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SESSION",session);
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@FIRM",organization);
+                    dsSETTBILL = new DataSet();
+                    daSETTBILL.Fill(dsSETTBILL, "TELRONO_SETTBILLMASTER");
+
+
+                    ReportDocument rptDCT = new ReportDocument();
+                    rptDCT.Load(@"C:\CLINICALAYURVEDAREPORTS\" + format + ".rpt");
+                    // The .rpt must hold at least one subreport; the first one takes the
+                    // payment-mode rows, and the main report takes the bill lines. Each
+                    // parameter name set below must exist in the report file.
+                    rptDCT.Subreports[0].SetDataSource(dsSETTBILL.Tables["TELRONO_SETTBILLMASTER"]);
+                    rptDCT.SetDataSource(dt);
+                    rptDCT.SetParameterValue("Header", organization);
+                    rptDCT.SetParameterValue("BILLHEADER", bheader);
+                    rptDCT.SetParameterValue("BILLFOOTER", bfooter);
+                    rptDCT.SetParameterValue("IMAGEPATH", imagepath);
+                    rptDCT.SetParameterValue("PRINTIMAGE", printimage);
+                    rptDCT.SetParameterValue("DOCTORNAME", doctorname);
+                    rptDCT.SetParameterValue("SNO", sno);
+                    return rptDCT;
+                }
+            }
+            if (!bill)
+            {
+                string select = "select TELRONO_BILL.BILLNO,TELRONO_BILL.ARRECEIPTNO,TELRONO_BILL.BILLDATE,TELRONO_BILL.PVID,TELRONO_BILL.PVTYPE,TELRONO_BILL.PARTICULARNAME,TELRONO_BILL.SHORTNAME,TELRONO_BILL.PRICE,TELRONO_BILL.MRP,TELRONO_BILL.QUANTITY,TELRONO_BILL.AMOUNT,TELRONO_BILL.TAX,TELRONO_BILL.TAXCODE,TELRONO_BILL.DISCPER,TELRONO_BILL.DISCAMT,TELRONO_BILL.TAXABLEAMT,TELRONO_BILL.NONTAXAMT,TELRONO_BILL.GST,TELRONO_BILL.SGSTPER,TELRONO_BILL.SGSTAMT,TELRONO_BILL.CGSTPER,TELRONO_BILL.CGSTAMT,TELRONO_BILL.CESSPER,TELRONO_BILL.CESSAMT,TELRONO_BILL.PARTICULARTYPE,TELRONO_BILL.ROUNDOFF,TELRONO_BILL.PREVBALAMOUNT,TELRONO_BILL.BALAMOUNT,TELRONO_BILL.DR,TELRONO_BILL.CR,TELRONO_BILL.RXDOCTOR,TELRONO_BILL.STATUS,TELRONO_BILL.SESSION,TELRONO_BILL.FIRM,TELRONO_PATEINT.Address,TELRONO_PATEINT.PateintName,TELRONO_PATEINT.MobileNo,TELRONO_PATEINT.Pincode,TELRONO_PATEINT.District,TELRONO_PATEINT.State,TELRONO_PATEINT.Tehsil from TELRONO_BILL INNER JOIN TELRONO_PATEINT ON TELRONO_BILL.PVID=TELRONO_PATEINT.PateintId WHERE TELRONO_BILL.ARRECEIPTNO=@ARRECEIPTNO AND TELRONO_BILL.STATUS<>@STATUS AND TELRONO_BILL.BILLDATE=@BILLDATE and TELRONO_BILL.TRANSACTIONTYPE=@TRANSACTIONTYPE AND TELRONO_BILL.SESSION=@SESSION and TELRONO_BILL.FIRM=@FIRM";
+                da = new SqlDataAdapter(select, con);
+                da.SelectCommand.Parameters.AddWithValue("@ARRECEIPTNO", cmbBILLNO.Text.Trim());
+                da.SelectCommand.Parameters.AddWithValue("@STATUS", "CANCELLED");
+                da.SelectCommand.Parameters.AddWithValue("@BILLDATE", Convert.ToDateTime(sdt));
+                da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "AR");
+                da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
+                da.SelectCommand.Parameters.AddWithValue("@FIRM", organization);
+                dt = new DataTable();
+                da.Fill(dt);
+                if (dt.Rows.Count > 0)
+                {
+
+                    // The parameter names differ from the bill branch but take the same
+                    // session and firm values.
+                    string select2 = "SELECT SETTBILLMODE,SETTBILLAMOUNT FROM TELRONO_SETTBILLMASTER WHERE SETTBILLNO=@SETTBILLNO AND SETTBILLSTATUS<>@SETTBILLSTATUS AND SETTBILLDATE=@SETTBILLDATE AND SETTFORM=@SETTFORM AND SESSION=@SETTBILLSESSION AND FIRM=@SETTBILLFIRM";
+                    daSETTBILL = new SqlDataAdapter(select2, con);
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", cmbBILLNO.Text.Trim());
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSTATUS", "CANCELLED");
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(sdt));
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTFORM", "AR SETTLEMENT");
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSESSION", session);
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLFIRM", organization);
+                    dsSETTBILL = new DataSet();
+                    daSETTBILL.Fill(dsSETTBILL, "TELRONO_SETTBILLMASTER");
+
+                    ReportDocument rptDCT = new ReportDocument();
+                    rptDCT.Load(@"C:\CLINICALAYURVEDAREPORTS\" + format + ".rpt");
+                    rptDCT.Subreports[0].SetDataSource(dsSETTBILL.Tables["TELRONO_SETTBILLMASTER"]);
+                    rptDCT.SetDataSource(dt);
+                    rptDCT.SetParameterValue("Header", organization);
+                    rptDCT.SetParameterValue("BILLHEADER", bheader);
+                    rptDCT.SetParameterValue("BILLFOOTER", bfooter);
+                    rptDCT.SetParameterValue("IMAGEPATH", imagepath);
+                    rptDCT.SetParameterValue("PRINTIMAGE", printimage);
+                    rptDCT.SetParameterValue("DOCTORNAME", doctorname);
+                    rptDCT.SetParameterValue("SNO", sno);
+                    return rptDCT;
+                }
+            }
+            return null;
         }
 
         private void btnSHOW_Click(object sender, EventArgs e)
