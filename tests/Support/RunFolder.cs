@@ -19,7 +19,7 @@ namespace CLINICAL_AYURVEDA.Tests
 
         private static string FindRepo()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = System.IO.Path.GetDirectoryName(typeof(RunFolder).Assembly.Location);
             while (!File.Exists(System.IO.Path.Combine(dir, "CLINICAL_AYURVEDA.csproj")))
             {
                 dir = Directory.GetParent(dir).FullName;
