@@ -11,13 +11,14 @@ namespace CLINICAL_AYURVEDA.Tests
     /// </summary>
     public static class TestDb
     {
-        public const string Name = "clinical_test";
+        /// <summary>One database a checkout, so checkouts can test side by side on one server.</summary>
+        public static readonly string Name = "clinical_test_" + System.Text.RegularExpressions.Regex.Replace(Path.GetFileName(RunFolder.Repo), "[^A-Za-z0-9]", "_");
         private const string Server = "Server=127.0.0.1;Port=3306;User ID=clinic;Password=clinic;AllowUserVariables=true";
 
         /// <summary>Drops and makes the test database and runs db/schema.sql on it.</summary>
         public static void Reset()
         {
-            string unused = RunFolder.Path;
+            string run = RunFolder.Path;
             using (MySqlConnection con = new MySqlConnection(Server))
             {
                 con.Open();
