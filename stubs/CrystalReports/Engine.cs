@@ -84,7 +84,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             }
             if (table != null)
             {
-                sb.AppendLine("TABLE " + table.TableName + " (" + table.Rows.Count + " rows)");
+                sb.AppendLine(("TABLE " + table.TableName).Trim() + " (" + table.Rows.Count + " rows)");
                 List<string> columns = new List<string>();
                 foreach (DataColumn c in table.Columns)
                 {
