@@ -96,7 +96,7 @@ namespace CLINICAL_AYURVEDA
                         monthno = DateTime.ParseExact(myTI.ToTitleCase(cmbMONTH.Text.Trim().ToLower()), "MMMM", CultureInfo.CurrentCulture).Month;
 
                         string sqlQuery = "";
-                        sqlQuery = "select PateintId,PateintName,MobileNo,DOB from PCSNP_PATEINT where DOBAct=@DOBAct and datePart(mm,DOB)=@Month";
+                        sqlQuery = "select PateintId,PateintName,MobileNo,DOB from TELRONO_PATEINT where DOBAct=@DOBAct and datePart(mm,DOB)=@Month";
                         da = new SqlDataAdapter(sqlQuery, con);
                         da.SelectCommand.Parameters.AddWithValue("@DOBAct", 1);
                         da.SelectCommand.Parameters.AddWithValue("@Month", monthno.ToString());
@@ -147,7 +147,7 @@ namespace CLINICAL_AYURVEDA
                     dgvPATIENTDOB.DataSource = null;
 
                     string sqlQuery = "";
-                    sqlQuery = "select PateintId,PateintName,MobileNo,DOB from PCSNP_PATEINT where DOBAct=@DOBAct and datePart(dd,DOB)=@Day and datePart(mm,DOB)=@Month";
+                    sqlQuery = "select PateintId,PateintName,MobileNo,DOB from TELRONO_PATEINT where DOBAct=@DOBAct and datePart(dd,DOB)=@Day and datePart(mm,DOB)=@Month";
                     da = new SqlDataAdapter(sqlQuery, con);
                     da.SelectCommand.Parameters.AddWithValue("@DOBAct", 1);
                     // Day and month go in as strings and are compared with the integer datePart
