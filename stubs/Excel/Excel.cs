@@ -82,8 +82,8 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Reading gives the cell at (row, col) of this range; writing sets its value.</summary>
         public object this[object row, object col]
         {
-            get { return new Range(cells[cells.Start.Row + (int)row - 1, cells.Start.Column + (int)col - 1]); }
-            set { cells[cells.Start.Row + (int)row - 1, cells.Start.Column + (int)col - 1].Value = value; }
+            get { return new Range(cells.Worksheet.Cells[cells.Start.Row + (int)row - 1, cells.Start.Column + (int)col - 1]); }
+            set { cells.Worksheet.Cells[cells.Start.Row + (int)row - 1, cells.Start.Column + (int)col - 1].Value = value; }
         }
 
         public object HorizontalAlignment
@@ -97,9 +97,10 @@ namespace Microsoft.Office.Interop.Excel
             return null;
         }
 
+        /// <summary>As in Excel, a merged range keeps the value in its top-left cell only.</summary>
         public void set_Value(object RangeValueDataType, object value)
         {
-            cells.Value = value;
+            (cells.Merge ? cells.Worksheet.Cells[cells.Start.Row, cells.Start.Column] : cells).Value = value;
         }
 
         public object AutoFit()
