@@ -44,7 +44,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public bool Visible
         {
-            get { return false; }
             set
             {
                 if (!value) return;
@@ -91,10 +90,9 @@ namespace Microsoft.Office.Interop.Excel
             set { cells.Style.HorizontalAlignment = (XlHAlign)value == XlHAlign.xlHAlignCenter ? ExcelHorizontalAlignment.Center : ExcelHorizontalAlignment.General; }
         }
 
-        public object Merge(object Across)
+        public void Merge(object Across)
         {
             cells.Merge = true;
-            return null;
         }
 
         /// <summary>As in Excel, a merged range keeps the value in its top-left cell only.</summary>
