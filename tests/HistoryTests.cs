@@ -79,8 +79,10 @@ namespace CLINICAL_AYURVEDA.Tests
             }
             // SEARCHFORM (branch billing) hands the chosen id back through PassPatientId.
             Ui.Fire(form, "hpPID_Click");
-            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is SEARCHFORM && f.Owner == form);
+            var search = Application.OpenForms.Cast<Form>().Single(f => f is SEARCHFORM);
+            Assert.Same(form, search.Owner);
             form.PassPatientId("P0001");
+            search.Close();
             Assert.Equal("PATIENT ID : P0001", Ui.Get<Label>(form, "lblPATIENTID").Text);
             form.Close();
         }
