@@ -71,19 +71,20 @@ namespace CLINICAL_AYURVEDA.Tests
         {
             var form = OpenHistory();
             var consults = Ui.Get<DataGridView>(form, "dgvCONSULT");
-            foreach (string term in new[] { "RAMA DEVI", "9000000001", "NOBODY", "P0001" })
+            foreach (string term in new[] { "RAMA DEVI", "9000000001", "P0001", "NOBODY" })
             {
                 Ui.Type(form, "txtSEARCH", term);
                 Assert.Equal(term == "NOBODY" ? "PATIENT NAME : " : "PATIENT NAME : RAMA DEVI", Ui.Get<Label>(form, "lblPATIENTNAME").Text);
                 Assert.Equal(term == "NOBODY" ? new string[0] : new[] { "C/1" }, Column(consults, 1));
             }
-            // SEARCHFORM (branch billing) hands the chosen id back through PassPatientId.
+            // SEARCHFORM (not yet in main) hands the chosen id back through PassPatientId.
             Ui.Fire(form, "hpPID_Click");
             var search = Application.OpenForms.Cast<Form>().Single(f => f is SEARCHFORM);
             Assert.Same(form, search.Owner);
             form.PassPatientId("P0001");
             search.Close();
             Assert.Equal("PATIENT ID : P0001", Ui.Get<Label>(form, "lblPATIENTID").Text);
+            Assert.Equal(new[] { "C/1" }, Column(consults, 1));
             form.Close();
         }
 
