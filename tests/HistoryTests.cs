@@ -218,8 +218,9 @@ namespace CLINICAL_AYURVEDA.Tests
             int pages = 0;
             Ui.Get<PrintDocument>(form, "printPDOB").PrintPage += delegate { pages++; };
             var preview = Ui.Get<PrintPreviewDialog>(form, "printPreviewPDOB");
-            var close = new Timer { Interval = 500 };
-            close.Tick += delegate { close.Stop(); preview.Close(); };
+            int ticks = 0;
+            var close = new Timer { Interval = 100 };
+            close.Tick += delegate { if (pages > 0 || ++ticks > 100) { close.Stop(); preview.Close(); } };
             close.Start();
             Ui.Click(form, "btnPRINTPREVIEW");
             Assert.Equal(2, pages);
