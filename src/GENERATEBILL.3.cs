@@ -7,9 +7,6 @@ using System.Speech.Synthesis;
 using System.Management;
 using System.Media;
 using CrystalDecisions.CrystalReports.Engine;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Drive.v3;
-using Google.Apis.Services;
 using System.Web;
 
 namespace CLINICAL_AYURVEDA

@@ -2,20 +2,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using IVF.CLASSES;
 using System.Data.SqlClient;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using OpenQA.Selenium;
-using OpenQA.Selenium.Chrome;
-using EPePlus = OfficeOpenXml;
-using ExcelStyle = OfficeOpenXml.Style;
-using ExcelBorderStyle = OfficeOpenXml.Style.ExcelBorderStyle;
-using ExcelFillStyle = OfficeOpenXml.Style.ExcelFillStyle;
-using ExcelNumberFormat = OfficeOpenXml.Style.ExcelNumberFormat;
-using ExcelVerticalAlignment = OfficeOpenXml.Style.ExcelVerticalAlignment;
-using ExcelHorizontalAlignment = OfficeOpenXml.Style.ExcelHorizontalAlignment;
 using Font = System.Drawing.Font;
 namespace CLINICAL_AYURVEDA
 {
