@@ -53,8 +53,10 @@ namespace CLINICAL_AYURVEDA
                 else if (rbtnNEW.Checked)
                 {
                     // This is called before the first insert, so whatever it sets is in place
-                    // before txtBILLNO is read for every row below.
+                    // before txtBILLNO is read for every row below. A new visitor's id is taken
+                    // here too, so the bill, settlement, visitor and opening-balance rows share it.
                     GETCURRBILLSERIESBIND();
+                    if (rbtnVISITOR.Checked && rbtnPVNEW.Checked) GETCURRVISITORIDBIND();
                     // Each grid row becomes one TELRONO_BILL row with type BILL. The bill-level
                     // fields (number, date, visitor, balances, round-off) are repeated on every
                     // row.
@@ -188,9 +190,6 @@ namespace CLINICAL_AYURVEDA
                     {
                         if (rbtnPVNEW.Checked)
                         {
-                            // This is called before the insert so the id it sets is the one
-                            // stored.
-                            GETCURRVISITORIDBIND();
                             string qryins = "insert into TELRONO_PATEINT(PateintId,PateintName,MobileNo,DOBAct,Type)values(@PateintId,@PateintName,@MobileNo,@DOBAct,@Type)";
                             cmd = new SqlCommand(qryins, con);
                             cmd.Parameters.AddWithValue("@PateintId", txtPVID.Text.Trim());
@@ -268,6 +267,7 @@ namespace CLINICAL_AYURVEDA
                 else
                 {
                     //DELETING PREVIOUS BILL
+                    if (rbtnVISITOR.Checked && rbtnPVNEW.Checked) GETCURRVISITORIDBIND();
                     cmd = new SqlCommand("SP_MANAGEBBMQOH", con);
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("@Action", "1");
@@ -495,7 +495,6 @@ namespace CLINICAL_AYURVEDA
                     {
                         if (rbtnPVNEW.Checked)
                         {
-                            GETCURRVISITORIDBIND();
                             string qryins = "insert into TELRONO_PATEINT(PateintId,PateintName,MobileNo,DOBAct,Type)values(@PateintId,@PateintName,@MobileNo,@DOBAct,@Type)";
                             cmd = new SqlCommand(qryins, con);
                             cmd.Parameters.AddWithValue("@PateintId", txtPVID.Text.Trim());
