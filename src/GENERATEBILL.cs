@@ -201,7 +201,7 @@ namespace CLINICAL_AYURVEDA
             try
             {
                 txtPVID.Text = p;
-                string mysql = "select PateintName,MobileNo from PCSNP_PATEINT where PateintId=@PateintId";
+                string mysql = "select PateintName,MobileNo from TELRONO_PATEINT where PateintId=@PateintId";
                 da = new SqlDataAdapter(mysql, con);
                 da.SelectCommand.Parameters.AddWithValue("@PateintId", txtPVID.Text.Trim());
                 ds = new DataSet();
@@ -247,7 +247,7 @@ namespace CLINICAL_AYURVEDA
                 CALCULATESETTAMOUNT();
 
                 txtBILLNO.Text = p;
-                string mysql = "select SNO,PARTICULARNAME,MRP,PRICE,QUANTITY,DISCPER,DISCAMT,AMOUNT,TAXCODE,TAX,TAXABLEAMT,NONTAXAMT,GST,SGSTPER,SGSTAMT,CGSTPER,CGSTAMT,CESSPER,CESSAMT,PARTICULARTYPE from PCSNP_BILL where BILLNO=@BILLNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
+                string mysql = "select SNO,PARTICULARNAME,MRP,PRICE,QUANTITY,DISCPER,DISCAMT,AMOUNT,TAXCODE,TAX,TAXABLEAMT,NONTAXAMT,GST,SGSTPER,SGSTAMT,CGSTPER,CGSTAMT,CESSPER,CESSAMT,PARTICULARTYPE from TELRONO_BILL where BILLNO=@BILLNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
                 da = new SqlDataAdapter(mysql, con);
                 da.SelectCommand.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
@@ -287,7 +287,7 @@ namespace CLINICAL_AYURVEDA
                     dgvITEM.DataSource = dtBILLDETAIL;
                 }
 
-                string mysql2 = "select SETTBILLMODE,SETTBILLAMOUNT from PCSNP_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and FIRM=@FIRM";
+                string mysql2 = "select SETTBILLMODE,SETTBILLAMOUNT from TELRONO_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and FIRM=@FIRM";
                 da = new SqlDataAdapter(mysql2, con);
                 da.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", txtBILLNO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@SETTFORM", "BILL");
@@ -307,7 +307,7 @@ namespace CLINICAL_AYURVEDA
 
                 // DISTINCT collapses the repeated header fields on every item row of the bill, and
                 // only the first row is read. If rows disagree, the first one wins.
-                string mysql3 = "select distinct PVID,PVTYPE,BILLDATE,BALAMOUNT,UID from PCSNP_BILL where BILLNO=@BILLNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
+                string mysql3 = "select distinct PVID,PVTYPE,BILLDATE,BALAMOUNT,UID from TELRONO_BILL where BILLNO=@BILLNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
                 da = new SqlDataAdapter(mysql3, con);
                 da.SelectCommand.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
@@ -337,7 +337,7 @@ namespace CLINICAL_AYURVEDA
                     // the current login's UID.
                     obuid = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["UID"].ToString();
                     txtPVID.Text = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["PVID"].ToString();
-                    string mysql4 = "select PateintName,MobileNo from PCSNP_PATEINT where PateintId=@PateintId";
+                    string mysql4 = "select PateintName,MobileNo from TELRONO_PATEINT where PateintId=@PateintId";
                     da = new SqlDataAdapter(mysql4, con);
                     da.SelectCommand.Parameters.AddWithValue("@PateintId", txtPVID.Text.Trim());
                     dsBILLPVID = new DataSet();
@@ -413,11 +413,11 @@ namespace CLINICAL_AYURVEDA
                 }
             }
 
-            string mysql1 = "select RoundOffTax,RoundOffValue,Tax_Type,Value_Type from PCSNP_ROUNDOFF";
+            string mysql1 = "select RoundOffTax,RoundOffValue,Tax_Type,Value_Type from TELRONO_ROUNDOFF";
             da = new SqlDataAdapter(mysql1, con);
             ds = new DataSet();
             da.Fill(ds, "PCSNP_ROUNDOFF");
-            // If PCSNP_ROUNDOFF has no rows, the round-off fields keep their default values of
+            // If TELRONO_ROUNDOFF has no rows, the round-off fields keep their default values of
             // zero and null.
             if (ds.Tables["PCSNP_ROUNDOFF"].Rows.Count > 0)
             {
@@ -432,7 +432,7 @@ namespace CLINICAL_AYURVEDA
             // for the menu; only a stored row can turn a right off.
             billdelete = true;
             billmodify = true;
-            string nmysql = "select IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName=@MenuName";
+            string nmysql = "select IsTrue from TELRONO_USERPERMISSION where UserId=@UserId and MenuName=@MenuName";
             da = new SqlDataAdapter(nmysql, con);
             da.SelectCommand.Parameters.AddWithValue("@UserId", userid);
             da.SelectCommand.Parameters.AddWithValue("@MenuName", "DELETE BILL");
@@ -444,7 +444,7 @@ namespace CLINICAL_AYURVEDA
                 // value throws here.
                 billdelete = bool.Parse(dsDMENU.Tables["PCSNP_USERPERMISSION"].Rows[0]["IsTrue"].ToString());
             }
-            string nmysql2 = "select IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName=@MenuName";
+            string nmysql2 = "select IsTrue from TELRONO_USERPERMISSION where UserId=@UserId and MenuName=@MenuName";
             da = new SqlDataAdapter(nmysql2, con);
             da.SelectCommand.Parameters.AddWithValue("@UserId", userid);
             da.SelectCommand.Parameters.AddWithValue("@MenuName", "MODIFY BILL");
@@ -470,7 +470,7 @@ namespace CLINICAL_AYURVEDA
             {
                 // Takes the most recent opening or closing date for this session and firm, so a
                 // locked picker shows the day book's current day.
-                string mysql2 = "select TOP 1 OpnClsDate from PCSNP_DAYBOOK_OPNCLS where OpnClsSession=@OpnClsSession and OpnClsFirm=@OpnClsFirm order by OpnClsDate DESC";
+                string mysql2 = "select TOP 1 OpnClsDate from TELRONO_DAYBOOK_OPNCLS where OpnClsSession=@OpnClsSession and OpnClsFirm=@OpnClsFirm order by OpnClsDate DESC";
                 da = new SqlDataAdapter(mysql2, con);
                 da.SelectCommand.Parameters.AddWithValue("@OpnClsSession", session);
                 da.SelectCommand.Parameters.AddWithValue("@OpnClsFirm", organization);
@@ -508,7 +508,7 @@ namespace CLINICAL_AYURVEDA
                 // The data source is cleared first so a rebind does not keep the old list. When
                 // the product table is empty, the combo stays unbound.
                 cmbPARTICULAR.DataSource = null;
-                string mysql = "select PRODUCTNAME from PCSNP_PRODUCTMASTER";
+                string mysql = "select PRODUCTNAME from TELRONO_PRODUCTMASTER";
                 da = new SqlDataAdapter(mysql, con);
                 dsPARTICULAR = new DataSet();
                 da.Fill(dsPARTICULAR, "PCSNP_PRODUCTMASTER");
@@ -538,7 +538,7 @@ namespace CLINICAL_AYURVEDA
             try
             {
                 cmbSETTMODE.DataSource = null;
-                string mysql = "select Description from PCSNP_SETTLEMENTMASTER";
+                string mysql = "select Description from TELRONO_SETTLEMENTMASTER";
                 da = new SqlDataAdapter(mysql, con);
                 dsSETTMODE = new DataSet();
                 da.Fill(dsSETTMODE, "PCSNP_SETTLEMENTMASTER");
