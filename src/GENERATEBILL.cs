@@ -4,6 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Management;
+using System.Drawing.Printing;
+using CrystalDecisions.CrystalReports.Engine;
 using CLINICAL_AYURVEDA.CLASS;
 
 namespace CLINICAL_AYURVEDA
@@ -680,6 +682,422 @@ namespace CLINICAL_AYURVEDA
             {
                 con.Close();
             }
+        }
+
+        private void GETVISITORIDBIND()
+        {
+            try
+            {
+                // The visitor id series is kept as the bill series is, under the description
+                // VISITOR: this shows the next id without taking it.
+                cmd = new SqlCommand("GETBILLSERIES", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Transaction_Description", "VISITOR");
+                cmd.Parameters.AddWithValue("@Session", session);
+                cmd.Parameters.AddWithValue("@Firm", organization);
+                cmd.Parameters.Add("@CurrNo", SqlDbType.VarChar, 30);
+                cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                txtPVID.Text = cmd.Parameters["@CurrNo"].Value.ToString();
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void GETCURRVISITORIDBIND()
+        {
+            try
+            {
+                // Takes the visitor id the new visitor is saved under.
+                cmd = new SqlCommand("GETCURRBILLSERIES", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Transaction_Description", "VISITOR");
+                cmd.Parameters.AddWithValue("@Session", session);
+                cmd.Parameters.AddWithValue("@Firm", organization);
+                cmd.Parameters.Add("@CurrNo", SqlDbType.VarChar, 30);
+                cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                txtPVID.Text = cmd.Parameters["@CurrNo"].Value.ToString();
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        /// <summary>
+        /// The new visitor's opening balance row (nil) in this firm and session, which the
+        /// outstanding report joins each bill to.
+        /// </summary>
+        private void SETOPNBAL()
+        {
+            try
+            {
+                string qry = "insert into TELRONO_POPNBAL(OpnPCode,OpnFirm,OpnSession,OpnBalType,OpnDebit,OpnCredit)values(@OpnPCode,@OpnFirm,@OpnSession,@OpnBalType,@OpnDebit,@OpnCredit)";
+                cmd = new SqlCommand(qry, con);
+                cmd.Parameters.AddWithValue("@OpnPCode", txtPVID.Text.Trim());
+                cmd.Parameters.AddWithValue("@OpnFirm", organization);
+                cmd.Parameters.AddWithValue("@OpnSession", session);
+                cmd.Parameters.AddWithValue("@OpnBalType", "DR");
+                cmd.Parameters.AddWithValue("@OpnDebit", "0.00");
+                cmd.Parameters.AddWithValue("@OpnCredit", "0.00");
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        /// <summary>
+        /// Prints the saved bill in txtBILLNO of dateBILL to the default printer, built as
+        /// REPRINTBILLAR builds one, in the BILLFORMAT report.
+        /// </summary>
+        private void GETPRINT()
+        {
+            try
+            {
+                ReportDocument rptDCT = REPRINTBILLAR.GETREPORT(con, dateBILL.Text, new ComboBox { Text = txtBILLNO.Text }, session, organization, defgst, billformat, true);
+                if (rptDCT != null)
+                {
+                    PrintDocument pd = new PrintDocument();
+                    rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
+                    rptDCT.PrintToPrinter(1, true, 0, 0);
+                    rptDCT.Close();
+                    rptDCT.Dispose();
+                }
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        /// <summary>
+        /// The totals boxes from the item lines. A line's amount is its taxable and non-taxable
+        /// amount plus its tax and cess; tax not split into SGST and CGST is IGST. The gross is
+        /// rounded to the nearest RoundOffValue (when set), the net adds the previous balance, and
+        /// the settled and remaining amounts follow.
+        /// </summary>
+        private void RECALCULATE()
+        {
+            try
+            {
+                totquantity = 0; tottaxamt = 0; totnontaxamt = 0; totsgst = 0; totcgst = 0; totigst = 0; totamount = 0;
+                foreach (DataGridViewRow r in dgvITEM.Rows)
+                {
+                    totquantity += Convert.ToDouble(r.Cells[5].FormattedValue);
+                    tottaxamt += Convert.ToDouble(r.Cells[11].FormattedValue);
+                    totnontaxamt += Convert.ToDouble(r.Cells[12].FormattedValue);
+                    totsgst += Convert.ToDouble(r.Cells[15].FormattedValue);
+                    totcgst += Convert.ToDouble(r.Cells[17].FormattedValue);
+                    totigst += Convert.ToDouble(r.Cells[13].FormattedValue) - Convert.ToDouble(r.Cells[15].FormattedValue) - Convert.ToDouble(r.Cells[17].FormattedValue);
+                    totamount += Convert.ToDouble(r.Cells[8].FormattedValue) + Convert.ToDouble(r.Cells[13].FormattedValue) + Convert.ToDouble(r.Cells[19].FormattedValue);
+                }
+                subtotal = Math.Round(totamount, 2, MidpointRounding.ToEven);
+                getroundvalue = subtotal;
+                if (roundvalue > 0)
+                {
+                    getroundvalue = Math.Round(subtotal / roundvalue, MidpointRounding.AwayFromZero) * roundvalue;
+                }
+                txtTOTQTY.Text = totquantity.ToString();
+                txtTAXAMT.Text = tottaxamt.ToString("0.00");
+                txtNONTAXAMT.Text = totnontaxamt.ToString("0.00");
+                txtSGST.Text = totsgst.ToString("0.00");
+                txtCGST.Text = totcgst.ToString("0.00");
+                txtIGST.Text = totigst.ToString("0.00");
+                txtROUNDOFF.Text = (getroundvalue - subtotal).ToString("0.00");
+                txtGROSSAMOUNT.Text = getroundvalue.ToString("0.00");
+                txtNETAMOUNT.Text = (getroundvalue + Convert.ToDouble(txtPREVBALAMT.Text.Trim())).ToString("0.00");
+                CALCULATESETTAMOUNT();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// The settled amount from the settlement lines, and what remains of the net amount.
+        /// </summary>
+        private void CALCULATESETTAMOUNT()
+        {
+            try
+            {
+                settamount = 0;
+                foreach (DataGridViewRow r in dgvSETTMODE.Rows)
+                {
+                    settamount += Convert.ToDouble(r.Cells[2].FormattedValue);
+                }
+                txtREMAMT.Text = (Convert.ToDouble(txtNETAMOUNT.Text.Trim()) - settamount).ToString("0.00");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Loads the chosen particular's MRP, price, discount, type and tax code, then that tax
+        /// code's rates and structure, for GETCALCULATE.
+        /// </summary>
+        private void cmbPARTICULAR_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbPARTICULAR.SelectedIndex == -1)
+            {
+                return;
+            }
+            try
+            {
+                string mysql = "select MRP,PRICE,DISCPER,TAXCODE,PARTICULARTYPE from TELRONO_PRODUCTMASTER where PRODUCTNAME=@PRODUCTNAME";
+                da = new SqlDataAdapter(mysql, con);
+                da.SelectCommand.Parameters.AddWithValue("@PRODUCTNAME", cmbPARTICULAR.GetItemText(cmbPARTICULAR.SelectedItem));
+                dsPARTICULARDETAIL = new DataSet();
+                da.Fill(dsPARTICULARDETAIL, "TELRONO_PRODUCTMASTER");
+                if (dsPARTICULARDETAIL.Tables["TELRONO_PRODUCTMASTER"].Rows.Count > 0)
+                {
+                    DataRow p = dsPARTICULARDETAIL.Tables["TELRONO_PRODUCTMASTER"].Rows[0];
+                    mrp = p["MRP"].ToString();
+                    txtCOST.Text = p["PRICE"].ToString();
+                    discper = p["DISCPER"].ToString();
+                    taxcode = p["TAXCODE"].ToString();
+                    particulartype = p["PARTICULARTYPE"].ToString();
+                    // A tax code with no row leaves the line untaxed rather than on the last
+                    // particular's rates.
+                    vat = 0; vat1 = 0; vat2 = 0; cessper = 0;
+                    cumtype = ""; taxon = ""; taxon1 = ""; stax = ""; Structaxtype = "";
+                    string mysql2 = "select VAT,VAT1,VAT2,CESSPER,CUMTYPE,TAXON,TAXON1,STAX,STRUCTAXTYPE from TELRONO_TAXCODE where TAXCODE=@TAXCODE";
+                    da = new SqlDataAdapter(mysql2, con);
+                    da.SelectCommand.Parameters.AddWithValue("@TAXCODE", taxcode);
+                    dsTXN = new DataSet();
+                    da.Fill(dsTXN, "TELRONO_TAXCODE");
+                    if (dsTXN.Tables["TELRONO_TAXCODE"].Rows.Count > 0)
+                    {
+                        DataRow t = dsTXN.Tables["TELRONO_TAXCODE"].Rows[0];
+                        vat = Convert.ToDouble(t["VAT"]);
+                        vat1 = Convert.ToDouble(t["VAT1"]);
+                        vat2 = Convert.ToDouble(t["VAT2"]);
+                        cessper = Convert.ToDouble(t["CESSPER"]);
+                        cumtype = t["CUMTYPE"].ToString();
+                        taxon = t["TAXON"].ToString();
+                        taxon1 = t["TAXON1"].ToString();
+                        stax = t["STAX"].ToString();
+                        Structaxtype = t["STRUCTAXTYPE"].ToString();
+                    }
+                }
+            }
+            catch (SqlException sqe)
+            {
+                MessageBox.Show(sqe.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void btnADD_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The line discount GETCALCULATE takes off: discper percent of cost times quantity.
+                caldiscount = Math.Round(Convert.ToDouble(txtCOST.Text.Trim()) * Convert.ToDouble(txtQUANTITY.Text.Trim()) * Convert.ToDouble(discper) / 100, 2, MidpointRounding.ToEven);
+                GETCALCULATE();
+                RECALCULATE();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Adds a settlement line, or sets the amount of the line already holding that mode.
+        /// </summary>
+        private void btnSETTADD_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string amount = Convert.ToDouble(txtSETTAMOUNT.Text.Trim()).ToString("0.00");
+                settrowindex = -1;
+                foreach (DataGridViewRow r in dgvSETTMODE.Rows)
+                {
+                    if (r.Cells[1].FormattedValue.ToString().Equals(cmbSETTMODE.Text.Trim()))
+                    {
+                        settrowindex = r.Index;
+                    }
+                }
+                if (settrowindex != -1)
+                {
+                    dgvSETTMODE[2, settrowindex].Value = amount;
+                }
+                else if (dgvSETTMODE.DataSource == null)
+                {
+                    dgvSETTMODE.Rows.Add();
+                    rowSETT = dgvSETTMODE.Rows.Count - 1;
+                    dgvSETTMODE[1, rowSETT].Value = cmbSETTMODE.Text.Trim();
+                    dgvSETTMODE[2, rowSETT].Value = amount;
+                }
+                else
+                {
+                    // A reopened bill's grid is bound, so the line goes into its table.
+                    ((DataTable)dgvSETTMODE.DataSource).Rows.Add(cmbSETTMODE.Text.Trim(), amount);
+                }
+                CALCULATESETTAMOUNT();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// The button column removes its line.
+        /// </summary>
+        private void dgvITEM_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            {
+                dgvITEM.Rows.RemoveAt(e.RowIndex);
+                RECALCULATE();
+            }
+        }
+
+        private void dgvSETTMODE_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
+            {
+                dgvSETTMODE.Rows.RemoveAt(e.RowIndex);
+                CALCULATESETTAMOUNT();
+            }
+        }
+
+        private void rbtnPATEINT_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbtnPATEINT.Checked)
+            {
+                pvtype = "Patient";
+            }
+        }
+
+        private void rbtnVISITOR_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbtnVISITOR.Checked)
+            {
+                pvtype = "Visitor";
+            }
+        }
+
+        private void pbPVHELP_Click(object sender, EventArgs e)
+        {
+            // Lists the patients or the visitors, as pvtype says; the choice comes back through
+            // PassPartyCode.
+            helptext = pvtype + " Profile";
+            SEARCHFORM L1 = new SEARCHFORM(this);
+            delPassPV P = new delPassPV(L1.TXTPDATA);
+            P(helptext, session, organization);
+            L1.Owner = this;
+            L1.Show();
+        }
+
+        private void pbBILLHELP_Click(object sender, EventArgs e)
+        {
+            // A chosen bill is loaded to be modified, so the form switches to Modify first; the
+            // choice comes back through PassBillNo.
+            rbtnMODIFY.Checked = true;
+            helptext = "Bill Profile";
+            SEARCHFORM L1 = new SEARCHFORM(this);
+            delPassPGB P = new delPassPGB(L1.TXTPDATA);
+            P(helptext, billdateenb, dateBILL.Text, session, organization);
+            L1.Owner = this;
+            L1.Show();
+        }
+
+        private void pbPRODUCTHELP_Click(object sender, EventArgs e)
+        {
+            helptext = "Particular Profile";
+            SEARCHFORM L1 = new SEARCHFORM(this);
+            delPassPV P = new delPassPV(L1.TXTPDATA);
+            P(helptext, session, organization);
+            L1.Owner = this;
+            L1.Show();
+        }
+
+        /// <summary>
+        /// Starts a new visitor: the next visitor id is shown; the save takes it.
+        /// </summary>
+        private void pbNEWPVID_Click(object sender, EventArgs e)
+        {
+            rbtnVISITOR.Checked = true;
+            rbtnPVNEW.Checked = true;
+            txtPVNAME.Text = "";
+            txtPVMOBILENO.Text = "";
+            GETVISITORIDBIND();
+            txtPVNAME.Focus();
+        }
+
+        /// <summary>
+        /// Clears the form as switching to the current mode does.
+        /// </summary>
+        private void btnRESET_Click(object sender, EventArgs e)
+        {
+            if (rbtnNEW.Checked)
+            {
+                rbtnNEW_CheckedChanged(sender, e);
+            }
+            else
+            {
+                rbtnMODIFY_CheckedChanged(sender, e);
+            }
+        }
+
+        private void btnCLOSE_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
     }
 }
