@@ -61,7 +61,6 @@ namespace CLINICAL_AYURVEDA
             {
                 this.Text = helptext.ToUpper();
                 string mysql = "";
-                da = new SqlDataAdapter();
                 if (helptext == "Bill Profile")
                 {
                     mysql = "select distinct BILLNO,BILLDATE,PVID,PVNAME from TELRONO_BILL where TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
@@ -69,7 +68,7 @@ namespace CLINICAL_AYURVEDA
                     {
                         mysql = mysql + " and BILLDATE=@BILLDATE";
                     }
-                    da.SelectCommand = new SqlCommand(mysql, con);
+                    da = new SqlDataAdapter(mysql, con);
                     da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
                     da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
                     da.SelectCommand.Parameters.AddWithValue("@FIRM", organization);
@@ -81,12 +80,12 @@ namespace CLINICAL_AYURVEDA
                 else if (helptext == "Particular Profile")
                 {
                     mysql = "select PRODUCTNAME,PARTICULARTYPE,PRICE,QOH from TELRONO_PRODUCTMASTER";
-                    da.SelectCommand = new SqlCommand(mysql, con);
+                    da = new SqlDataAdapter(mysql, con);
                 }
                 else if (helptext == "Examination Profile")
                 {
                     mysql = "select TELRONO_CONSULTID.ConsultNo,TELRONO_CONSULTID.CPateintId,TELRONO_PATEINT.PateintName,TELRONO_CONSULTID.ConsultDate,TELRONO_CONSULTID.CStatus from TELRONO_CONSULTID INNER JOIN TELRONO_PATEINT ON TELRONO_CONSULTID.CPateintId=TELRONO_PATEINT.PateintId where TELRONO_CONSULTID.CType=@CType and TELRONO_CONSULTID.Firm=@Firm order by TELRONO_CONSULTID.ConsultId DESC";
-                    da.SelectCommand = new SqlCommand(mysql, con);
+                    da = new SqlDataAdapter(mysql, con);
                     da.SelectCommand.Parameters.AddWithValue("@CType", "Consult");
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                 }
@@ -95,7 +94,7 @@ namespace CLINICAL_AYURVEDA
                     // "Patient Profile", "Visitor Profile" and "PatientCase Profile" list the
                     // patient master rows of that type.
                     mysql = "select PateintId,PateintName,MobileNo from TELRONO_PATEINT where Type=@Type";
-                    da.SelectCommand = new SqlCommand(mysql, con);
+                    da = new SqlDataAdapter(mysql, con);
                     da.SelectCommand.Parameters.AddWithValue("@Type", helptext == "Visitor Profile" ? "Visitor" : "Patient");
                 }
                 dt = new DataTable();
