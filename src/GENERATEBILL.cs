@@ -319,7 +319,7 @@ namespace CLINICAL_AYURVEDA
                 da.Fill(dsBILLINFO, "PCSNP_BILL");
                 if (dsBILLINFO.Tables["PCSNP_BILL"].Rows.Count > 0)
                 {
-                    dateBILL.Text = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["BILLDATE"].ToString();
+                    dateBILL.Value = Convert.ToDateTime(dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["BILLDATE"]);
                     txtPREVBALAMT.Text = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["BALAMOUNT"].ToString();
 
                     // Only the exact text "Patient" selects the patient option; any other stored
@@ -480,7 +480,7 @@ namespace CLINICAL_AYURVEDA
                 da.Fill(dsTOPDATE, "PCSNP_DAYBOOK_OPNCLS");
                 if (dsTOPDATE.Tables["PCSNP_DAYBOOK_OPNCLS"].Rows.Count > 0)
                 {
-                    dateBILL.Text = dsTOPDATE.Tables["PCSNP_DAYBOOK_OPNCLS"].Rows[0]["OpnClsDate"].ToString();
+                    dateBILL.Value = Convert.ToDateTime(dsTOPDATE.Tables["PCSNP_DAYBOOK_OPNCLS"].Rows[0]["OpnClsDate"]);
                 }
                 else
                 {
