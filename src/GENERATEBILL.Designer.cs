@@ -98,13 +98,13 @@ namespace CLINICAL_AYURVEDA
             this.txtROUNDOFF = new System.Windows.Forms.TextBox();
             this.label18 = new System.Windows.Forms.Label();
             this.txtGROSSAMOUNT = new System.Windows.Forms.TextBox();
-            this.label10 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.txtPREVBALAMT = new System.Windows.Forms.TextBox();
             this.label22 = new System.Windows.Forms.Label();
             this.txtNETAMOUNT = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
             this.txtREMAMT = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
             this.label21 = new System.Windows.Forms.Label();
             this.btnSAVE = new System.Windows.Forms.Button();
             this.btnRESET = new System.Windows.Forms.Button();
@@ -133,7 +133,7 @@ namespace CLINICAL_AYURVEDA
             this.toolStripPrint});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.Size = new System.Drawing.Size(1180, 25);
+            this.toolStrip1.Size = new System.Drawing.Size(920, 25);
             this.toolStrip1.TabIndex = 0;
             this.toolStrip1.Text = "toolStrip1";
             // 
@@ -331,7 +331,7 @@ namespace CLINICAL_AYURVEDA
             this.txtPVID.Location = new System.Drawing.Point(375, 74);
             this.txtPVID.Name = "txtPVID";
             this.txtPVID.ReadOnly = true;
-            this.txtPVID.Size = new System.Drawing.Size(100, 20);
+            this.txtPVID.Size = new System.Drawing.Size(90, 20);
             this.txtPVID.TabIndex = 12;
             this.txtPVID.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
@@ -339,7 +339,7 @@ namespace CLINICAL_AYURVEDA
             // 
             this.pbPVHELP.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pbPVHELP.Image = global::CLINICAL_AYURVEDA.Properties.Resources.help;
-            this.pbPVHELP.Location = new System.Drawing.Point(480, 74);
+            this.pbPVHELP.Location = new System.Drawing.Point(470, 74);
             this.pbPVHELP.Name = "pbPVHELP";
             this.pbPVHELP.Size = new System.Drawing.Size(20, 20);
             this.pbPVHELP.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -350,7 +350,7 @@ namespace CLINICAL_AYURVEDA
             // 
             this.pbNEWPVID.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pbNEWPVID.Image = global::CLINICAL_AYURVEDA.Properties.Resources.new_icon;
-            this.pbNEWPVID.Location = new System.Drawing.Point(505, 74);
+            this.pbNEWPVID.Location = new System.Drawing.Point(495, 74);
             this.pbNEWPVID.Name = "pbNEWPVID";
             this.pbNEWPVID.Size = new System.Drawing.Size(20, 20);
             this.pbNEWPVID.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -360,31 +360,31 @@ namespace CLINICAL_AYURVEDA
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Location = new System.Drawing.Point(535, 77);
+            this.label19.Location = new System.Drawing.Point(522, 77);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(28, 13);
             this.label19.Text = "NAME";
             // 
             // txtPVNAME
             // 
-            this.txtPVNAME.Location = new System.Drawing.Point(580, 74);
+            this.txtPVNAME.Location = new System.Drawing.Point(565, 74);
             this.txtPVNAME.Name = "txtPVNAME";
-            this.txtPVNAME.Size = new System.Drawing.Size(250, 20);
+            this.txtPVNAME.Size = new System.Drawing.Size(170, 20);
             this.txtPVNAME.TabIndex = 13;
             // 
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(845, 77);
+            this.label4.Location = new System.Drawing.Point(745, 77);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(70, 13);
             this.label4.Text = "MOBILE NO.";
             // 
             // txtPVMOBILENO
             // 
-            this.txtPVMOBILENO.Location = new System.Drawing.Point(925, 74);
+            this.txtPVMOBILENO.Location = new System.Drawing.Point(825, 74);
             this.txtPVMOBILENO.Name = "txtPVMOBILENO";
-            this.txtPVMOBILENO.Size = new System.Drawing.Size(130, 20);
+            this.txtPVMOBILENO.Size = new System.Drawing.Size(85, 20);
             this.txtPVMOBILENO.TabIndex = 14;
             // 
             // label5
@@ -402,7 +402,7 @@ namespace CLINICAL_AYURVEDA
             this.cmbPARTICULAR.FormattingEnabled = true;
             this.cmbPARTICULAR.Location = new System.Drawing.Point(95, 108);
             this.cmbPARTICULAR.Name = "cmbPARTICULAR";
-            this.cmbPARTICULAR.Size = new System.Drawing.Size(300, 21);
+            this.cmbPARTICULAR.Size = new System.Drawing.Size(260, 21);
             this.cmbPARTICULAR.TabIndex = 15;
             this.cmbPARTICULAR.SelectedIndexChanged += new System.EventHandler(this.cmbPARTICULAR_SelectedIndexChanged);
             // 
@@ -410,7 +410,7 @@ namespace CLINICAL_AYURVEDA
             // 
             this.pbPRODUCTHELP.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pbPRODUCTHELP.Image = global::CLINICAL_AYURVEDA.Properties.Resources.help;
-            this.pbPRODUCTHELP.Location = new System.Drawing.Point(400, 108);
+            this.pbPRODUCTHELP.Location = new System.Drawing.Point(360, 108);
             this.pbPRODUCTHELP.Name = "pbPRODUCTHELP";
             this.pbPRODUCTHELP.Size = new System.Drawing.Size(20, 20);
             this.pbPRODUCTHELP.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -420,36 +420,36 @@ namespace CLINICAL_AYURVEDA
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(435, 112);
+            this.label7.Location = new System.Drawing.Point(390, 112);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(28, 13);
             this.label7.Text = "COST";
             // 
             // txtCOST
             // 
-            this.txtCOST.Location = new System.Drawing.Point(480, 108);
+            this.txtCOST.Location = new System.Drawing.Point(430, 108);
             this.txtCOST.Name = "txtCOST";
-            this.txtCOST.Size = new System.Drawing.Size(90, 20);
+            this.txtCOST.Size = new System.Drawing.Size(80, 20);
             this.txtCOST.TabIndex = 16;
             // 
             // label9
             // 
             this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(585, 112);
+            this.label9.Location = new System.Drawing.Point(520, 112);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(56, 13);
             this.label9.Text = "QUANTITY";
             // 
             // txtQUANTITY
             // 
-            this.txtQUANTITY.Location = new System.Drawing.Point(655, 108);
+            this.txtQUANTITY.Location = new System.Drawing.Point(590, 108);
             this.txtQUANTITY.Name = "txtQUANTITY";
-            this.txtQUANTITY.Size = new System.Drawing.Size(80, 20);
+            this.txtQUANTITY.Size = new System.Drawing.Size(60, 20);
             this.txtQUANTITY.TabIndex = 17;
             // 
             // btnADD
             // 
-            this.btnADD.Location = new System.Drawing.Point(745, 104);
+            this.btnADD.Location = new System.Drawing.Point(660, 104);
             this.btnADD.Name = "btnADD";
             this.btnADD.Size = new System.Drawing.Size(75, 28);
             this.btnADD.TabIndex = 18;
@@ -488,7 +488,7 @@ namespace CLINICAL_AYURVEDA
             this.dgvITEM.Location = new System.Drawing.Point(12, 140);
             this.dgvITEM.Name = "dgvITEM";
             this.dgvITEM.RowHeadersVisible = false;
-            this.dgvITEM.Size = new System.Drawing.Size(1156, 250);
+            this.dgvITEM.Size = new System.Drawing.Size(896, 250);
             this.dgvITEM.TabIndex = 19;
             this.dgvITEM.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvITEM_CellContentClick);
             // 
@@ -645,7 +645,7 @@ namespace CLINICAL_AYURVEDA
             this.panel4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel4.Location = new System.Drawing.Point(12, 398);
             this.panel4.Name = "panel4";
-            this.panel4.Size = new System.Drawing.Size(430, 190);
+            this.panel4.Size = new System.Drawing.Size(430, 210);
             this.panel4.TabIndex = 20;
             this.panel4.Controls.Add(this.label8);
             this.panel4.Controls.Add(this.cmbSETTMODE);
@@ -709,7 +709,7 @@ namespace CLINICAL_AYURVEDA
             this.dgvSETTMODE.Location = new System.Drawing.Point(6, 35);
             this.dgvSETTMODE.Name = "dgvSETTMODE";
             this.dgvSETTMODE.RowHeadersVisible = false;
-            this.dgvSETTMODE.Size = new System.Drawing.Size(414, 145);
+            this.dgvSETTMODE.Size = new System.Drawing.Size(414, 165);
             this.dgvSETTMODE.TabIndex = 24;
             this.dgvSETTMODE.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSETTMODE_CellContentClick);
             // 
@@ -738,7 +738,7 @@ namespace CLINICAL_AYURVEDA
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(460, 400);
+            this.label24.Location = new System.Drawing.Point(455, 400);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(77, 13);
             this.label24.Text = "BILL TOTALS";
@@ -746,17 +746,17 @@ namespace CLINICAL_AYURVEDA
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(460, 425);
+            this.label12.Location = new System.Drawing.Point(455, 425);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(63, 13);
             this.label12.Text = "TOTAL QTY";
             // 
             // txtTOTQTY
             // 
-            this.txtTOTQTY.Location = new System.Drawing.Point(590, 422);
+            this.txtTOTQTY.Location = new System.Drawing.Point(610, 422);
             this.txtTOTQTY.Name = "txtTOTQTY";
             this.txtTOTQTY.ReadOnly = true;
-            this.txtTOTQTY.Size = new System.Drawing.Size(100, 20);
+            this.txtTOTQTY.Size = new System.Drawing.Size(80, 20);
             this.txtTOTQTY.TabIndex = 25;
             this.txtTOTQTY.Text = "0.00";
             this.txtTOTQTY.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -764,17 +764,17 @@ namespace CLINICAL_AYURVEDA
             // label13
             // 
             this.label13.AutoSize = true;
-            this.label13.Location = new System.Drawing.Point(460, 453);
+            this.label13.Location = new System.Drawing.Point(705, 425);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(77, 13);
             this.label13.Text = "TAXABLE AMT";
             // 
             // txtTAXAMT
             // 
-            this.txtTAXAMT.Location = new System.Drawing.Point(590, 450);
+            this.txtTAXAMT.Location = new System.Drawing.Point(830, 422);
             this.txtTAXAMT.Name = "txtTAXAMT";
             this.txtTAXAMT.ReadOnly = true;
-            this.txtTAXAMT.Size = new System.Drawing.Size(100, 20);
+            this.txtTAXAMT.Size = new System.Drawing.Size(80, 20);
             this.txtTAXAMT.TabIndex = 26;
             this.txtTAXAMT.Text = "0.00";
             this.txtTAXAMT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -782,17 +782,17 @@ namespace CLINICAL_AYURVEDA
             // label14
             // 
             this.label14.AutoSize = true;
-            this.label14.Location = new System.Drawing.Point(460, 481);
+            this.label14.Location = new System.Drawing.Point(455, 450);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(105, 13);
             this.label14.Text = "NON TAXABLE AMT";
             // 
             // txtNONTAXAMT
             // 
-            this.txtNONTAXAMT.Location = new System.Drawing.Point(590, 478);
+            this.txtNONTAXAMT.Location = new System.Drawing.Point(610, 447);
             this.txtNONTAXAMT.Name = "txtNONTAXAMT";
             this.txtNONTAXAMT.ReadOnly = true;
-            this.txtNONTAXAMT.Size = new System.Drawing.Size(100, 20);
+            this.txtNONTAXAMT.Size = new System.Drawing.Size(80, 20);
             this.txtNONTAXAMT.TabIndex = 27;
             this.txtNONTAXAMT.Text = "0.00";
             this.txtNONTAXAMT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -800,17 +800,17 @@ namespace CLINICAL_AYURVEDA
             // label15
             // 
             this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(460, 509);
+            this.label15.Location = new System.Drawing.Point(705, 450);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(28, 13);
             this.label15.Text = "SGST";
             // 
             // txtSGST
             // 
-            this.txtSGST.Location = new System.Drawing.Point(590, 506);
+            this.txtSGST.Location = new System.Drawing.Point(830, 447);
             this.txtSGST.Name = "txtSGST";
             this.txtSGST.ReadOnly = true;
-            this.txtSGST.Size = new System.Drawing.Size(100, 20);
+            this.txtSGST.Size = new System.Drawing.Size(80, 20);
             this.txtSGST.TabIndex = 28;
             this.txtSGST.Text = "0.00";
             this.txtSGST.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -818,17 +818,17 @@ namespace CLINICAL_AYURVEDA
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(710, 425);
+            this.label16.Location = new System.Drawing.Point(455, 475);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(28, 13);
             this.label16.Text = "CGST";
             // 
             // txtCGST
             // 
-            this.txtCGST.Location = new System.Drawing.Point(840, 422);
+            this.txtCGST.Location = new System.Drawing.Point(610, 472);
             this.txtCGST.Name = "txtCGST";
             this.txtCGST.ReadOnly = true;
-            this.txtCGST.Size = new System.Drawing.Size(100, 20);
+            this.txtCGST.Size = new System.Drawing.Size(80, 20);
             this.txtCGST.TabIndex = 29;
             this.txtCGST.Text = "0.00";
             this.txtCGST.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -836,17 +836,17 @@ namespace CLINICAL_AYURVEDA
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(710, 453);
+            this.label17.Location = new System.Drawing.Point(705, 475);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(28, 13);
             this.label17.Text = "IGST";
             // 
             // txtIGST
             // 
-            this.txtIGST.Location = new System.Drawing.Point(840, 450);
+            this.txtIGST.Location = new System.Drawing.Point(830, 472);
             this.txtIGST.Name = "txtIGST";
             this.txtIGST.ReadOnly = true;
-            this.txtIGST.Size = new System.Drawing.Size(100, 20);
+            this.txtIGST.Size = new System.Drawing.Size(80, 20);
             this.txtIGST.TabIndex = 30;
             this.txtIGST.Text = "0.00";
             this.txtIGST.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -854,17 +854,17 @@ namespace CLINICAL_AYURVEDA
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(710, 481);
+            this.label23.Location = new System.Drawing.Point(455, 500);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(63, 13);
             this.label23.Text = "ROUND OFF";
             // 
             // txtROUNDOFF
             // 
-            this.txtROUNDOFF.Location = new System.Drawing.Point(840, 478);
+            this.txtROUNDOFF.Location = new System.Drawing.Point(610, 497);
             this.txtROUNDOFF.Name = "txtROUNDOFF";
             this.txtROUNDOFF.ReadOnly = true;
-            this.txtROUNDOFF.Size = new System.Drawing.Size(100, 20);
+            this.txtROUNDOFF.Size = new System.Drawing.Size(80, 20);
             this.txtROUNDOFF.TabIndex = 31;
             this.txtROUNDOFF.Text = "0.00";
             this.txtROUNDOFF.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -872,43 +872,35 @@ namespace CLINICAL_AYURVEDA
             // label18
             // 
             this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(710, 509);
+            this.label18.Location = new System.Drawing.Point(705, 500);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(84, 13);
             this.label18.Text = "GROSS AMOUNT";
             // 
             // txtGROSSAMOUNT
             // 
-            this.txtGROSSAMOUNT.Location = new System.Drawing.Point(840, 506);
+            this.txtGROSSAMOUNT.Location = new System.Drawing.Point(830, 497);
             this.txtGROSSAMOUNT.Name = "txtGROSSAMOUNT";
             this.txtGROSSAMOUNT.ReadOnly = true;
-            this.txtGROSSAMOUNT.Size = new System.Drawing.Size(100, 20);
+            this.txtGROSSAMOUNT.Size = new System.Drawing.Size(80, 20);
             this.txtGROSSAMOUNT.TabIndex = 32;
             this.txtGROSSAMOUNT.Text = "0.00";
             this.txtGROSSAMOUNT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // label10
-            // 
-            this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(960, 400);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(49, 13);
-            this.label10.Text = "BALANCE";
-            // 
             // label6
             // 
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(960, 425);
+            this.label6.Location = new System.Drawing.Point(455, 525);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(140, 13);
             this.label6.Text = "PREVIOUS ADV. AMOUNT";
             // 
             // txtPREVBALAMT
             // 
-            this.txtPREVBALAMT.Location = new System.Drawing.Point(1070, 422);
+            this.txtPREVBALAMT.Location = new System.Drawing.Point(610, 522);
             this.txtPREVBALAMT.Name = "txtPREVBALAMT";
             this.txtPREVBALAMT.ReadOnly = true;
-            this.txtPREVBALAMT.Size = new System.Drawing.Size(98, 20);
+            this.txtPREVBALAMT.Size = new System.Drawing.Size(80, 20);
             this.txtPREVBALAMT.TabIndex = 33;
             this.txtPREVBALAMT.Text = "0.00";
             this.txtPREVBALAMT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -916,17 +908,17 @@ namespace CLINICAL_AYURVEDA
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(960, 453);
+            this.label22.Location = new System.Drawing.Point(705, 525);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(70, 13);
             this.label22.Text = "NET AMOUNT";
             // 
             // txtNETAMOUNT
             // 
-            this.txtNETAMOUNT.Location = new System.Drawing.Point(1070, 450);
+            this.txtNETAMOUNT.Location = new System.Drawing.Point(830, 522);
             this.txtNETAMOUNT.Name = "txtNETAMOUNT";
             this.txtNETAMOUNT.ReadOnly = true;
-            this.txtNETAMOUNT.Size = new System.Drawing.Size(98, 20);
+            this.txtNETAMOUNT.Size = new System.Drawing.Size(80, 20);
             this.txtNETAMOUNT.TabIndex = 34;
             this.txtNETAMOUNT.Text = "0.00";
             this.txtNETAMOUNT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -934,34 +926,42 @@ namespace CLINICAL_AYURVEDA
             // label11
             // 
             this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(960, 481);
+            this.label11.Location = new System.Drawing.Point(455, 550);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(112, 13);
             this.label11.Text = "REMAINING AMOUNT";
             // 
             // txtREMAMT
             // 
-            this.txtREMAMT.Location = new System.Drawing.Point(1070, 478);
+            this.txtREMAMT.Location = new System.Drawing.Point(610, 547);
             this.txtREMAMT.Name = "txtREMAMT";
             this.txtREMAMT.ReadOnly = true;
-            this.txtREMAMT.Size = new System.Drawing.Size(98, 20);
+            this.txtREMAMT.Size = new System.Drawing.Size(80, 20);
             this.txtREMAMT.TabIndex = 35;
             this.txtREMAMT.Text = "0.00";
             this.txtREMAMT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(705, 400);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(63, 13);
+            this.label10.Text = "IN RUPEES";
+            // 
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.Location = new System.Drawing.Point(960, 509);
+            this.label21.Location = new System.Drawing.Point(705, 550);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(126, 13);
             this.label21.Text = "(after settlement)";
             // 
             // btnSAVE
             // 
-            this.btnSAVE.Location = new System.Drawing.Point(460, 555);
+            this.btnSAVE.Location = new System.Drawing.Point(455, 580);
             this.btnSAVE.Name = "btnSAVE";
-            this.btnSAVE.Size = new System.Drawing.Size(90, 28);
+            this.btnSAVE.Size = new System.Drawing.Size(85, 28);
             this.btnSAVE.TabIndex = 36;
             this.btnSAVE.Text = "SAVE";
             this.btnSAVE.UseVisualStyleBackColor = true;
@@ -969,9 +969,9 @@ namespace CLINICAL_AYURVEDA
             // 
             // btnRESET
             // 
-            this.btnRESET.Location = new System.Drawing.Point(560, 555);
+            this.btnRESET.Location = new System.Drawing.Point(545, 580);
             this.btnRESET.Name = "btnRESET";
-            this.btnRESET.Size = new System.Drawing.Size(90, 28);
+            this.btnRESET.Size = new System.Drawing.Size(85, 28);
             this.btnRESET.TabIndex = 37;
             this.btnRESET.Text = "RESET";
             this.btnRESET.UseVisualStyleBackColor = true;
@@ -979,27 +979,27 @@ namespace CLINICAL_AYURVEDA
             // 
             // btnDELETE
             // 
-            this.btnDELETE.Location = new System.Drawing.Point(660, 555);
+            this.btnDELETE.Location = new System.Drawing.Point(635, 580);
             this.btnDELETE.Name = "btnDELETE";
-            this.btnDELETE.Size = new System.Drawing.Size(90, 28);
+            this.btnDELETE.Size = new System.Drawing.Size(85, 28);
             this.btnDELETE.TabIndex = 38;
             this.btnDELETE.Text = "DELETE";
             this.btnDELETE.UseVisualStyleBackColor = true;
             // 
             // btnBH
             // 
-            this.btnBH.Location = new System.Drawing.Point(760, 555);
+            this.btnBH.Location = new System.Drawing.Point(725, 580);
             this.btnBH.Name = "btnBH";
-            this.btnBH.Size = new System.Drawing.Size(90, 28);
+            this.btnBH.Size = new System.Drawing.Size(85, 28);
             this.btnBH.TabIndex = 39;
             this.btnBH.Text = "BILL HISTORY";
             this.btnBH.UseVisualStyleBackColor = true;
             // 
             // btnCLOSE
             // 
-            this.btnCLOSE.Location = new System.Drawing.Point(860, 555);
+            this.btnCLOSE.Location = new System.Drawing.Point(815, 580);
             this.btnCLOSE.Name = "btnCLOSE";
-            this.btnCLOSE.Size = new System.Drawing.Size(90, 28);
+            this.btnCLOSE.Size = new System.Drawing.Size(85, 28);
             this.btnCLOSE.TabIndex = 40;
             this.btnCLOSE.Text = "CLOSE";
             this.btnCLOSE.UseVisualStyleBackColor = true;
@@ -1009,20 +1009,20 @@ namespace CLINICAL_AYURVEDA
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1180, 600);
+            this.ClientSize = new System.Drawing.Size(920, 620);
             this.Controls.Add(this.btnCLOSE);
             this.Controls.Add(this.btnBH);
             this.Controls.Add(this.btnDELETE);
             this.Controls.Add(this.btnRESET);
             this.Controls.Add(this.btnSAVE);
             this.Controls.Add(this.label21);
+            this.Controls.Add(this.label10);
             this.Controls.Add(this.txtREMAMT);
             this.Controls.Add(this.label11);
             this.Controls.Add(this.txtNETAMOUNT);
             this.Controls.Add(this.label22);
             this.Controls.Add(this.txtPREVBALAMT);
             this.Controls.Add(this.label6);
-            this.Controls.Add(this.label10);
             this.Controls.Add(this.txtGROSSAMOUNT);
             this.Controls.Add(this.label18);
             this.Controls.Add(this.txtROUNDOFF);
