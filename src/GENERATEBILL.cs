@@ -883,8 +883,10 @@ namespace CLINICAL_AYURVEDA
         /// </summary>
         private void cmbPARTICULAR_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // With no particular chosen (as after the list is bound) the cost box is left empty.
             if (cmbPARTICULAR.SelectedIndex == -1)
             {
+                txtCOST.Text = "";
                 return;
             }
             try
