@@ -14,7 +14,7 @@ namespace CLINICAL_AYURVEDA
                 if (e.ColumnIndex == 5 && !string.IsNullOrEmpty(dgvUPLOADDOC.Rows[e.RowIndex].Cells[0].FormattedValue.ToString()))
                 {
                     int DownloafID = Convert.ToInt32(dgvUPLOADDOC.Rows[e.RowIndex].Cells[0].FormattedValue);
-                    string query = "select DocCFSubType,DocFileName, DocFileType,DocFileExtension, DocFileContent from PCSNP_PATEINTDOC where DocId=@DocId";
+                    string query = "select DocCFSubType,DocFileName, DocFileType,DocFileExtension, DocFileContent from TELRONO_PATEINTDOC where DocId=@DocId";
                     cmd = new SqlCommand(query, con);
                     cmd.Parameters.AddWithValue("@DocId", DownloafID);
                     con.Open();
@@ -55,7 +55,7 @@ namespace CLINICAL_AYURVEDA
                         con.Open();
                         // The row is copied into the archive table before the delete below runs,
                         // so the archive holds it before it leaves the live table.
-                        cmd = new SqlCommand("select * from PCSNP_PATEINTDOC where DocId=@DocId", con);
+                        cmd = new SqlCommand("select * from TELRONO_PATEINTDOC where DocId=@DocId", con);
                         cmd.Parameters.AddWithValue("@DocId", DeleteID);
                         reader = cmd.ExecuteReader();
                         var xy = new SqlBulkCopy(con)
@@ -64,12 +64,12 @@ namespace CLINICAL_AYURVEDA
                         };
                         // SqlBulkCopy has no column mappings here, so columns are matched by
                         // position, and PCSNP_PATEINTDOCTEMP must keep the same column order as
-                        // PCSNP_PATEINTDOC.
+                        // TELRONO_PATEINTDOC.
                         xy.WriteToServer(reader);
                         xy.Close();
                         con.Close();
 
-                        var query = "delete from PCSNP_PATEINTDOC where DocId=@DocId";
+                        var query = "delete from TELRONO_PATEINTDOC where DocId=@DocId";
                         cmd = new SqlCommand(query, con);
                         cmd.Parameters.AddWithValue("@DocId", DeleteID);
                         con.Open();

@@ -21,7 +21,7 @@ namespace CLINICAL_AYURVEDA
                 {
                     for (int i = 0; i < dgvTEST.Rows.Count; i++)
                     {
-                        string qry = "insert into PCSNP_PATEINTTEMT(TENAME,TEREMARK,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
+                        string qry = "insert into TELRONO_PATEINTTEMT(TENAME,TEREMARK,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
                          "values(@TENAME,@TEREMARK,@TEMTTYPE,@TEMTCID,@TEMTPID,@TEMTAGNSTCID,@TEMTCTYPE,@TEMTCSUBTYPE,@TEMTDATE,@TEMTSTATUS,@TEMTSESSION,@TEMTFIRM)";
                         cmd = new SqlCommand(qry, con);
 
@@ -57,7 +57,7 @@ namespace CLINICAL_AYURVEDA
                     // this group on its own.
                     for (int i = 0; i < dgvEXAMINATION.Rows.Count; i++)
                     {
-                        string qry = "insert into PCSNP_PATEINTTEMT(TENAME,TEREMARK,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
+                        string qry = "insert into TELRONO_PATEINTTEMT(TENAME,TEREMARK,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
                          "values(@TENAME,@TEREMARK,@TEMTTYPE,@TEMTCID,@TEMTPID,@TEMTAGNSTCID,@TEMTCTYPE,@TEMTCSUBTYPE,@TEMTDATE,@TEMTSTATUS,@TEMTSESSION,@TEMTFIRM)";
                         cmd = new SqlCommand(qry, con);
 
@@ -81,7 +81,7 @@ namespace CLINICAL_AYURVEDA
 
                     for (int i = 0; i < dgvMEDICINE.Rows.Count; i++)
                     {
-                        string qry = "insert into PCSNP_PATEINTTEMT(MEDNAME,MEDIAD,MEDIAT,MEDSPECI,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
+                        string qry = "insert into TELRONO_PATEINTTEMT(MEDNAME,MEDIAD,MEDIAT,MEDSPECI,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
                          "values(@MEDNAME,@MEDIAD,@MEDIAT,@MEDSPECI,@TEMTTYPE,@TEMTCID,@TEMTPID,@TEMTAGNSTCID,@TEMTCTYPE,@TEMTCSUBTYPE,@TEMTDATE,@TEMTSTATUS,@TEMTSESSION,@TEMTFIRM)";
                         cmd = new SqlCommand(qry, con);
 
@@ -108,7 +108,7 @@ namespace CLINICAL_AYURVEDA
 
                     for (int i = 0; i < dgvTREATMENT.Rows.Count; i++)
                     {
-                        string qry = "insert into PCSNP_PATEINTTEMT(TMTNAME,TMTCOST,TMTDAYS,TMTAMOUNT,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
+                        string qry = "insert into TELRONO_PATEINTTEMT(TMTNAME,TMTCOST,TMTDAYS,TMTAMOUNT,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
                        "values(@TMTNAME,@TMTCOST,@TMTDAYS,@TMTAMOUNT,@TEMTTYPE,@TEMTCID,@TEMTPID,@TEMTAGNSTCID,@TEMTCTYPE,@TEMTCSUBTYPE,@TEMTDATE,@TEMTSTATUS,@TEMTSESSION,@TEMTFIRM)";
                         cmd = new SqlCommand(qry, con);
 
@@ -144,7 +144,7 @@ namespace CLINICAL_AYURVEDA
                     // This is an update, not an insert, so the consultation row for this ConsultNo
                     // and Firm must already exist. If nothing matches, no row changes and the
                     // success message still appears.
-                    string query = "update PCSNP_CONSULTID set ConsultDate=@ConsultDate,COutDate=@COutDate,COutTime=@COutTime,CComplaint=@CComplaint,CHistory=@CHistory,CAdviseTesT=@CAdviseTest,CDiagnosis=@CDiagnosis,CFindings=@CFindings,CDays=@CDays," +
+                    string query = "update TELRONO_CONSULTID set ConsultDate=@ConsultDate,COutDate=@COutDate,COutTime=@COutTime,CComplaint=@CComplaint,CHistory=@CHistory,CAdviseTesT=@CAdviseTest,CDiagnosis=@CDiagnosis,CFindings=@CFindings,CDays=@CDays," +
                     "CNextVisit=@CNextVisit,CHSSExtra=@CHSSExtra,CHSSPointA=@CHSSPointA,CHSSPointB=@CHSSPointB,CHSSPointC=@CHSSPointC,CHSSPointD=@CHSSPointD,CHSSScore=@CHSSScore,CStatus=@CStatus,CUid=@CUid where ConsultNo=@ConsultNo and Firm=@Firm";
                     cmd = new SqlCommand(query, con);
 
@@ -220,7 +220,7 @@ namespace CLINICAL_AYURVEDA
                     // This way, saving the same consultation again replaces its rows instead of
                     // doubling them. The delete matches on type, consult id, patient id and firm,
                     // so other consultations, patients or firms are untouched.
-                    string qry1 = "delete from PCSNP_PATEINTTEMT where TEMTTYPE=@TEMTTYPE and TEMTCID=@TEMTCID and TEMTPID=@TEMTPID and TEMTFIRM=@TEMTFIRM";
+                    string qry1 = "delete from TELRONO_PATEINTTEMT where TEMTTYPE=@TEMTTYPE and TEMTCID=@TEMTCID and TEMTPID=@TEMTPID and TEMTFIRM=@TEMTFIRM";
                     cmd = new SqlCommand(qry1, con);
                     cmd.Parameters.AddWithValue("@TEMTTYPE", "TEST");
                     cmd.Parameters.AddWithValue("@TEMTCID", getconsultid);
@@ -231,7 +231,7 @@ namespace CLINICAL_AYURVEDA
 
                     for (int i = 0; i < dgvTEST.Rows.Count; i++)
                     {
-                        string qry = "insert into PCSNP_PATEINTTEMT(TENAME,TEREMARK,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
+                        string qry = "insert into TELRONO_PATEINTTEMT(TENAME,TEREMARK,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
                          "values(@TENAME,@TEREMARK,@TEMTTYPE,@TEMTCID,@TEMTPID,@TEMTAGNSTCID,@TEMTCTYPE,@TEMTCSUBTYPE,@TEMTDATE,@TEMTSTATUS,@TEMTSESSION,@TEMTFIRM)";
                         cmd = new SqlCommand(qry, con);
 
@@ -255,7 +255,7 @@ namespace CLINICAL_AYURVEDA
 
                     // Examination rows are replaced the same way, removed only after the test rows
                     // are written.
-                    string qry2 = "delete from PCSNP_PATEINTTEMT where TEMTTYPE=@TEMTTYPE and TEMTCID=@TEMTCID and TEMTPID=@TEMTPID and TEMTFIRM=@TEMTFIRM";
+                    string qry2 = "delete from TELRONO_PATEINTTEMT where TEMTTYPE=@TEMTTYPE and TEMTCID=@TEMTCID and TEMTPID=@TEMTPID and TEMTFIRM=@TEMTFIRM";
                     cmd = new SqlCommand(qry2, con);
                     cmd.Parameters.AddWithValue("@TEMTTYPE", "EXAMINATION");
                     cmd.Parameters.AddWithValue("@TEMTCID", getconsultid);
@@ -266,7 +266,7 @@ namespace CLINICAL_AYURVEDA
 
                     for (int i = 0; i < dgvEXAMINATION.Rows.Count; i++)
                     {
-                        string qry = "insert into PCSNP_PATEINTTEMT(TENAME,TEREMARK,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
+                        string qry = "insert into TELRONO_PATEINTTEMT(TENAME,TEREMARK,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
                          "values(@TENAME,@TEREMARK,@TEMTTYPE,@TEMTCID,@TEMTPID,@TEMTAGNSTCID,@TEMTCTYPE,@TEMTCSUBTYPE,@TEMTDATE,@TEMTSTATUS,@TEMTSESSION,@TEMTFIRM)";
                         cmd = new SqlCommand(qry, con);
 
@@ -289,7 +289,7 @@ namespace CLINICAL_AYURVEDA
                     }
 
                     // Medicine rows are replaced the same way.
-                    string qry3 = "delete from PCSNP_PATEINTTEMT where TEMTTYPE=@TEMTTYPE and TEMTCID=@TEMTCID and TEMTPID=@TEMTPID and TEMTFIRM=@TEMTFIRM";
+                    string qry3 = "delete from TELRONO_PATEINTTEMT where TEMTTYPE=@TEMTTYPE and TEMTCID=@TEMTCID and TEMTPID=@TEMTPID and TEMTFIRM=@TEMTFIRM";
                     cmd = new SqlCommand(qry3, con);
                     cmd.Parameters.AddWithValue("@TEMTTYPE", "MEDICINE");
                     cmd.Parameters.AddWithValue("@TEMTCID", getconsultid);
@@ -300,7 +300,7 @@ namespace CLINICAL_AYURVEDA
 
                     for (int i = 0; i < dgvMEDICINE.Rows.Count; i++)
                     {
-                        string qry = "insert into PCSNP_PATEINTTEMT(MEDNAME,MEDIAD,MEDIAT,MEDSPECI,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
+                        string qry = "insert into TELRONO_PATEINTTEMT(MEDNAME,MEDIAD,MEDIAT,MEDSPECI,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
                          "values(@MEDNAME,@MEDIAD,@MEDIAT,@MEDSPECI,@TEMTTYPE,@TEMTCID,@TEMTPID,@TEMTAGNSTCID,@TEMTCTYPE,@TEMTCSUBTYPE,@TEMTDATE,@TEMTSTATUS,@TEMTSESSION,@TEMTFIRM)";
                         cmd = new SqlCommand(qry, con);
 
@@ -326,7 +326,7 @@ namespace CLINICAL_AYURVEDA
 
                     // Treatment rows are replaced the same way, as the last group before the
                     // consultation update.
-                    string qry4 = "delete from PCSNP_PATEINTTEMT where TEMTTYPE=@TEMTTYPE and TEMTCID=@TEMTCID and TEMTPID=@TEMTPID and TEMTFIRM=@TEMTFIRM";
+                    string qry4 = "delete from TELRONO_PATEINTTEMT where TEMTTYPE=@TEMTTYPE and TEMTCID=@TEMTCID and TEMTPID=@TEMTPID and TEMTFIRM=@TEMTFIRM";
                     cmd = new SqlCommand(qry4, con);
                     cmd.Parameters.AddWithValue("@TEMTTYPE", "TREATMENT");
                     cmd.Parameters.AddWithValue("@TEMTCID", getconsultid);
@@ -337,7 +337,7 @@ namespace CLINICAL_AYURVEDA
 
                     for (int i = 0; i < dgvTREATMENT.Rows.Count; i++)
                     {
-                        string qry = "insert into PCSNP_PATEINTTEMT(TMTNAME,TMTCOST,TMTDAYS,TMTAMOUNT,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
+                        string qry = "insert into TELRONO_PATEINTTEMT(TMTNAME,TMTCOST,TMTDAYS,TMTAMOUNT,TEMTTYPE,TEMTCID,TEMTPID,TEMTAGNSTCID,TEMTCTYPE,TEMTCSUBTYPE,TEMTDATE,TEMTSTATUS,TEMTSESSION,TEMTFIRM)" +
                        "values(@TMTNAME,@TMTCOST,@TMTDAYS,@TMTAMOUNT,@TEMTTYPE,@TEMTCID,@TEMTPID,@TEMTAGNSTCID,@TEMTCTYPE,@TEMTCSUBTYPE,@TEMTDATE,@TEMTSTATUS,@TEMTSESSION,@TEMTFIRM)";
                         cmd = new SqlCommand(qry, con);
 
@@ -363,7 +363,7 @@ namespace CLINICAL_AYURVEDA
 
                     nvdate = Convert.ToDateTime(dateCONSULT.Text).AddDays(Convert.ToInt32(txtNVDAYS.Text.Trim())).ToString("dd/MM/yyyy");
 
-                    string query = "update PCSNP_CONSULTID set ConsultDate=@ConsultDate,COutDate=@COutDate,COutTime=@COutTime,CComplaint=@CComplaint,CHistory=@CHistory,CAdviseTesT=@CAdviseTest,CDiagnosis=@CDiagnosis,CFindings=@CFindings,CDays=@CDays," +
+                    string query = "update TELRONO_CONSULTID set ConsultDate=@ConsultDate,COutDate=@COutDate,COutTime=@COutTime,CComplaint=@CComplaint,CHistory=@CHistory,CAdviseTesT=@CAdviseTest,CDiagnosis=@CDiagnosis,CFindings=@CFindings,CDays=@CDays," +
                     "CNextVisit=@CNextVisit,CHSSExtra=@CHSSExtra,CHSSPointA=@CHSSPointA,CHSSPointB=@CHSSPointB,CHSSPointC=@CHSSPointC,CHSSPointD=@CHSSPointD,CHSSScore=@CHSSScore,CStatus=@CStatus,CMUid=@CMUid where ConsultNo=@ConsultNo and Firm=@Firm";
                     cmd = new SqlCommand(query, con);
 

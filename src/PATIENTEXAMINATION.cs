@@ -307,7 +307,7 @@ namespace CLINICAL_AYURVEDA
                         drow["TMTDAYS"] = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
                         drow["TMTAMOUNT"] = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                         dty.Rows.Add(drow);
-                        dgvPDISEASE.ClearSelection();
+                        dgvTREATMENT.ClearSelection();
                         cmbTREATMENTNAME.Text = "";
                         txtDAYS.Text = "";
                         txtCOST.Text = "";
@@ -579,7 +579,7 @@ namespace CLINICAL_AYURVEDA
                             conttype = "image/bmp";
                             break;
                     }
-                    string sql = "insert into PCSNP_PATEINTDOC(DocCFNo,DocCFType,DocCFSubType,DocCFPateintId,DocFileName,DocFileType,DocFilePath,DocFileSize,DocFileExtension,DocFileContent)" +
+                    string sql = "insert into TELRONO_PATEINTDOC(DocCFNo,DocCFType,DocCFSubType,DocCFPateintId,DocFileName,DocFileType,DocFilePath,DocFileSize,DocFileExtension,DocFileContent)" +
                         "values(@DocCFNo,@DocCFType,@DocCFSubType,@DocCFPateintId,@DocFileName,@DocFileType,@DocFilePath,@DocFileSize,@DocFileExtension,@DocFileContent)";
                     cmd = new SqlCommand(sql, con);
                     // Each document row is keyed by the consultation number, which
@@ -679,7 +679,7 @@ namespace CLINICAL_AYURVEDA
             try
             {
                 dgvUPLOADDOC.DataSource = null;
-                string str = "select DocId,DocCFType,DocCFSubType,DocFileName,DocFileType,DocFilePath from PCSNP_PATEINTDOC where DocCFNo=@DocCFNo order by DocId";
+                string str = "select DocId,DocCFType,DocCFSubType,DocFileName,DocFileType,DocFilePath from TELRONO_PATEINTDOC where DocCFNo=@DocCFNo order by DocId";
                 da = new SqlDataAdapter(str, con);
                 da.SelectCommand.Parameters.AddWithValue("@DocCFNo", getconsultid);
                 dt = new DataTable();
