@@ -9,6 +9,280 @@ namespace CLINICAL_AYURVEDA
 {
     public partial class PATIENTEXAMINATION : Form
     {
+        DataLAccess dlac = new DataLAccess();
+        SqlConnection con = null;
+        SqlCommand cmd = null;
+        SqlDataAdapter da = null;
+        SqlDataReader reader = null;
+        DataTable dt = null;
+        OpenFileDialog dlgrddoc = null;
+        string getpatientid = "", getconsultid = "", date, session, organization, peuid, helptext, nvdate;
+        string hsspointa = "", hsspointb = "", hsspointc = "", hsspointd = "", hssscore = "";
+        /// <summary>
+        /// nvdays is the default next-visit day count. Uploaded images are scaled to fit imgw by
+        /// imgh and converted under convertimagepath, the program's settings folder.
+        /// </summary>
+        int nvdays = 7, imgw = 800, imgh = 800, row, medicinerowindex, treatmentrowindex;
+        string convertimagepath = @"C:\CLINICALAYURVEDAREPORTS\";
+
+        public PATIENTEXAMINATION()
+        {
+            dlac.CreateConnection();
+            con = new SqlConnection(dlac.SqlCon.ConnectionString);
+            InitializeComponent();
+        }
+
+        private void PATIENTEXAMINATION_Load(object sender, EventArgs e)
+        {
+            // The owner must be the LOGIN form; the firm is the part of its title after "->".
+            LOGIN l = (LOGIN)this.Owner;
+            date = l.label9.Text;
+            organization = l.Text.Substring(l.Text.IndexOf("->") + 2);
+            session = l.label13.Text;
+            peuid = l.lbluid.Text;
+            this.Text = "PATIENT EXAMINATION->" + organization;
+            txtNVDAYS.Text = nvdays.ToString();
+            // The test and examination grids list every name of the master with an empty remark;
+            // saving writes one line per name.
+            MASTERBIND(dgvTEST, "TEST");
+            MASTERBIND(dgvEXAMINATION, "EXAMINATION");
+        }
+
+        private void MASTERBIND(DataGridView dgv, string mastertype)
+        {
+            try
+            {
+                string q = "select MASTERNAME,'' as REMARK from TELRONO_MASTER where MASTERTYPE=@MASTERTYPE order by MASTERNAME";
+                da = new SqlDataAdapter(q, con);
+                da.SelectCommand.Parameters.AddWithValue("@MASTERTYPE", mastertype);
+                DataTable dtm = new DataTable();
+                da.Fill(dtm);
+                dgv.AutoGenerateColumns = false;
+                dgv.DataSource = dtm;
+            }
+            catch (SqlException ex) { MessageBox.Show(ex.Message); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            finally { con.Close(); }
+        }
+
+        /// <summary>
+        /// Finds the patient by exact id, name or mobile number and lists their consults. New takes
+        /// the latest consult that is neither completed nor cancelled (the open one), Modify the
+        /// latest completed one, whose lines are then loaded.
+        /// </summary>
+        private void txtSEARCH_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                getpatientid = "";
+                getconsultid = "";
+                string q = "select PateintId,PateintName,Age from TELRONO_PATEINT where (PateintId = @SearchTerm or PateintName = @SearchTerm or MobileNo = @SearchTerm) and Type=@Type";
+                da = new SqlDataAdapter(q, con);
+                da.SelectCommand.Parameters.AddWithValue("@SearchTerm", txtSEARCH.Text.Trim());
+                da.SelectCommand.Parameters.AddWithValue("@Type", "Patient");
+                dt = new DataTable();
+                da.Fill(dt);
+                if (dt.Rows.Count > 0)
+                {
+                    getpatientid = dt.Rows[0]["PateintId"].ToString();
+                    lblPATIENTID.Text = "PATIENT ID : " + getpatientid;
+                    lblPATIENTNAME.Text = "PATIENT NAME : " + dt.Rows[0]["PateintName"].ToString();
+                    lblPATIENTAGE.Text = "PATIENT AGE : " + dt.Rows[0]["Age"].ToString();
+                    string q2 = "select ConsultNo,ConsultDate,CStatus from TELRONO_CONSULTID where CPateintId=@CPateintId and CType=@CType and Firm=@Firm order by ConsultId DESC";
+                    da = new SqlDataAdapter(q2, con);
+                    da.SelectCommand.Parameters.AddWithValue("@CPateintId", getpatientid);
+                    da.SelectCommand.Parameters.AddWithValue("@CType", "Consult");
+                    da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
+                    DataTable dtc = new DataTable();
+                    da.Fill(dtc);
+                    foreach (DataRow r in dtc.Rows)
+                    {
+                        if (r["CStatus"].ToString().Equals("Completed") == rbtnMODIFY.Checked && !r["CStatus"].ToString().Equals("Cancelled"))
+                        {
+                            getconsultid = r["ConsultNo"].ToString();
+                            break;
+                        }
+                    }
+                    dgvCONSULT.AutoGenerateColumns = false;
+                    dgvCONSULT.DataSource = dtc;
+                }
+                else
+                {
+                    lblPATIENTID.Text = "PATIENT ID : ";
+                    lblPATIENTNAME.Text = "PATIENT NAME : ";
+                    lblPATIENTAGE.Text = "PATIENT AGE : ";
+                    dgvCONSULT.DataSource = null;
+                }
+                lblCONSULTNO.Text = "CONSULT NO. " + getconsultid;
+                if (rbtnMODIFY.Checked && !string.IsNullOrEmpty(getconsultid))
+                {
+                    CONSULTLOAD();
+                }
+            }
+            catch (SqlException ex) { MessageBox.Show(ex.Message); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            finally { con.Close(); }
+        }
+
+        /// <summary>
+        /// SEARCHFORM ("Examination Profile") hands back the chosen patient and consult.
+        /// </summary>
+        public void PassConsult(string patientid, string consultid)
+        {
+            txtSEARCH.Text = patientid;
+            if (!string.IsNullOrEmpty(getpatientid))
+            {
+                getconsultid = consultid;
+                lblCONSULTNO.Text = "CONSULT NO. " + getconsultid;
+                if (rbtnMODIFY.Checked)
+                {
+                    CONSULTLOAD();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads a saved consult for Modify: its entries, HSS values, test and examination remarks,
+        /// and its medicine and treatment lines, which the grids then hold as bound tables.
+        /// </summary>
+        private void CONSULTLOAD()
+        {
+            try
+            {
+                string q = "select ConsultDate,CComplaint,CHistory,CAdviseTest,CDiagnosis,CFindings,CDays,CHSSExtra,CHSSPointA,CHSSPointB,CHSSPointC,CHSSPointD,CHSSScore from TELRONO_CONSULTID where ConsultNo=@ConsultNo and Firm=@Firm";
+                da = new SqlDataAdapter(q, con);
+                da.SelectCommand.Parameters.AddWithValue("@ConsultNo", getconsultid);
+                da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
+                dt = new DataTable();
+                da.Fill(dt);
+                if (dt.Rows.Count > 0)
+                {
+                    DataRow r = dt.Rows[0];
+                    dateCONSULT.Value = Convert.ToDateTime(r["ConsultDate"]);
+                    txtCOMPLAINTS.Text = r["CComplaint"].ToString();
+                    txtHISTORY.Text = r["CHistory"].ToString();
+                    txtADVICETEST.Text = r["CAdviseTest"].ToString();
+                    txtDIAGNOSIS.Text = r["CDiagnosis"].ToString();
+                    txtFINDINGS.Text = r["CFindings"].ToString();
+                    txtNVDAYS.Text = r["CDays"].ToString();
+                    chkHSSScore.Checked = r["CHSSExtra"].ToString().Equals("True");
+                    hsspointa = r["CHSSPointA"].ToString();
+                    hsspointb = r["CHSSPointB"].ToString();
+                    hsspointc = r["CHSSPointC"].ToString();
+                    hsspointd = r["CHSSPointD"].ToString();
+                    hssscore = r["CHSSScore"].ToString();
+                }
+                foreach (DataGridView g in new DataGridView[] { dgvTEST, dgvEXAMINATION })
+                {
+                    DataTable dtl = CONSULTLINES("TENAME,TEREMARK", g == dgvTEST ? "TEST" : "EXAMINATION");
+                    foreach (DataGridViewRow gr in g.Rows)
+                    {
+                        gr.Cells[1].Value = "";
+                        foreach (DataRow r in dtl.Rows)
+                        {
+                            if (gr.Cells[0].FormattedValue.ToString().Equals(r["TENAME"].ToString()))
+                            {
+                                gr.Cells[1].Value = r["TEREMARK"].ToString();
+                            }
+                        }
+                    }
+                }
+                dgvMEDICINE.DataSource = null;
+                dgvMEDICINE.Rows.Clear();
+                DataTable dtmed = CONSULTLINES("MEDNAME,MEDIAD,MEDIAT,MEDSPECI", "MEDICINE");
+                if (dtmed.Rows.Count > 0)
+                {
+                    dgvMEDICINE.AutoGenerateColumns = false;
+                    dgvMEDICINE.DataSource = dtmed;
+                }
+                dgvTREATMENT.DataSource = null;
+                dgvTREATMENT.Rows.Clear();
+                DataTable dttmt = CONSULTLINES("TMTNAME,TMTCOST,TMTDAYS,TMTAMOUNT", "TREATMENT");
+                if (dttmt.Rows.Count > 0)
+                {
+                    dgvTREATMENT.AutoGenerateColumns = false;
+                    dgvTREATMENT.DataSource = dttmt;
+                }
+                GRIDUPLOADDOCBIND();
+            }
+            catch (SqlException ex) { MessageBox.Show(ex.Message); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            finally { con.Close(); }
+        }
+
+        private DataTable CONSULTLINES(string columns, string temttype)
+        {
+            da = new SqlDataAdapter("select " + columns + " from TELRONO_PATEINTTEMT where TEMTCID=@TEMTCID and TEMTTYPE=@TEMTTYPE and TEMTFIRM=@TEMTFIRM", con);
+            da.SelectCommand.Parameters.AddWithValue("@TEMTCID", getconsultid);
+            da.SelectCommand.Parameters.AddWithValue("@TEMTTYPE", temttype);
+            da.SelectCommand.Parameters.AddWithValue("@TEMTFIRM", organization);
+            DataTable dtl = new DataTable();
+            da.Fill(dtl);
+            return dtl;
+        }
+
+        /// <summary>
+        /// Saves the consultation and then shows its consult report. A save that goes through
+        /// empties the search box, whose search then clears getconsultid.
+        /// </summary>
+        private void btnSAVE_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(getpatientid))
+            {
+                MessageBox.Show("PATIENT ID SHOUDLN'T EMPTY");
+                txtSEARCH.Focus();
+            }
+            else if (string.IsNullOrEmpty(getconsultid))
+            {
+                MessageBox.Show("CONSULATION ID SHOUDLN'T EMPTY");
+            }
+            else
+            {
+                string cid = getconsultid, pid = getpatientid;
+                SAVEDATA();
+                if (string.IsNullOrEmpty(getconsultid))
+                {
+                    REPORT.CONSULTFORM frmconsult = new REPORT.CONSULTFORM();
+                    PASSCONSULTDATA pcd = new PASSCONSULTDATA(frmconsult.CONSULTDATA);
+                    pcd(cid, pid, session, organization, "Consult");
+                    frmconsult.Show();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ticking HSS asks for its four points; the score is their sum. Unticking clears them.
+        /// </summary>
+        private void chkHSSScore_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                hsspointa = ""; hsspointb = ""; hsspointc = ""; hsspointd = ""; hssscore = "";
+                if (chkHSSScore.Checked)
+                {
+                    hsspointa = Microsoft.VisualBasic.Interaction.InputBox("HSS POINT A", "HSS SCORE", "0");
+                    hsspointb = Microsoft.VisualBasic.Interaction.InputBox("HSS POINT B", "HSS SCORE", "0");
+                    hsspointc = Microsoft.VisualBasic.Interaction.InputBox("HSS POINT C", "HSS SCORE", "0");
+                    hsspointd = Microsoft.VisualBasic.Interaction.InputBox("HSS POINT D", "HSS SCORE", "0");
+                    hssscore = (Convert.ToDouble(hsspointa) + Convert.ToDouble(hsspointb) + Convert.ToDouble(hsspointc) + Convert.ToDouble(hsspointd)).ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                hsspointa = ""; hsspointb = ""; hsspointc = ""; hsspointd = ""; hssscore = "";
+                chkHSSScore.Checked = false;
+            }
+        }
+
+        private void dgvMEDICINE_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == 0)
+            {
+                dgvMEDICINE.Rows.RemoveAt(e.RowIndex);
+            }
+        }
+
         /// <summary>
         /// Clears the examination entries but keeps the selected patient and consultation ids, so
         /// entry can start again for the same visit.
