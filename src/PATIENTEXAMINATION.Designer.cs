@@ -736,28 +736,24 @@ namespace CLINICAL_AYURVEDA
             // 
             // Column17
             // 
-            this.Column17.DataPropertyName = "MEDNAME";
             this.Column17.HeaderText = "MEDICINE";
             this.Column17.Name = "Column17";
             this.Column17.Width = 120;
             // 
             // Column18
             // 
-            this.Column18.DataPropertyName = "MEDIAD";
             this.Column18.HeaderText = "IN A DAY";
             this.Column18.Name = "Column18";
             this.Column18.Width = 65;
             // 
             // Column19
             // 
-            this.Column19.DataPropertyName = "MEDIAT";
             this.Column19.HeaderText = "TIME";
             this.Column19.Name = "Column19";
             this.Column19.Width = 70;
             // 
             // Column20
             // 
-            this.Column20.DataPropertyName = "MEDSPECI";
             this.Column20.HeaderText = "SPECIFICATION";
             this.Column20.Name = "Column20";
             this.Column20.Width = 90;
@@ -772,28 +768,24 @@ namespace CLINICAL_AYURVEDA
             // 
             // Column22
             // 
-            this.Column22.DataPropertyName = "TMTNAME";
             this.Column22.HeaderText = "TREATMENT";
             this.Column22.Name = "Column22";
             this.Column22.Width = 130;
             // 
             // Column23
             // 
-            this.Column23.DataPropertyName = "TMTCOST";
             this.Column23.HeaderText = "COST";
             this.Column23.Name = "Column23";
             this.Column23.Width = 65;
             // 
             // Column24
             // 
-            this.Column24.DataPropertyName = "TMTDAYS";
             this.Column24.HeaderText = "DAYS";
             this.Column24.Name = "Column24";
             this.Column24.Width = 55;
             // 
             // Column25
             // 
-            this.Column25.DataPropertyName = "TMTAMOUNT";
             this.Column25.HeaderText = "AMOUNT";
             this.Column25.Name = "Column25";
             this.Column25.Width = 75;

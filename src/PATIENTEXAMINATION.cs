@@ -20,10 +20,11 @@ namespace CLINICAL_AYURVEDA
         string hsspointa = "", hsspointb = "", hsspointc = "", hsspointd = "", hssscore = "";
         /// <summary>
         /// nvdays is the default next-visit day count. Uploaded images are scaled to fit imgw by
-        /// imgh and converted under convertimagepath, the program's settings folder.
+        /// imgh and converted under convertimagepath, the temp folder (its path ends with a
+        /// separator).
         /// </summary>
         int nvdays = 7, imgw = 800, imgh = 800, row, medicinerowindex, treatmentrowindex;
-        string convertimagepath = @"C:\CLINICALAYURVEDAREPORTS\";
+        string convertimagepath = Path.GetTempPath();
 
         public PATIENTEXAMINATION()
         {
@@ -143,7 +144,7 @@ namespace CLINICAL_AYURVEDA
 
         /// <summary>
         /// Loads a saved consult for Modify: its entries, HSS values, test and examination remarks,
-        /// and its medicine and treatment lines, which the grids then hold as bound tables.
+        /// its medicine and treatment lines and its documents.
         /// </summary>
         private void CONSULTLOAD()
         {
@@ -187,21 +188,19 @@ namespace CLINICAL_AYURVEDA
                         }
                     }
                 }
+                // The lines go in as rows of their own, not as a bound table, because Mono's grid
+                // does not delete a bound row on Rows.RemoveAt (the REMOVE buttons).
                 dgvMEDICINE.DataSource = null;
                 dgvMEDICINE.Rows.Clear();
-                DataTable dtmed = CONSULTLINES("MEDNAME,MEDIAD,MEDIAT,MEDSPECI", "MEDICINE");
-                if (dtmed.Rows.Count > 0)
+                foreach (DataRow r in CONSULTLINES("MEDNAME,MEDIAD,MEDIAT,MEDSPECI", "MEDICINE").Rows)
                 {
-                    dgvMEDICINE.AutoGenerateColumns = false;
-                    dgvMEDICINE.DataSource = dtmed;
+                    dgvMEDICINE.Rows.Add(null, r["MEDNAME"], r["MEDIAD"], r["MEDIAT"], r["MEDSPECI"]);
                 }
                 dgvTREATMENT.DataSource = null;
                 dgvTREATMENT.Rows.Clear();
-                DataTable dttmt = CONSULTLINES("TMTNAME,TMTCOST,TMTDAYS,TMTAMOUNT", "TREATMENT");
-                if (dttmt.Rows.Count > 0)
+                foreach (DataRow r in CONSULTLINES("TMTNAME,TMTCOST,TMTDAYS,TMTAMOUNT", "TREATMENT").Rows)
                 {
-                    dgvTREATMENT.AutoGenerateColumns = false;
-                    dgvTREATMENT.DataSource = dttmt;
+                    dgvTREATMENT.Rows.Add(null, r["TMTNAME"], r["TMTCOST"], r["TMTDAYS"], r["TMTAMOUNT"]);
                 }
                 GRIDUPLOADDOCBIND();
             }
@@ -821,7 +820,7 @@ namespace CLINICAL_AYURVEDA
                     // its aspect ratio, and re-encoded as PNG under convertimagepath.
                     // convertimagepath is joined by plain concatenation, so it must already end
                     // with a path separator.
-                    Image img = ResizeImage(new Bitmap(Image.FromFile(Path.GetDirectoryName(dlgrddoc.FileName) + @"\" + Path.GetFileName(dlgrddoc.FileName))), new Size(imgw, imgh));
+                    Image img = ResizeImage(new Bitmap(Image.FromFile(Path.Combine(Path.GetDirectoryName(dlgrddoc.FileName), Path.GetFileName(dlgrddoc.FileName)))), new Size(imgw, imgh));
                     img.Save(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
                     FileStream fs = new FileStream(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png",
                            FileMode.Open, FileAccess.Read);
