@@ -110,7 +110,7 @@ namespace CLINICAL_AYURVEDA
             this.toolStripClose});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.Size = new System.Drawing.Size(1280, 25);
+            this.toolStrip1.Size = new System.Drawing.Size(1114, 25);
             this.toolStrip1.TabIndex = 200;
             this.toolStrip1.Text = "toolStrip1";
             // 
@@ -127,16 +127,16 @@ namespace CLINICAL_AYURVEDA
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(5, 28);
+            this.label1.Location = new System.Drawing.Point(4, 28);
             this.label1.Name = "label1";
             this.label1.Text = "SEARCH PATIENT(F3)";
             this.label1.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             // 
             // txtSEARCH
             // 
-            this.txtSEARCH.Location = new System.Drawing.Point(5, 48);
+            this.txtSEARCH.Location = new System.Drawing.Point(4, 48);
             this.txtSEARCH.Name = "txtSEARCH";
-            this.txtSEARCH.Size = new System.Drawing.Size(260, 27);
+            this.txtSEARCH.Size = new System.Drawing.Size(191, 27);
             this.txtSEARCH.TabIndex = 0;
             this.txtSEARCH.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSEARCH.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -146,7 +146,7 @@ namespace CLINICAL_AYURVEDA
             // 
             this.rbtnNEW.AutoSize = true;
             this.rbtnNEW.Checked = true;
-            this.rbtnNEW.Location = new System.Drawing.Point(275, 52);
+            this.rbtnNEW.Location = new System.Drawing.Point(200, 52);
             this.rbtnNEW.Name = "rbtnNEW";
             this.rbtnNEW.TabIndex = 1;
             this.rbtnNEW.TabStop = true;
@@ -157,7 +157,7 @@ namespace CLINICAL_AYURVEDA
             // rbtnMODIFY
             // 
             this.rbtnMODIFY.AutoSize = true;
-            this.rbtnMODIFY.Location = new System.Drawing.Point(345, 52);
+            this.rbtnMODIFY.Location = new System.Drawing.Point(265, 52);
             this.rbtnMODIFY.Name = "rbtnMODIFY";
             this.rbtnMODIFY.TabIndex = 2;
             this.rbtnMODIFY.Text = "MODIFY(F2)";
@@ -167,7 +167,7 @@ namespace CLINICAL_AYURVEDA
             // lblPATIENTID
             // 
             this.lblPATIENTID.AutoSize = true;
-            this.lblPATIENTID.Location = new System.Drawing.Point(5, 80);
+            this.lblPATIENTID.Location = new System.Drawing.Point(4, 80);
             this.lblPATIENTID.Name = "lblPATIENTID";
             this.lblPATIENTID.Text = "PATIENT ID : ";
             this.lblPATIENTID.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -176,7 +176,7 @@ namespace CLINICAL_AYURVEDA
             // lblPATIENTNAME
             // 
             this.lblPATIENTNAME.AutoSize = true;
-            this.lblPATIENTNAME.Location = new System.Drawing.Point(5, 100);
+            this.lblPATIENTNAME.Location = new System.Drawing.Point(4, 100);
             this.lblPATIENTNAME.Name = "lblPATIENTNAME";
             this.lblPATIENTNAME.Text = "PATIENT NAME : ";
             this.lblPATIENTNAME.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -184,7 +184,7 @@ namespace CLINICAL_AYURVEDA
             // lblPATIENTAGE
             // 
             this.lblPATIENTAGE.AutoSize = true;
-            this.lblPATIENTAGE.Location = new System.Drawing.Point(5, 120);
+            this.lblPATIENTAGE.Location = new System.Drawing.Point(4, 120);
             this.lblPATIENTAGE.Name = "lblPATIENTAGE";
             this.lblPATIENTAGE.Text = "PATIENT AGE : ";
             this.lblPATIENTAGE.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -192,7 +192,7 @@ namespace CLINICAL_AYURVEDA
             // lblCONSULTNO
             // 
             this.lblCONSULTNO.AutoSize = true;
-            this.lblCONSULTNO.Location = new System.Drawing.Point(5, 140);
+            this.lblCONSULTNO.Location = new System.Drawing.Point(4, 140);
             this.lblCONSULTNO.Name = "lblCONSULTNO";
             this.lblCONSULTNO.Text = "CONSULT NO. ";
             this.lblCONSULTNO.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -207,10 +207,10 @@ namespace CLINICAL_AYURVEDA
             this.Column1,
             this.Column2,
             this.Column3});
-            this.dgvCONSULT.Location = new System.Drawing.Point(5, 165);
+            this.dgvCONSULT.Location = new System.Drawing.Point(4, 165);
             this.dgvCONSULT.Name = "dgvCONSULT";
             this.dgvCONSULT.RowHeadersWidth = 15;
-            this.dgvCONSULT.Size = new System.Drawing.Size(415, 110);
+            this.dgvCONSULT.Size = new System.Drawing.Size(361, 110);
             this.dgvCONSULT.TabIndex = 108;
             this.dgvCONSULT.TabStop = false;
             this.dgvCONSULT.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvCONSULT_DataBindingComplete);
@@ -222,10 +222,10 @@ namespace CLINICAL_AYURVEDA
             this.dgvPDISEASE.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvPDISEASE.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Column4});
-            this.dgvPDISEASE.Location = new System.Drawing.Point(5, 280);
+            this.dgvPDISEASE.Location = new System.Drawing.Point(4, 280);
             this.dgvPDISEASE.Name = "dgvPDISEASE";
             this.dgvPDISEASE.RowHeadersWidth = 15;
-            this.dgvPDISEASE.Size = new System.Drawing.Size(415, 95);
+            this.dgvPDISEASE.Size = new System.Drawing.Size(361, 95);
             this.dgvPDISEASE.TabIndex = 109;
             this.dgvPDISEASE.TabStop = false;
             this.dgvPDISEASE.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvPDISEASE_DataBindingComplete);
@@ -238,10 +238,10 @@ namespace CLINICAL_AYURVEDA
             this.dgvTEST.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Column5,
             this.Column6});
-            this.dgvTEST.Location = new System.Drawing.Point(5, 380);
+            this.dgvTEST.Location = new System.Drawing.Point(4, 380);
             this.dgvTEST.Name = "dgvTEST";
             this.dgvTEST.RowHeadersWidth = 15;
-            this.dgvTEST.Size = new System.Drawing.Size(415, 145);
+            this.dgvTEST.Size = new System.Drawing.Size(361, 145);
             this.dgvTEST.TabIndex = 20;
             this.dgvTEST.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvTEST_DataBindingComplete);
             // 
@@ -253,17 +253,17 @@ namespace CLINICAL_AYURVEDA
             this.dgvEXAMINATION.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Column7,
             this.Column8});
-            this.dgvEXAMINATION.Location = new System.Drawing.Point(5, 530);
+            this.dgvEXAMINATION.Location = new System.Drawing.Point(4, 530);
             this.dgvEXAMINATION.Name = "dgvEXAMINATION";
             this.dgvEXAMINATION.RowHeadersWidth = 15;
-            this.dgvEXAMINATION.Size = new System.Drawing.Size(415, 145);
+            this.dgvEXAMINATION.Size = new System.Drawing.Size(361, 145);
             this.dgvEXAMINATION.TabIndex = 21;
             this.dgvEXAMINATION.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvEXAMINATION_DataBindingComplete);
             // 
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(430, 32);
+            this.label2.Location = new System.Drawing.Point(374, 32);
             this.label2.Name = "label2";
             this.label2.Text = "CONSULT DATE";
             // 
@@ -271,15 +271,15 @@ namespace CLINICAL_AYURVEDA
             // 
             this.dateCONSULT.CustomFormat = "dd/MM/yyyy";
             this.dateCONSULT.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dateCONSULT.Location = new System.Drawing.Point(540, 28);
+            this.dateCONSULT.Location = new System.Drawing.Point(470, 28);
             this.dateCONSULT.Name = "dateCONSULT";
-            this.dateCONSULT.Size = new System.Drawing.Size(110, 22);
+            this.dateCONSULT.Size = new System.Drawing.Size(96, 22);
             this.dateCONSULT.TabIndex = 3;
             // 
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(430, 55);
+            this.label3.Location = new System.Drawing.Point(374, 55);
             this.label3.Name = "label3";
             this.label3.Text = "COMPLAINTS";
             // 
@@ -287,15 +287,15 @@ namespace CLINICAL_AYURVEDA
             // 
             this.txtCOMPLAINTS.Multiline = true;
             this.txtCOMPLAINTS.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtCOMPLAINTS.Location = new System.Drawing.Point(430, 73);
+            this.txtCOMPLAINTS.Location = new System.Drawing.Point(374, 73);
             this.txtCOMPLAINTS.Name = "txtCOMPLAINTS";
-            this.txtCOMPLAINTS.Size = new System.Drawing.Size(410, 52);
+            this.txtCOMPLAINTS.Size = new System.Drawing.Size(357, 52);
             this.txtCOMPLAINTS.TabIndex = 4;
             // 
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(430, 129);
+            this.label4.Location = new System.Drawing.Point(374, 129);
             this.label4.Name = "label4";
             this.label4.Text = "HISTORY";
             // 
@@ -303,15 +303,15 @@ namespace CLINICAL_AYURVEDA
             // 
             this.txtHISTORY.Multiline = true;
             this.txtHISTORY.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtHISTORY.Location = new System.Drawing.Point(430, 147);
+            this.txtHISTORY.Location = new System.Drawing.Point(374, 147);
             this.txtHISTORY.Name = "txtHISTORY";
-            this.txtHISTORY.Size = new System.Drawing.Size(410, 52);
+            this.txtHISTORY.Size = new System.Drawing.Size(357, 52);
             this.txtHISTORY.TabIndex = 5;
             // 
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(430, 203);
+            this.label5.Location = new System.Drawing.Point(374, 203);
             this.label5.Name = "label5";
             this.label5.Text = "ADVICE TEST";
             // 
@@ -319,15 +319,15 @@ namespace CLINICAL_AYURVEDA
             // 
             this.txtADVICETEST.Multiline = true;
             this.txtADVICETEST.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtADVICETEST.Location = new System.Drawing.Point(430, 221);
+            this.txtADVICETEST.Location = new System.Drawing.Point(374, 221);
             this.txtADVICETEST.Name = "txtADVICETEST";
-            this.txtADVICETEST.Size = new System.Drawing.Size(410, 52);
+            this.txtADVICETEST.Size = new System.Drawing.Size(357, 52);
             this.txtADVICETEST.TabIndex = 6;
             // 
             // label6
             // 
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(430, 277);
+            this.label6.Location = new System.Drawing.Point(374, 277);
             this.label6.Name = "label6";
             this.label6.Text = "DIAGNOSIS";
             // 
@@ -335,15 +335,15 @@ namespace CLINICAL_AYURVEDA
             // 
             this.txtDIAGNOSIS.Multiline = true;
             this.txtDIAGNOSIS.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtDIAGNOSIS.Location = new System.Drawing.Point(430, 295);
+            this.txtDIAGNOSIS.Location = new System.Drawing.Point(374, 295);
             this.txtDIAGNOSIS.Name = "txtDIAGNOSIS";
-            this.txtDIAGNOSIS.Size = new System.Drawing.Size(410, 52);
+            this.txtDIAGNOSIS.Size = new System.Drawing.Size(357, 52);
             this.txtDIAGNOSIS.TabIndex = 7;
             // 
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(430, 351);
+            this.label7.Location = new System.Drawing.Point(374, 351);
             this.label7.Name = "label7";
             this.label7.Text = "FINDINGS";
             // 
@@ -351,29 +351,29 @@ namespace CLINICAL_AYURVEDA
             // 
             this.txtFINDINGS.Multiline = true;
             this.txtFINDINGS.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtFINDINGS.Location = new System.Drawing.Point(430, 369);
+            this.txtFINDINGS.Location = new System.Drawing.Point(374, 369);
             this.txtFINDINGS.Name = "txtFINDINGS";
-            this.txtFINDINGS.Size = new System.Drawing.Size(410, 52);
+            this.txtFINDINGS.Size = new System.Drawing.Size(357, 52);
             this.txtFINDINGS.TabIndex = 8;
             // 
             // label8
             // 
             this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(430, 429);
+            this.label8.Location = new System.Drawing.Point(374, 429);
             this.label8.Name = "label8";
             this.label8.Text = "NEXT VISIT (DAYS)";
             // 
             // txtNVDAYS
             // 
-            this.txtNVDAYS.Location = new System.Drawing.Point(560, 425);
+            this.txtNVDAYS.Location = new System.Drawing.Point(487, 425);
             this.txtNVDAYS.Name = "txtNVDAYS";
-            this.txtNVDAYS.Size = new System.Drawing.Size(60, 22);
+            this.txtNVDAYS.Size = new System.Drawing.Size(52, 22);
             this.txtNVDAYS.TabIndex = 9;
             // 
             // chkHSSScore
             // 
             this.chkHSSScore.AutoSize = true;
-            this.chkHSSScore.Location = new System.Drawing.Point(640, 427);
+            this.chkHSSScore.Location = new System.Drawing.Point(557, 427);
             this.chkHSSScore.Name = "chkHSSScore";
             this.chkHSSScore.TabIndex = 10;
             this.chkHSSScore.Text = "HSS SCORE";
@@ -382,9 +382,9 @@ namespace CLINICAL_AYURVEDA
             // 
             // btnBROWSE
             // 
-            this.btnBROWSE.Location = new System.Drawing.Point(430, 457);
+            this.btnBROWSE.Location = new System.Drawing.Point(374, 457);
             this.btnBROWSE.Name = "btnBROWSE";
-            this.btnBROWSE.Size = new System.Drawing.Size(80, 27);
+            this.btnBROWSE.Size = new System.Drawing.Size(70, 27);
             this.btnBROWSE.TabIndex = 22;
             this.btnBROWSE.Text = "BROWSE";
             this.btnBROWSE.UseVisualStyleBackColor = true;
@@ -392,9 +392,9 @@ namespace CLINICAL_AYURVEDA
             // 
             // btnUPLOAD
             // 
-            this.btnUPLOAD.Location = new System.Drawing.Point(515, 457);
+            this.btnUPLOAD.Location = new System.Drawing.Point(448, 457);
             this.btnUPLOAD.Name = "btnUPLOAD";
-            this.btnUPLOAD.Size = new System.Drawing.Size(80, 27);
+            this.btnUPLOAD.Size = new System.Drawing.Size(70, 27);
             this.btnUPLOAD.TabIndex = 23;
             this.btnUPLOAD.Text = "UPLOAD";
             this.btnUPLOAD.UseVisualStyleBackColor = true;
@@ -403,7 +403,7 @@ namespace CLINICAL_AYURVEDA
             // lblDOC
             // 
             this.lblDOC.AutoSize = true;
-            this.lblDOC.Location = new System.Drawing.Point(600, 463);
+            this.lblDOC.Location = new System.Drawing.Point(522, 463);
             this.lblDOC.Name = "lblDOC";
             this.lblDOC.Text = "";
             // 
@@ -420,10 +420,10 @@ namespace CLINICAL_AYURVEDA
             this.Column13,
             this.Column14,
             this.Column15});
-            this.dgvUPLOADDOC.Location = new System.Drawing.Point(430, 489);
+            this.dgvUPLOADDOC.Location = new System.Drawing.Point(374, 489);
             this.dgvUPLOADDOC.Name = "dgvUPLOADDOC";
             this.dgvUPLOADDOC.RowHeadersWidth = 15;
-            this.dgvUPLOADDOC.Size = new System.Drawing.Size(410, 138);
+            this.dgvUPLOADDOC.Size = new System.Drawing.Size(357, 138);
             this.dgvUPLOADDOC.TabIndex = 130;
             this.dgvUPLOADDOC.TabStop = false;
             this.dgvUPLOADDOC.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvUPLOADDOC_CellContentClick);
@@ -432,9 +432,9 @@ namespace CLINICAL_AYURVEDA
             // 
             // btnSAVE
             // 
-            this.btnSAVE.Location = new System.Drawing.Point(430, 640);
+            this.btnSAVE.Location = new System.Drawing.Point(374, 640);
             this.btnSAVE.Name = "btnSAVE";
-            this.btnSAVE.Size = new System.Drawing.Size(90, 27);
+            this.btnSAVE.Size = new System.Drawing.Size(78, 27);
             this.btnSAVE.TabIndex = 24;
             this.btnSAVE.Text = "SAVE";
             this.btnSAVE.UseVisualStyleBackColor = true;
@@ -442,9 +442,9 @@ namespace CLINICAL_AYURVEDA
             // 
             // btnRESET
             // 
-            this.btnRESET.Location = new System.Drawing.Point(525, 640);
+            this.btnRESET.Location = new System.Drawing.Point(457, 640);
             this.btnRESET.Name = "btnRESET";
-            this.btnRESET.Size = new System.Drawing.Size(90, 27);
+            this.btnRESET.Size = new System.Drawing.Size(78, 27);
             this.btnRESET.TabIndex = 25;
             this.btnRESET.Text = "RESET";
             this.btnRESET.UseVisualStyleBackColor = true;
@@ -452,9 +452,9 @@ namespace CLINICAL_AYURVEDA
             // 
             // btnCLOSE
             // 
-            this.btnCLOSE.Location = new System.Drawing.Point(620, 640);
+            this.btnCLOSE.Location = new System.Drawing.Point(539, 640);
             this.btnCLOSE.Name = "btnCLOSE";
-            this.btnCLOSE.Size = new System.Drawing.Size(90, 27);
+            this.btnCLOSE.Size = new System.Drawing.Size(78, 27);
             this.btnCLOSE.TabIndex = 26;
             this.btnCLOSE.Text = "CLOSE";
             this.btnCLOSE.UseVisualStyleBackColor = true;
@@ -463,68 +463,68 @@ namespace CLINICAL_AYURVEDA
             // label9
             // 
             this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(850, 30);
+            this.label9.Location = new System.Drawing.Point(740, 30);
             this.label9.Name = "label9";
             this.label9.Text = "MEDICINE";
             // 
             // label10
             // 
             this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(985, 30);
+            this.label10.Location = new System.Drawing.Point(857, 30);
             this.label10.Name = "label10";
             this.label10.Text = "IN A DAY";
             // 
             // label11
             // 
             this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(1050, 30);
+            this.label11.Location = new System.Drawing.Point(914, 30);
             this.label11.Name = "label11";
             this.label11.Text = "TIME";
             // 
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(1135, 30);
+            this.label12.Location = new System.Drawing.Point(987, 30);
             this.label12.Name = "label12";
             this.label12.Text = "SPECIFICATION";
             // 
             // cmbMEDICINE
             // 
             this.cmbMEDICINE.FormattingEnabled = true;
-            this.cmbMEDICINE.Location = new System.Drawing.Point(850, 48);
+            this.cmbMEDICINE.Location = new System.Drawing.Point(740, 48);
             this.cmbMEDICINE.Name = "cmbMEDICINE";
-            this.cmbMEDICINE.Size = new System.Drawing.Size(130, 22);
+            this.cmbMEDICINE.Size = new System.Drawing.Size(113, 22);
             this.cmbMEDICINE.TabIndex = 11;
             // 
             // cmbINADAY
             // 
             this.cmbINADAY.FormattingEnabled = true;
-            this.cmbINADAY.Location = new System.Drawing.Point(985, 48);
+            this.cmbINADAY.Location = new System.Drawing.Point(857, 48);
             this.cmbINADAY.Name = "cmbINADAY";
-            this.cmbINADAY.Size = new System.Drawing.Size(60, 22);
+            this.cmbINADAY.Size = new System.Drawing.Size(52, 22);
             this.cmbINADAY.TabIndex = 12;
             // 
             // cmbINATIME
             // 
             this.cmbINATIME.FormattingEnabled = true;
-            this.cmbINATIME.Location = new System.Drawing.Point(1050, 48);
+            this.cmbINATIME.Location = new System.Drawing.Point(914, 48);
             this.cmbINATIME.Name = "cmbINATIME";
-            this.cmbINATIME.Size = new System.Drawing.Size(80, 22);
+            this.cmbINATIME.Size = new System.Drawing.Size(70, 22);
             this.cmbINATIME.TabIndex = 13;
             // 
             // cmbSPECIFICATION
             // 
             this.cmbSPECIFICATION.FormattingEnabled = true;
-            this.cmbSPECIFICATION.Location = new System.Drawing.Point(1135, 48);
+            this.cmbSPECIFICATION.Location = new System.Drawing.Point(987, 48);
             this.cmbSPECIFICATION.Name = "cmbSPECIFICATION";
-            this.cmbSPECIFICATION.Size = new System.Drawing.Size(90, 22);
+            this.cmbSPECIFICATION.Size = new System.Drawing.Size(78, 22);
             this.cmbSPECIFICATION.TabIndex = 14;
             // 
             // btnADDMEDICINE
             // 
-            this.btnADDMEDICINE.Location = new System.Drawing.Point(1230, 46);
+            this.btnADDMEDICINE.Location = new System.Drawing.Point(1070, 46);
             this.btnADDMEDICINE.Name = "btnADDMEDICINE";
-            this.btnADDMEDICINE.Size = new System.Drawing.Size(45, 27);
+            this.btnADDMEDICINE.Size = new System.Drawing.Size(39, 27);
             this.btnADDMEDICINE.TabIndex = 15;
             this.btnADDMEDICINE.Text = "ADD";
             this.btnADDMEDICINE.UseVisualStyleBackColor = true;
@@ -541,10 +541,10 @@ namespace CLINICAL_AYURVEDA
             this.Column18,
             this.Column19,
             this.Column20});
-            this.dgvMEDICINE.Location = new System.Drawing.Point(850, 78);
+            this.dgvMEDICINE.Location = new System.Drawing.Point(740, 78);
             this.dgvMEDICINE.Name = "dgvMEDICINE";
             this.dgvMEDICINE.RowHeadersWidth = 15;
-            this.dgvMEDICINE.Size = new System.Drawing.Size(425, 262);
+            this.dgvMEDICINE.Size = new System.Drawing.Size(370, 262);
             this.dgvMEDICINE.TabIndex = 143;
             this.dgvMEDICINE.TabStop = false;
             this.dgvMEDICINE.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMEDICINE_CellContentClick);
@@ -553,51 +553,51 @@ namespace CLINICAL_AYURVEDA
             // label13
             // 
             this.label13.AutoSize = true;
-            this.label13.Location = new System.Drawing.Point(850, 348);
+            this.label13.Location = new System.Drawing.Point(740, 348);
             this.label13.Name = "label13";
             this.label13.Text = "TREATMENT";
             // 
             // label14
             // 
             this.label14.AutoSize = true;
-            this.label14.Location = new System.Drawing.Point(1035, 348);
+            this.label14.Location = new System.Drawing.Point(900, 348);
             this.label14.Name = "label14";
             this.label14.Text = "COST";
             // 
             // label15
             // 
             this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(1110, 348);
+            this.label15.Location = new System.Drawing.Point(966, 348);
             this.label15.Name = "label15";
             this.label15.Text = "DAYS";
             // 
             // cmbTREATMENTNAME
             // 
             this.cmbTREATMENTNAME.FormattingEnabled = true;
-            this.cmbTREATMENTNAME.Location = new System.Drawing.Point(850, 366);
+            this.cmbTREATMENTNAME.Location = new System.Drawing.Point(740, 366);
             this.cmbTREATMENTNAME.Name = "cmbTREATMENTNAME";
-            this.cmbTREATMENTNAME.Size = new System.Drawing.Size(180, 22);
+            this.cmbTREATMENTNAME.Size = new System.Drawing.Size(157, 22);
             this.cmbTREATMENTNAME.TabIndex = 16;
             // 
             // txtCOST
             // 
-            this.txtCOST.Location = new System.Drawing.Point(1035, 366);
+            this.txtCOST.Location = new System.Drawing.Point(900, 366);
             this.txtCOST.Name = "txtCOST";
-            this.txtCOST.Size = new System.Drawing.Size(70, 22);
+            this.txtCOST.Size = new System.Drawing.Size(61, 22);
             this.txtCOST.TabIndex = 17;
             // 
             // txtDAYS
             // 
-            this.txtDAYS.Location = new System.Drawing.Point(1110, 366);
+            this.txtDAYS.Location = new System.Drawing.Point(966, 366);
             this.txtDAYS.Name = "txtDAYS";
-            this.txtDAYS.Size = new System.Drawing.Size(60, 22);
+            this.txtDAYS.Size = new System.Drawing.Size(52, 22);
             this.txtDAYS.TabIndex = 18;
             // 
             // btnADDTREATMENT
             // 
-            this.btnADDTREATMENT.Location = new System.Drawing.Point(1175, 364);
+            this.btnADDTREATMENT.Location = new System.Drawing.Point(1022, 364);
             this.btnADDTREATMENT.Name = "btnADDTREATMENT";
-            this.btnADDTREATMENT.Size = new System.Drawing.Size(60, 27);
+            this.btnADDTREATMENT.Size = new System.Drawing.Size(52, 27);
             this.btnADDTREATMENT.TabIndex = 19;
             this.btnADDTREATMENT.Text = "ADD";
             this.btnADDTREATMENT.UseVisualStyleBackColor = true;
@@ -614,10 +614,10 @@ namespace CLINICAL_AYURVEDA
             this.Column23,
             this.Column24,
             this.Column25});
-            this.dgvTREATMENT.Location = new System.Drawing.Point(850, 396);
+            this.dgvTREATMENT.Location = new System.Drawing.Point(740, 396);
             this.dgvTREATMENT.Name = "dgvTREATMENT";
             this.dgvTREATMENT.RowHeadersWidth = 15;
-            this.dgvTREATMENT.Size = new System.Drawing.Size(425, 276);
+            this.dgvTREATMENT.Size = new System.Drawing.Size(370, 276);
             this.dgvTREATMENT.TabIndex = 151;
             this.dgvTREATMENT.TabStop = false;
             this.dgvTREATMENT.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTREATMENT_CellContentClick);
@@ -627,27 +627,27 @@ namespace CLINICAL_AYURVEDA
             this.Column1.DataPropertyName = "ConsultNo";
             this.Column1.HeaderText = "CONSULT NO.";
             this.Column1.Name = "Column1";
-            this.Column1.Width = 120;
+            this.Column1.Width = 104;
             // 
             // Column2
             // 
             this.Column2.DataPropertyName = "ConsultDate";
             this.Column2.HeaderText = "CONSULT DATE";
             this.Column2.Name = "Column2";
-            this.Column2.Width = 120;
+            this.Column2.Width = 104;
             // 
             // Column3
             // 
             this.Column3.DataPropertyName = "CStatus";
             this.Column3.HeaderText = "STATUS";
             this.Column3.Name = "Column3";
-            this.Column3.Width = 110;
+            this.Column3.Width = 96;
             // 
             // Column4
             // 
             this.Column4.HeaderText = "DISEASE";
             this.Column4.Name = "Column4";
-            this.Column4.Width = 350;
+            this.Column4.Width = 304;
             // 
             // Column5
             // 
@@ -655,14 +655,14 @@ namespace CLINICAL_AYURVEDA
             this.Column5.HeaderText = "TEST";
             this.Column5.Name = "Column5";
             this.Column5.ReadOnly = true;
-            this.Column5.Width = 160;
+            this.Column5.Width = 139;
             // 
             // Column6
             // 
             this.Column6.DataPropertyName = "REMARK";
             this.Column6.HeaderText = "REMARK";
             this.Column6.Name = "Column6";
-            this.Column6.Width = 220;
+            this.Column6.Width = 191;
             // 
             // Column7
             // 
@@ -670,45 +670,45 @@ namespace CLINICAL_AYURVEDA
             this.Column7.HeaderText = "EXAMINATION";
             this.Column7.Name = "Column7";
             this.Column7.ReadOnly = true;
-            this.Column7.Width = 160;
+            this.Column7.Width = 139;
             // 
             // Column8
             // 
             this.Column8.DataPropertyName = "REMARK";
             this.Column8.HeaderText = "REMARK";
             this.Column8.Name = "Column8";
-            this.Column8.Width = 220;
+            this.Column8.Width = 191;
             // 
             // Column9
             // 
             this.Column9.HeaderText = "DOC ID";
             this.Column9.Name = "Column9";
             this.Column9.Visible = false;
-            this.Column9.Width = 50;
+            this.Column9.Width = 44;
             // 
             // Column10
             // 
             this.Column10.HeaderText = "TYPE";
             this.Column10.Name = "Column10";
-            this.Column10.Width = 60;
+            this.Column10.Width = 52;
             // 
             // Column11
             // 
             this.Column11.HeaderText = "SUB TYPE";
             this.Column11.Name = "Column11";
-            this.Column11.Width = 60;
+            this.Column11.Width = 52;
             // 
             // Column12
             // 
             this.Column12.HeaderText = "FILE NAME";
             this.Column12.Name = "Column12";
-            this.Column12.Width = 110;
+            this.Column12.Width = 96;
             // 
             // Column13
             // 
             this.Column13.HeaderText = "FILE TYPE";
             this.Column13.Name = "Column13";
-            this.Column13.Width = 70;
+            this.Column13.Width = 61;
             // 
             // Column14
             // 
@@ -716,7 +716,7 @@ namespace CLINICAL_AYURVEDA
             this.Column14.Name = "Column14";
             this.Column14.Text = "DOWNLOAD";
             this.Column14.UseColumnTextForButtonValue = true;
-            this.Column14.Width = 70;
+            this.Column14.Width = 61;
             // 
             // Column15
             // 
@@ -724,7 +724,7 @@ namespace CLINICAL_AYURVEDA
             this.Column15.Name = "Column15";
             this.Column15.Text = "DELETE";
             this.Column15.UseColumnTextForButtonValue = true;
-            this.Column15.Width = 55;
+            this.Column15.Width = 48;
             // 
             // Column16
             // 
@@ -732,31 +732,31 @@ namespace CLINICAL_AYURVEDA
             this.Column16.Name = "Column16";
             this.Column16.Text = "REMOVE";
             this.Column16.UseColumnTextForButtonValue = true;
-            this.Column16.Width = 65;
+            this.Column16.Width = 57;
             // 
             // Column17
             // 
             this.Column17.HeaderText = "MEDICINE";
             this.Column17.Name = "Column17";
-            this.Column17.Width = 120;
+            this.Column17.Width = 104;
             // 
             // Column18
             // 
             this.Column18.HeaderText = "IN A DAY";
             this.Column18.Name = "Column18";
-            this.Column18.Width = 65;
+            this.Column18.Width = 57;
             // 
             // Column19
             // 
             this.Column19.HeaderText = "TIME";
             this.Column19.Name = "Column19";
-            this.Column19.Width = 70;
+            this.Column19.Width = 61;
             // 
             // Column20
             // 
             this.Column20.HeaderText = "SPECIFICATION";
             this.Column20.Name = "Column20";
-            this.Column20.Width = 90;
+            this.Column20.Width = 78;
             // 
             // Column21
             // 
@@ -764,38 +764,38 @@ namespace CLINICAL_AYURVEDA
             this.Column21.Name = "Column21";
             this.Column21.Text = "REMOVE";
             this.Column21.UseColumnTextForButtonValue = true;
-            this.Column21.Width = 65;
+            this.Column21.Width = 57;
             // 
             // Column22
             // 
             this.Column22.HeaderText = "TREATMENT";
             this.Column22.Name = "Column22";
-            this.Column22.Width = 130;
+            this.Column22.Width = 113;
             // 
             // Column23
             // 
             this.Column23.HeaderText = "COST";
             this.Column23.Name = "Column23";
-            this.Column23.Width = 65;
+            this.Column23.Width = 57;
             // 
             // Column24
             // 
             this.Column24.HeaderText = "DAYS";
             this.Column24.Name = "Column24";
-            this.Column24.Width = 55;
+            this.Column24.Width = 48;
             // 
             // Column25
             // 
             this.Column25.HeaderText = "AMOUNT";
             this.Column25.Name = "Column25";
-            this.Column25.Width = 75;
+            this.Column25.Width = 65;
             // 
             // PATIENTEXAMINATION
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(1280, 678);
+            this.ClientSize = new System.Drawing.Size(1114, 678);
             this.Controls.Add(this.dgvTREATMENT);
             this.Controls.Add(this.btnADDTREATMENT);
             this.Controls.Add(this.txtDAYS);
