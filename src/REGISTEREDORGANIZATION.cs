@@ -430,6 +430,163 @@ namespace CLINICAL_AYURVEDA
             this.Close();
         }
 
+        private void pbLoadHpKey_Click(object sender, EventArgs e)
+        {
+            LOADHPKEY();
+        }
+
+        /// <summary>
+        /// Lays db/schema.sql over the database Load created, then writes the organisation, its
+        /// super user, the first session and this machine's enrolment row, unregistered: the
+        /// licence number, expiry and status come later from REGISTRATION.
+        /// </summary>
+        private void btnSAVE_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtFIRM.Text.Trim()))
+            {
+                tooltip.ToolTipTitle = "EMPTY";
+                tooltip.Show("FIRM NAME SHOULDN'T EMPTY", txtFIRM);
+                txtFIRM.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(txtLOCATION.Text.Trim()))
+            {
+                tooltip.ToolTipTitle = "EMPTY";
+                tooltip.Show("LOCATION SHOULDN'T EMPTY", txtLOCATION);
+                txtLOCATION.Focus();
+                return;
+            }
+            if (!txtSESSION.MaskCompleted)
+            {
+                tooltip.ToolTipTitle = "EMPTY";
+                tooltip.Show("SESSION SHOULDN'T EMPTY", txtSESSION);
+                txtSESSION.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(txtSUPERUID.Text.Trim()))
+            {
+                tooltip.ToolTipTitle = "EMPTY";
+                tooltip.Show("SUPER USER ID SHOULDN'T EMPTY", txtSUPERUID);
+                txtSUPERUID.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(txtSUPERPWD.Text.Trim()))
+            {
+                tooltip.ToolTipTitle = "EMPTY";
+                tooltip.Show("SUPER USER PASSWORD SHOULDN'T EMPTY", txtSUPERPWD);
+                txtSUPERPWD.Focus();
+                return;
+            }
+            try
+            {
+                // The enrolment string is built as LOGIN builds it, so that LOGIN finds this row.
+                if (checkpid == "Y")
+                {
+                    if (checkhdid == "Y")
+                    {
+                        enroll = "AUTO" + pid.Substring(3, 7) + "TELRONO" + hdid.Substring(2, 5) + "2015POS";
+                    }
+                    else
+                    {
+                        enroll = "AUTO" + pid.Substring(3, 7) + "TELRONO" + pid.Substring(6, 9) + "2015POS";
+                    }
+                }
+                else if (checkhdid == "Y")
+                {
+                    enroll = "AUTO" + hdid.Substring(4, 8) + "TELRONO" + hdid.Substring(2, 5) + "2015POS";
+                }
+                else
+                {
+                    enroll = "AUTOBFBFF00TELRONO4567892015POS";
+                }
+                unienroll = string.IsNullOrEmpty(txtMachineUid.Text.Trim()) ? enroll : txtMachineUid.Text.Trim();
+
+                con.Open();
+                cmd = new SqlCommand(File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "db/schema.sql"), con);
+                cmd.ExecuteNonQuery();
+
+                cmd = new SqlCommand("insert into TELRONO_ORGANIZATION(Organization_Name,Location,Address1,Address2,City,State,Country,Pin_Code,Mobile_No_O,Mobile_No_R,Fax,Email,Website,Contact_Person,CST,GSTIN,User_Level)values(@Organization_Name,@Location,@Address1,@Address2,@City,@State,@Country,@Pin_Code,@Mobile_No_O,@Mobile_No_R,@Fax,@Email,@Website,@Contact_Person,@CST,@GSTIN,'T')", con);
+                cmd.Parameters.AddWithValue("@Organization_Name", txtFIRM.Text.Trim());
+                cmd.Parameters.AddWithValue("@Location", txtLOCATION.Text.Trim());
+                cmd.Parameters.AddWithValue("@Address1", txtADDRESS1.Text.Trim());
+                cmd.Parameters.AddWithValue("@Address2", txtADDRESS2.Text.Trim());
+                cmd.Parameters.AddWithValue("@City", cmbCITY.Text.Trim());
+                cmd.Parameters.AddWithValue("@State", cmbSTATE.Text.Trim());
+                cmd.Parameters.AddWithValue("@Country", cmbCOUNTRY.Text.Trim());
+                cmd.Parameters.AddWithValue("@Pin_Code", txtPINCODE.Text.Trim());
+                cmd.Parameters.AddWithValue("@Mobile_No_O", txtMOBNOO.Text.Trim());
+                cmd.Parameters.AddWithValue("@Mobile_No_R", txtMOBNOR.Text.Trim());
+                cmd.Parameters.AddWithValue("@Fax", txtFAX.Text.Trim());
+                cmd.Parameters.AddWithValue("@Email", txtEMAIL.Text.Trim());
+                cmd.Parameters.AddWithValue("@Website", txtWEBSITE.Text.Trim());
+                cmd.Parameters.AddWithValue("@Contact_Person", txtCONTACTPERSON.Text.Trim());
+                cmd.Parameters.AddWithValue("@CST", txtCST.Text.Trim());
+                cmd.Parameters.AddWithValue("@GSTIN", txtGSTIN.Text.Trim());
+                cmd.ExecuteNonQuery();
+
+                // LOGIN signs the super user in as type 'T' by the plain id and the EDPassword
+                // password.
+                cmd = new SqlCommand("insert into TELRONO_LOGIN(User_Id,Password,User_Name,Type,Status,Logged)values(@User_Id,@Password,@User_Name,'T','Active','0')", con);
+                cmd.Parameters.AddWithValue("@User_Id", txtSUPERUID.Text.Trim());
+                cmd.Parameters.AddWithValue("@Password", EDPassword.Encrypt(txtSUPERPWD.Text.Trim()));
+                cmd.Parameters.AddWithValue("@User_Name", txtSUPERUID.Text.Trim());
+                cmd.ExecuteNonQuery();
+
+                cmd = new SqlCommand("insert into TELRONO_CREATEUSER(UserId,Expiry_Date,Status)values(@UserId,@Expiry_Date,'Active')", con);
+                cmd.Parameters.AddWithValue("@UserId", txtSUPERUID.Text.Trim());
+                cmd.Parameters.AddWithValue("@Expiry_Date", dateEnd.Value.Date);
+                cmd.ExecuteNonQuery();
+
+                cmd = new SqlCommand("insert into TELRONO_SESSION(Session,Start_Date,End_Date,Status)values(@Session,@Start_Date,@End_Date,'True')", con);
+                cmd.Parameters.AddWithValue("@Session", txtSESSION.Text.Trim());
+                cmd.Parameters.AddWithValue("@Start_Date", dateStart.Value.Date);
+                cmd.Parameters.AddWithValue("@End_Date", dateEnd.Value.Date);
+                cmd.ExecuteNonQuery();
+
+                // No Enroll_No and Status False: LOGIN opens REGISTRATION for this row.
+                cmd = new SqlCommand("insert into AUTOENROLL(Machine_Name,Firm,Location,MachineUId,MachineUIdBckUp,Status)values(@Machine_Name,@Firm,@Location,@MachineUId,@MachineUIdBckUp,@Status)", con);
+                cmd.Parameters.AddWithValue("@Machine_Name", mname);
+                cmd.Parameters.AddWithValue("@Firm", txtFIRM.Text.Trim());
+                cmd.Parameters.AddWithValue("@Location", txtLOCATION.Text.Trim());
+                cmd.Parameters.AddWithValue("@MachineUId", EDMachineUId.Encrypt(unienroll));
+                cmd.Parameters.AddWithValue("@MachineUIdBckUp", EDLicense.Encrypt(enroll));
+                cmd.Parameters.AddWithValue("@Status", EDIActive.Encrypt("False"));
+                cmd.ExecuteNonQuery();
+                con.Close();
+
+                // The licence server learns of this machine only when it can be reached, as in
+                // LOGIN's UACTIVE.
+                if (LOGIN.CheckInternetConnection())
+                {
+                    cmdLICENSEACTIVE = new SqlCommand("insert into LICENSE_ACTIVE(Firm,Location,MachineName,MachineUId,MachineUIdBckUp,SoftwareType)values(@Firm,@Location,@MachineName,@MachineUId,@MachineUIdBckUp,@SoftwareType)", oconn);
+                    cmdLICENSEACTIVE.Parameters.AddWithValue("@Firm", txtFIRM.Text.Trim());
+                    cmdLICENSEACTIVE.Parameters.AddWithValue("@Location", txtLOCATION.Text.Trim());
+                    cmdLICENSEACTIVE.Parameters.AddWithValue("@MachineName", mname);
+                    cmdLICENSEACTIVE.Parameters.AddWithValue("@MachineUId", unienroll);
+                    cmdLICENSEACTIVE.Parameters.AddWithValue("@MachineUIdBckUp", enroll);
+                    cmdLICENSEACTIVE.Parameters.AddWithValue("@SoftwareType", "Ayurveda");
+                    oconn.Open();
+                    cmdLICENSEACTIVE.ExecuteNonQuery();
+                    oconn.Close();
+                }
+                MessageBox.Show("Organization Registered Successfully", "Registration", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.Close();
+            }
+            catch (SqlException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                con.Close();
+                oconn.Close();
+            }
+        }
+
         /// <summary>
         /// Fills the processor, disk and machine identifier boxes for licensing. Each source is
         /// read only when its key in SETTING.ini is exactly "Y". Any other value, or a missing key,
