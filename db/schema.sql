@@ -33,10 +33,24 @@ CREATE TABLE IF NOT EXISTS AUTOENROLL (
   ActiveExpMsg VARCHAR(255)
 );
 
--- Expiry_Date holds encrypted dd/MM/yyyy text.
+-- Expiry_Date holds encrypted dd/MM/yyyy text. Written by REGISTEREDORGANIZATION's save.
 CREATE TABLE IF NOT EXISTS TELRONO_ORGANIZATION (
   Organization_Name VARCHAR(200),
   Location VARCHAR(200),
+  Address1 VARCHAR(500),
+  Address2 VARCHAR(500),
+  City VARCHAR(120),
+  State VARCHAR(120),
+  Country VARCHAR(120),
+  Pin_Code VARCHAR(10),
+  Mobile_No_O VARCHAR(20),
+  Mobile_No_R VARCHAR(20),
+  Fax VARCHAR(20),
+  Email VARCHAR(100),
+  Website VARCHAR(100),
+  Contact_Person VARCHAR(100),
+  CST VARCHAR(50),
+  GSTIN VARCHAR(50),
   User_Level VARCHAR(5),
   Expiry_Date VARCHAR(255)
 );
@@ -60,6 +74,8 @@ CREATE TABLE IF NOT EXISTS TELRONO_CREATEUSER (
 -- Status is the text True or False.
 CREATE TABLE IF NOT EXISTS TELRONO_SESSION (
   Session VARCHAR(20),
+  Start_Date DATE,
+  End_Date DATE,
   Status VARCHAR(5)
 );
 
