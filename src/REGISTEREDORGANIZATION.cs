@@ -502,7 +502,8 @@ namespace CLINICAL_AYURVEDA
                 unienroll = string.IsNullOrEmpty(txtMachineUid.Text.Trim()) ? enroll : txtMachineUid.Text.Trim();
 
                 con.Open();
-                cmd = new SqlCommand(File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "db/schema.sql"), con);
+                // db/schema.sql sits next to the program (the test runner loads it from its own folder).
+                cmd = new SqlCommand(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(REGISTEREDORGANIZATION).Assembly.Location), "db/schema.sql")), con);
                 cmd.ExecuteNonQuery();
 
                 cmd = new SqlCommand("insert into TELRONO_ORGANIZATION(Organization_Name,Location,Address1,Address2,City,State,Country,Pin_Code,Mobile_No_O,Mobile_No_R,Fax,Email,Website,Contact_Person,CST,GSTIN,User_Level)values(@Organization_Name,@Location,@Address1,@Address2,@City,@State,@Country,@Pin_Code,@Mobile_No_O,@Mobile_No_R,@Fax,@Email,@Website,@Contact_Person,@CST,@GSTIN,'T')", con);

@@ -19,6 +19,7 @@ namespace CLINICAL_AYURVEDA.Tests
         public FirstRunTests()
         {
             Ui.Clear();
+            TestDb.Reset();
             TestDb.Exec("DROP DATABASE IF EXISTS " + Db);
             RunFolder.SetSetting("DATABASE", Db);
         }
@@ -37,14 +38,14 @@ namespace CLINICAL_AYURVEDA.Tests
             return (T)LOGIN.IsFormAlreadyOpen(typeof(T));
         }
 
-        /// <summary>Saves the settings in CONFIGUREDATABASE and goes on, the drive being the run folder.</summary>
+        /// <summary>Saves the settings in CONFIGUREDATABASE and goes on, the drive being the run folder (TELRONO_Drive.Drive holds 12 characters).</summary>
         private static REGISTEREDORGANIZATION Configure()
         {
             var conf = new CONFIGUREDATABASE();
             conf.Show();
             Application.DoEvents();
             Ui.Type(conf, "txtDATABASE", Db);
-            Ui.Type(conf, "cmbDRIVE", RunFolder.Path + "/");
+            Ui.Type(conf, "cmbDRIVE", "./");
             Ui.Click(conf, "btnSAVE");
             return Open<REGISTEREDORGANIZATION>();
         }
@@ -103,7 +104,6 @@ namespace CLINICAL_AYURVEDA.Tests
             var org = Configure();
             Fill(org, "FIRST CLINIC");
             Ui.Click(org, "btnSAVE");
-
             DataRow o = Rows("select * from DB.TELRONO_ORGANIZATION").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "FIRST CLINIC", "Kanpur Road", "Kanpur", "T" }, new[] { o["Organization_Name"], o["Location"], o["City"], o["User_Level"] });
             DataRow u = Rows("select * from DB.TELRONO_LOGIN").Rows.Cast<DataRow>().Single();
