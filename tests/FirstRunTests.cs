@@ -135,6 +135,8 @@ namespace CLINICAL_AYURVEDA.Tests
             }
             Assert.NotEqual("Registered Successfully", answer);
             Assert.Equal(DBNull.Value, Rows("select Enroll_No from DB.AUTOENROLL").Rows[0][0]);
+            reg.Close();
+            login.Close();
         }
     }
 }
