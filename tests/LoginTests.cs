@@ -37,7 +37,7 @@ namespace CLINICAL_AYURVEDA.Tests
 
         static void CloseAllBut(Form keep)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f != keep) f.Close();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f != keep) { f.Close(); f.Dispose(); }
             Application.DoEvents();
         }
 
