@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
@@ -8,7 +7,7 @@ namespace CLINICAL_AYURVEDA.CLASS
     /// <summary>
     /// The Chrome instance kept for the program (Selenium, with Debian's chromium and
     /// chromedriver). It is started once, on a display (not headless), with a profile folder of
-    /// its own, and closed when the program ends.
+    /// its own.
     /// </summary>
     public static class GlobalDriver
     {
@@ -25,7 +24,6 @@ namespace CLINICAL_AYURVEDA.CLASS
                 Directory.CreateDirectory(profile);
                 options.AddArguments("--no-sandbox", "--disable-gpu", "--no-first-run", "--disable-background-networking", "--disable-component-update", "--disable-sync", "--user-data-dir=" + profile);
                 Driver = new ChromeDriver(service, options);
-                AppDomain.CurrentDomain.ProcessExit += delegate { if (Driver != null) Driver.Quit(); };
             }
         }
     }
