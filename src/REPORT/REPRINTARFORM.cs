@@ -1,61 +1,15 @@
-using CrystalDecisions.CrystalReports.Engine;
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
 namespace CLINICAL_AYURVEDA.REPORT
 {
-    public partial class REPRINTARFORM : Form
+    /// <summary>
+    /// The preview of an AR receipt: REPRINTBILLFORM showing the receipt's report.
+    /// </summary>
+    public class REPRINTARFORM : REPRINTBILLFORM
     {
         public REPRINTARFORM()
         {
-            dlac.CreateConnection();
-            con = new SqlConnection(dlac.SqlCon.ConnectionString);
-
-            InitializeComponent();
-        }
-        DataLAccess dlac = new DataLAccess();
-        SqlConnection con;
-        string date;
-        ComboBox billno;
-        string session;
-        string organization;
-        string defgst;
-        string format;
-
-        /// <summary>
-        /// REPRINTBILLAR's btnSHOW calls this before Show, since Load reads these fields.
-        /// </summary>
-        public void DATA(string dt, ComboBox bno, string ssn, string fm, string df, string billtype)
-        {
-            date = dt;
-            billno = bno;
-            session = ssn;
-            organization = fm;
-            defgst = df;
-            format = billtype;
-        }
-
-        private void REPRINTARFORM_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                // The same report that REPRINTBILLAR prints for this AR receipt; a number with no rows
-                // leaves the viewer empty.
-                crystalReportViewer1.ReportSource = REPRINTBILLAR.GETREPORT(con, date, billno, session, organization, defgst, format, false);
-            }
-            catch (SqlException ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                con.Close();
-            }
+            bill = false;
+            this.Name = "REPRINTARFORM";
+            this.Text = "REPRINT AR RECEIPT";
         }
     }
 }

@@ -22,6 +22,10 @@ namespace CLINICAL_AYURVEDA.REPORT
         string organization;
         string defgst;
         string format;
+        /// <summary>
+        /// True for a bill; REPRINTARFORM, the AR receipt's preview, sets it false.
+        /// </summary>
+        protected bool bill = true;
 
         /// <summary>
         /// REPRINTBILLAR's btnSHOW calls this before Show, since Load reads these fields.
@@ -40,9 +44,9 @@ namespace CLINICAL_AYURVEDA.REPORT
         {
             try
             {
-                // The same report that REPRINTBILLAR prints for this bill; a number with no rows
+                // The same report that REPRINTBILLAR prints for this bill or AR receipt; a number with no rows
                 // leaves the viewer empty.
-                crystalReportViewer1.ReportSource = REPRINTBILLAR.GETREPORT(con, date, billno, session, organization, defgst, format, true);
+                crystalReportViewer1.ReportSource = REPRINTBILLAR.GETREPORT(con, date, billno, session, organization, defgst, format, bill);
             }
             catch (SqlException ex)
             {
