@@ -56,9 +56,15 @@ namespace CLINICAL_AYURVEDA.Tests
             }
         }
 
+        /// <summary>A field of the form, or of the form it derives from.</summary>
         public static T Get<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
+            Type type = form.GetType();
+            while (type.GetField(name, Any) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, Any).GetValue(form);
         }
 
         public static object Call(object form, string method, params object[] args)
