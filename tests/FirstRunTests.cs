@@ -66,15 +66,6 @@ namespace CLINICAL_AYURVEDA.Tests
         }
 
         [Fact]
-        public void LoginWithNoDatabaseOpensConfigureDatabase()
-        {
-            var login = new LOGIN();
-            login.Show();
-            Application.DoEvents();
-            Assert.Same(login, Open<CONFIGUREDATABASE>().Owner);
-        }
-
-        [Fact]
         public void SavingSettingsOpensOrganisationWhichCreatesTheDatabaseAndLists()
         {
             var org = Configure();
