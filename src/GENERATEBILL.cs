@@ -684,44 +684,28 @@ namespace CLINICAL_AYURVEDA
             }
         }
 
+        /// <summary>
+        /// The visitor id series is kept as the bill series is, under the description VISITOR:
+        /// this shows the next id without taking it.
+        /// </summary>
         private void GETVISITORIDBIND()
         {
-            try
-            {
-                // The visitor id series is kept as the bill series is, under the description
-                // VISITOR: this shows the next id without taking it.
-                cmd = new SqlCommand("GETBILLSERIES", con);
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.Parameters.AddWithValue("@Transaction_Description", "VISITOR");
-                cmd.Parameters.AddWithValue("@Session", session);
-                cmd.Parameters.AddWithValue("@Firm", organization);
-                cmd.Parameters.Add("@CurrNo", SqlDbType.VarChar, 30);
-                cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
-                con.Open();
-                cmd.ExecuteNonQuery();
-                con.Close();
-                txtPVID.Text = cmd.Parameters["@CurrNo"].Value.ToString();
-            }
-            catch (SqlException sqe)
-            {
-                MessageBox.Show(sqe.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            finally
-            {
-                con.Close();
-            }
+            VISITORIDBIND("GETBILLSERIES");
         }
 
+        /// <summary>
+        /// Takes the visitor id the new visitor is saved under.
+        /// </summary>
         private void GETCURRVISITORIDBIND()
+        {
+            VISITORIDBIND("GETCURRBILLSERIES");
+        }
+
+        private void VISITORIDBIND(string procedure)
         {
             try
             {
-                // Takes the visitor id the new visitor is saved under.
-                cmd = new SqlCommand("GETCURRBILLSERIES", con);
+                cmd = new SqlCommand(procedure, con);
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@Transaction_Description", "VISITOR");
                 cmd.Parameters.AddWithValue("@Session", session);
