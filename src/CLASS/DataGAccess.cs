@@ -12,11 +12,7 @@ namespace CLINICAL_AYURVEDA.CLASS
 
         public void CreateConnection()
         {
-            IniFile ini = new IniFile(@"C:\CLINICALAYURVEDAREPORTS\SETTING.ini");
-            SqlCon = new SqlConnection("Data Source=" + ini.IniReadValue("SP", "LICSERVER")
-                + ";Initial Catalog=" + ini.IniReadValue("SP", "LICDATABASE")
-                + ";User ID=" + ini.IniReadValue("SP", "LICUSERID")
-                + ";Password=" + ini.IniReadValue("SP", "LICPASSWORD"));
+            SqlCon = DataLAccess.FromSettings("LICSERVER", "LICDATABASE", "LICUSERID", "LICPASSWORD");
         }
     }
 }

@@ -13,11 +13,20 @@ namespace CLINICAL_AYURVEDA
 
         public void CreateConnection()
         {
+            SqlCon = FromSettings("SERVER", "DATABASE", "DBUSERID", "DBPASSWORD");
+        }
+
+        /// <summary>
+        /// A connection to the server, database and login that these SETTING.ini keys name; the
+        /// other access classes use it with keys of their own.
+        /// </summary>
+        internal static SqlConnection FromSettings(string server, string database, string userid, string password)
+        {
             IniFile ini = new IniFile(@"C:\CLINICALAYURVEDAREPORTS\SETTING.ini");
-            SqlCon = new SqlConnection("Data Source=" + ini.IniReadValue("SP", "SERVER")
-                + ";Initial Catalog=" + ini.IniReadValue("SP", "DATABASE")
-                + ";User ID=" + ini.IniReadValue("SP", "DBUSERID")
-                + ";Password=" + ini.IniReadValue("SP", "DBPASSWORD"));
+            return new SqlConnection("Data Source=" + ini.IniReadValue("SP", server)
+                + ";Initial Catalog=" + ini.IniReadValue("SP", database)
+                + ";User ID=" + ini.IniReadValue("SP", userid)
+                + ";Password=" + ini.IniReadValue("SP", password));
         }
     }
 }

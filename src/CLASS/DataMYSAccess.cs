@@ -12,11 +12,7 @@ namespace CLINICAL_AYURVEDA.CLASS
 
         public void CreateConnection()
         {
-            IniFile ini = new IniFile(@"C:\CLINICALAYURVEDAREPORTS\SETTING.ini");
-            SqlCon = new SqlConnection("Data Source=" + ini.IniReadValue("SP", "MYSSERVER")
-                + ";Initial Catalog=" + ini.IniReadValue("SP", "MYSDATABASE")
-                + ";User ID=" + ini.IniReadValue("SP", "MYSUSERID")
-                + ";Password=" + ini.IniReadValue("SP", "MYSPASSWORD"));
+            SqlCon = DataLAccess.FromSettings("MYSSERVER", "MYSDATABASE", "MYSUSERID", "MYSPASSWORD");
         }
     }
 }
