@@ -286,6 +286,7 @@ namespace CLINICAL_AYURVEDA
                                     MessageBox.Show("Registered Successfully");
                                     // Closing the owner also closes this form, because this form
                                     // is owned by it.
+                                    this.Owner.Enabled = true;
                                     this.Owner.Close();
                                 }
                                 else
@@ -337,6 +338,7 @@ namespace CLINICAL_AYURVEDA
                                     cmd.ExecuteNonQuery();
                                     con.Close();
                                     MessageBox.Show("Registered Successfully");
+                                    this.Owner.Enabled = true;
                                     this.Owner.Close();
                                 }
                                 else
@@ -458,6 +460,7 @@ namespace CLINICAL_AYURVEDA
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
+            this.Owner.Enabled = true;
             this.Owner.Close();
         }
     }

@@ -106,16 +106,23 @@ namespace CLINICAL_AYURVEDA.Tests
                 new[] { a["Machine_Name"], a["Firm"], a["Location"], a["MachineUId"], EDIActive.Decrypt((string)a["Status"]), a["Enroll_No"] });
         }
 
-        [Fact]
-        public void NextStartOpensRegistrationWhoseOkRefuses()
+        /// <summary>Registers an organisation and starts again: LOGIN opens REGISTRATION over itself.</summary>
+        private static REGISTRATION StartUnregistered(out LOGIN login)
         {
             var org = Configure();
             Fill(org, "FIRST CLINIC");
             Ui.Click(org, "btnSAVE");
-            var login = new LOGIN();
+            login = new LOGIN();
             login.Show();
             Application.DoEvents();
-            var reg = Open<REGISTRATION>();
+            return Open<REGISTRATION>();
+        }
+
+        [Fact]
+        public void NextStartOpensRegistrationWhoseOkRefuses()
+        {
+            LOGIN login;
+            var reg = StartUnregistered(out login);
             Assert.Same(login, reg.Owner);
             Ui.Clear();
             Ui.Click(reg, "btnOK");
@@ -128,6 +135,16 @@ namespace CLINICAL_AYURVEDA.Tests
             Assert.Equal(DBNull.Value, Rows("select Enroll_No from DB.AUTOENROLL").Rows[0][0]);
             reg.Close();
             login.Close();
+        }
+
+        [Fact]
+        public void CloseOnRegistrationClosesLogin()
+        {
+            LOGIN login;
+            var reg = StartUnregistered(out login);
+            Ui.Click(reg, "btnClose");
+            Application.DoEvents();
+            Assert.True(login.IsDisposed);
         }
     }
 }
