@@ -309,7 +309,7 @@ namespace CLINICAL_AYURVEDA
 
                 // DISTINCT collapses the repeated header fields on every item row of the bill, and
                 // only the first row is read. If rows disagree, the first one wins.
-                string mysql3 = "select distinct PVID,PVTYPE,BILLDATE,BALAMOUNT,UID from TELRONO_BILL where BILLNO=@BILLNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
+                string mysql3 = "select distinct PVID,PVTYPE,BILLDATE,PREVBALAMOUNT,UID from TELRONO_BILL where BILLNO=@BILLNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
                 da = new SqlDataAdapter(mysql3, con);
                 da.SelectCommand.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
@@ -320,7 +320,7 @@ namespace CLINICAL_AYURVEDA
                 if (dsBILLINFO.Tables["PCSNP_BILL"].Rows.Count > 0)
                 {
                     dateBILL.Value = Convert.ToDateTime(dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["BILLDATE"]);
-                    txtPREVBALAMT.Text = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["BALAMOUNT"].ToString();
+                    txtPREVBALAMT.Text = dsBILLINFO.Tables["PCSNP_BILL"].Rows[0]["PREVBALAMOUNT"].ToString();
 
                     // Only the exact text "Patient" selects the patient option; any other stored
                     // type, including a blank, is shown as Visitor.

@@ -136,10 +136,13 @@ namespace CLINICAL_AYURVEDA.Tests
             Assert.Equal(2L, TestDb.Scalar("select count(*) from TELRONO_BILL where BILLNO='1' and TRANSACTIONTYPE='BILL'"));
             Assert.Equal("47.000 19.000", Q("select QOH from TELRONO_PRODUCTMASTER order by PRODUCTNAME desc"));
             Assert.Equal("892.00|500|COMPLETED|ADMIN", Q("select DR,CR,STATUS,MUID from TELRONO_BILL where ARRECEIPTNO='1' and TRANSACTIONTYPE='ARBILL'"));
+            // The bill's own unpaid balance is not counted again as a previous balance.
+            Assert.Equal("0.00|392.00", Q("select distinct PREVBALAMOUNT,BALAMOUNT from TELRONO_BILL where BILLNO='1' and TRANSACTIONTYPE='BILL'"));
 
             // Settled in full: the receivable is cancelled.
             Help(form, "pbBILLHELP");
             Settle(form, "UPI", "392");
+            Assert.Equal("0.00", Text(form, "txtREMAMT"));
             Ui.Click(form, "btnSAVE");
             Assert.Equal("CANCELLED", TestDb.Scalar("select STATUS from TELRONO_BILL where ARRECEIPTNO='1' and TRANSACTIONTYPE='ARBILL'"));
             Assert.Equal(2L, TestDb.Scalar("select count(*) from TELRONO_SETTBILLMASTER where SETTBILLNO='1'"));
