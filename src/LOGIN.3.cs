@@ -221,8 +221,9 @@ namespace CLINICAL_AYURVEDA
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
             }
             // The window title is reset to "CLINIC DESK SUITE" on log-out. So a different title is
-            // what marks a signed-in session here, and F1 does nothing on the sign-in screen.
-            if(e.KeyCode == Keys.F1 && this.Text!= "CLINIC DESK SUITE")
+            // what marks a signed-in session here, and F1 does nothing on the sign-in screen. F1
+            // also does nothing while the user's permission keeps the registration button disabled.
+            if(e.KeyCode == Keys.F1 && this.Text!= "CLINIC DESK SUITE" && btnRPATEINT.Enabled)
             {
                 // Same single-instance pattern as the patient registration button.
                 PATIENTREGISTRATION frmpatreg = new PATIENTREGISTRATION();
@@ -233,22 +234,26 @@ namespace CLINICAL_AYURVEDA
                 }
                 else
                 {
+                    frmpatreg.Dispose();
+                    frmpatreg = (PATIENTREGISTRATION)IsFormAlreadyOpen(typeof(PATIENTREGISTRATION));
                     frmpatreg.BringToFront();
                     frmpatreg.Focus();
                 }
             }
-            // Alt+L is a keyboard log-out. It matches User_Id against the plain uid only. Unlike
-            // the log-out button, it does not match the encrypted id and does not reset loginflag.
+            // Alt+L is a keyboard log-out. Like the log-out button, it matches User_Id against the
+            // plain uid or its encrypted form and resets loginflag.
             if (e.Alt && e.KeyCode == Keys.L)
             {
-                string sql = "update TELRONO_LOGIN set Logged='0' where User_Id=@User_Id";
+                string sql = "update TELRONO_LOGIN set Logged='0' where User_Id=@User_Id or User_Id=@EUID";
                 cmd = new SqlCommand(sql, con);
                 cmd.Parameters.AddWithValue("@User_Id", uid);
+                cmd.Parameters.AddWithValue("@EUID", EDPassword.Encrypt(uid));
                 // ExecuteNonQuery needs an open connection, so it is opened just for this update
                 // and closed right after.
                 con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
+                loginflag = "0";
                 // Child forms are closed before the sign-in panel is shown again, so no screen
                 // from the previous session stays open.
                 closeAllActiveForm();
@@ -301,6 +306,8 @@ namespace CLINICAL_AYURVEDA
             }
             else
             {
+                frmpatreg.Dispose();
+                frmpatreg = (PATIENTREGISTRATION)IsFormAlreadyOpen(typeof(PATIENTREGISTRATION));
                 frmpatreg.BringToFront();
                 frmpatreg.Focus();
             }
@@ -619,6 +626,8 @@ namespace CLINICAL_AYURVEDA
             }
             else
             {
+                frmgenbill.Dispose();
+                frmgenbill = (GENERATEBILL)IsFormAlreadyOpen(typeof(GENERATEBILL));
                 frmgenbill.BringToFront();
                 frmgenbill.Focus();
             }

@@ -437,6 +437,8 @@ namespace CLINICAL_AYURVEDA
                         }
                         else
                         {
+                            CONFIGURE.Dispose();
+                            CONFIGURE = (CONFIGUREDATABASE)IsFormAlreadyOpen(typeof(CONFIGUREDATABASE));
                             CONFIGURE.BringToFront();
                             CONFIGURE.Focus();
                         }

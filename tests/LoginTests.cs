@@ -148,6 +148,9 @@ namespace CLINICAL_AYURVEDA.Tests
             Assert.True(Ui.Get<Button>(login, "btnGENERATEBILL").Enabled);
             Assert.False(Ui.Get<Button>(login, "btnSALEREPORT").Enabled);
             Assert.False(Ui.Get<Button>(login, "btnCREATEUSER").Enabled);
+            // F1 follows the registration button's permission, which U1 lacks.
+            Ui.Call(login, "LOGIN_KeyDown", login, new KeyEventArgs(Keys.F1));
+            Assert.Null(LOGIN.IsFormAlreadyOpen(typeof(PATIENTREGISTRATION)));
             Assert.Empty(Ui.Messages);
         }
 
@@ -180,9 +183,12 @@ namespace CLINICAL_AYURVEDA.Tests
             var login = Started();
             TestDb.Exec("insert into TELRONO_LOGIN values('U1',@p,'USER ONE','H','Active','1')", "@p", EDPassword.Encrypt("secret"));
             Set(login, "uid", "U1");
+            // A user stored by the plain id, then by its encrypted form.
+            foreach (string id in new[] { "U1", EDPassword.Encrypt("U1") })
             foreach (bool button in new[] { true, false })
             {
-                TestDb.Exec("update TELRONO_LOGIN set Logged='1'");
+                TestDb.Exec("update TELRONO_LOGIN set Logged='1', User_Id=@u", "@u", id);
+                Set(login, "loginflag", "1");
                 Ui.Get<Panel>(login, "panel1").Hide();
                 Ui.Get<Panel>(login, "panel2").Show();
                 login.Text = "TELRONO->" + F;
@@ -192,6 +198,7 @@ namespace CLINICAL_AYURVEDA.Tests
                 else Ui.Call(login, "LOGIN_KeyDown", login, new KeyEventArgs(Keys.Alt | Keys.L));
                 Application.DoEvents();
                 Assert.Equal("0", TestDb.Scalar("select Logged from TELRONO_LOGIN"));
+                Assert.Equal("0", Ui.Get<string>(login, "loginflag"));
                 Assert.Equal(new Form[] { login }, Application.OpenForms.Cast<Form>().ToArray());
                 Assert.True(Ui.Get<Panel>(login, "panel1").Visible);
                 Assert.False(Ui.Get<Panel>(login, "panel2").Visible);
