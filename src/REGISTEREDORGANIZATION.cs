@@ -169,7 +169,7 @@ namespace CLINICAL_AYURVEDA
             uid = ob.UserID;
             pwd = ob.Password;
             pcname = SystemInformation.ComputerName;
-            ipaddress = GetIPAddress(Dns.GetHostName()).ToString();
+            ipaddress = Convert.ToString(GetIPAddress(Dns.GetHostName()));
             // For example, a computer named PC01 gives "tcp:PC01,1433", which forces TCP on port
             // 1433.
             server = "tcp:" + pcname + ",1433";
