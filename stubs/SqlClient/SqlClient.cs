@@ -78,6 +78,8 @@ namespace System.Data.SqlClient
 
         public void Open() { SqlException.Wrap(() => { My.Open(); return 0; }); }
 
+        public SqlTransaction BeginTransaction() => new SqlTransaction(SqlException.Wrap(() => My.BeginTransaction()));
+
         public void Close()
         {
             Reader?.Close();
@@ -143,6 +145,7 @@ namespace System.Data.SqlClient
     {
         public string CommandText { get; set; }
         public SqlConnection Connection { get; set; }
+        public SqlTransaction Transaction { get; set; }
         public CommandType CommandType { get; set; } = CommandType.Text;
         public SqlParameterCollection Parameters { get; } = new SqlParameterCollection();
 
@@ -169,7 +172,7 @@ namespace System.Data.SqlClient
 
         internal MySqlCommand ToMy()
         {
-            var c = new MySqlCommand(Rewrite(CommandText), Connection.My) { CommandType = CommandType };
+            var c = new MySqlCommand(Rewrite(CommandText), Connection.My, Transaction?.My) { CommandType = CommandType };
             foreach (SqlParameter p in Parameters.List) c.Parameters.Add(p.ToMy());
             return c;
         }
