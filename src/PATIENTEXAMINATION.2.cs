@@ -58,7 +58,11 @@ namespace CLINICAL_AYURVEDA
                         cmd = new SqlCommand("select * from TELRONO_PATEINTDOC where DocId=@DocId", con);
                         cmd.Parameters.AddWithValue("@DocId", DeleteID);
                         reader = cmd.ExecuteReader();
-                        var xy = new SqlBulkCopy(con)
+                        // The copy writes through a connection of its own, as the reader still
+                        // holds con.
+                        SqlConnection bcon = new SqlConnection(dlac.SqlCon.ConnectionString);
+                        bcon.Open();
+                        var xy = new SqlBulkCopy(bcon)
                         {
                             DestinationTableName = "PCSNP_PATEINTDOCTEMP"
                         };
@@ -67,6 +71,7 @@ namespace CLINICAL_AYURVEDA
                         // TELRONO_PATEINTDOC.
                         xy.WriteToServer(reader);
                         xy.Close();
+                        bcon.Close();
                         con.Close();
 
                         var query = "delete from TELRONO_PATEINTDOC where DocId=@DocId";

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 
 
@@ -17,6 +18,10 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
+                // One transaction holds every row of the save: a failure at any statement leaves
+                // the stored rows as they were, and the finally's Close rolls it back.
+                con.Open();
+                SqlTransaction tran = con.BeginTransaction();
                 if (rbtnNEW.Checked)
                 {
                     for (int i = 0; i < dgvTEST.Rows.Count; i++)
@@ -35,22 +40,18 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TEMTAGNSTCID", getconsultid);
                         cmd.Parameters.AddWithValue("@TEMTCTYPE", "Consult");
                         cmd.Parameters.AddWithValue("@TEMTCSUBTYPE", "Consult");
-                        // Convert.ToDateTime parses the picker text with the current culture. A
-                        // text it cannot read throws a FormatException, which the general catch
-                        // shows as a message.
-                        cmd.Parameters.AddWithValue("@TEMTDATE", Convert.ToDateTime(dateCONSULT.Text));
+                        // The picker's date itself, not its dd/MM/yyyy text, so no culture reads it.
+                        cmd.Parameters.AddWithValue("@TEMTDATE", dateCONSULT.Value.Date);
                         cmd.Parameters.AddWithValue("@TEMTSTATUS", "Completed");
                         // session and organization come from form fields and are stamped on every
                         // row, so every row of one save carries the same firm.
                         cmd.Parameters.AddWithValue("@TEMTSESSION", session);
                         cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
 
-                        // Every statement opens the connection, runs and closes it again, so each
-                        // one commits on its own. If a later statement throws, the rows already
-                        // written stay in the table and the catch only shows the message.
-                        con.Open();
+                        // Every statement runs in the save's transaction, so nothing of it is kept
+                        // unless the consultation update below commits.
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
                     // Same insert as the test rows, tagged EXAMINATION so the edit path can delete
@@ -69,14 +70,13 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TEMTAGNSTCID", getconsultid);
                         cmd.Parameters.AddWithValue("@TEMTCTYPE", "Consult");
                         cmd.Parameters.AddWithValue("@TEMTCSUBTYPE", "Consult");
-                        cmd.Parameters.AddWithValue("@TEMTDATE", Convert.ToDateTime(dateCONSULT.Text));
+                        cmd.Parameters.AddWithValue("@TEMTDATE", dateCONSULT.Value.Date);
                         cmd.Parameters.AddWithValue("@TEMTSTATUS", "Completed");
                         cmd.Parameters.AddWithValue("@TEMTSESSION", session);
                         cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
 
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
                     for (int i = 0; i < dgvMEDICINE.Rows.Count; i++)
@@ -96,14 +96,13 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TEMTAGNSTCID", getconsultid);
                         cmd.Parameters.AddWithValue("@TEMTCTYPE", "Consult");
                         cmd.Parameters.AddWithValue("@TEMTCSUBTYPE", "Consult");
-                        cmd.Parameters.AddWithValue("@TEMTDATE", Convert.ToDateTime(dateCONSULT.Text));
+                        cmd.Parameters.AddWithValue("@TEMTDATE", dateCONSULT.Value.Date);
                         cmd.Parameters.AddWithValue("@TEMTSTATUS", "Completed");
                         cmd.Parameters.AddWithValue("@TEMTSESSION", session);
                         cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
 
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
                     for (int i = 0; i < dgvTREATMENT.Rows.Count; i++)
@@ -124,22 +123,20 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TEMTAGNSTCID", getconsultid);
                         cmd.Parameters.AddWithValue("@TEMTCTYPE", "Consult");
                         cmd.Parameters.AddWithValue("@TEMTCSUBTYPE", "Consult");
-                        cmd.Parameters.AddWithValue("@TEMTDATE", Convert.ToDateTime(dateCONSULT.Text));
+                        cmd.Parameters.AddWithValue("@TEMTDATE", dateCONSULT.Value.Date);
                         cmd.Parameters.AddWithValue("@TEMTSTATUS", "Completed");
                         cmd.Parameters.AddWithValue("@TEMTSESSION", session);
                         cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
 
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
                     // Next visit date is the consultation date plus the day count, formatted as
                     // dd/MM/yyyy. For example, 10/03/2024 plus 7 days gives "17/03/2024".
                     // Convert.ToInt32 throws on an empty or non-numeric day count. That happens
-                    // after all the row inserts above, so those rows are already saved while the
-                    // consultation row is not updated.
-                    nvdate = Convert.ToDateTime(dateCONSULT.Text).AddDays(Convert.ToInt32(txtNVDAYS.Text.Trim())).ToString("dd/MM/yyyy");
+                    // after all the row inserts above, which are then rolled back with the rest.
+                    nvdate = dateCONSULT.Value.Date.AddDays(Convert.ToInt32(txtNVDAYS.Text.Trim())).ToString("dd/MM/yyyy");
 
                     // This is an update, not an insert, so the consultation row for this ConsultNo
                     // and Firm must already exist. If nothing matches, no row changes and the
@@ -148,10 +145,9 @@ namespace CLINICAL_AYURVEDA
                     "CNextVisit=@CNextVisit,CHSSExtra=@CHSSExtra,CHSSPointA=@CHSSPointA,CHSSPointB=@CHSSPointB,CHSSPointC=@CHSSPointC,CHSSPointD=@CHSSPointD,CHSSScore=@CHSSScore,CStatus=@CStatus,CUid=@CUid where ConsultNo=@ConsultNo and Firm=@Firm";
                     cmd = new SqlCommand(query, con);
 
-                    cmd.Parameters.AddWithValue("@ConsultDate", Convert.ToDateTime(dateCONSULT.Text));
-                    // Formatting to dd/MM/yyyy and parsing back drops the time of day, so only
-                    // today's date is stored. The time goes separately into COutTime.
-                    cmd.Parameters.AddWithValue("@COutDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                    cmd.Parameters.AddWithValue("@ConsultDate", dateCONSULT.Value.Date);
+                    // Only today's date is stored. The time goes separately into COutTime.
+                    cmd.Parameters.AddWithValue("@COutDate", DateTime.Today);
                     // 12-hour clock with an AM/PM marker, stored as text.
                     cmd.Parameters.AddWithValue("@COutTime", DateTime.Now.ToString("hh:mm:ss tt"));
                     cmd.Parameters.AddWithValue("@CComplaint", txtCOMPLAINTS.Text.Trim());
@@ -160,9 +156,9 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@CDiagnosis", txtDIAGNOSIS.Text.Trim());
                     cmd.Parameters.AddWithValue("@CFindings", txtFINDINGS.Text.Trim());
                     cmd.Parameters.AddWithValue("@CDays", Convert.ToInt32(txtNVDAYS.Text.Trim()));
-                    // The string built above is parsed back with the current culture. The round
-                    // trip only gives the same date where that culture reads day/month/year.
-                    cmd.Parameters.AddWithValue("@CNextVisit", Convert.ToDateTime(nvdate));
+                    // The string built above is parsed back in the same format and culture it
+                    // was written in, so the round trip gives the same date.
+                    cmd.Parameters.AddWithValue("@CNextVisit", DateTime.ParseExact(nvdate, "dd/MM/yyyy", CultureInfo.CurrentCulture));
                     cmd.Parameters.AddWithValue("@CHSSExtra", chkHSSScore.Checked);
                     cmd.Parameters.AddWithValue("@CHSSPointA", hsspointa);
                     cmd.Parameters.AddWithValue("@CHSSPointB", hsspointb);
@@ -176,10 +172,11 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@ConsultNo", getconsultid);
                     cmd.Parameters.AddWithValue("@Firm", organization);
 
-                    con.Open();
+                    cmd.Transaction = tran;
                     cmd.ExecuteNonQuery();
+                    tran.Commit();
                     con.Close();
-                    // Shown only after the consultation update has run without an exception.
+                    // Shown only after the consultation update has run and the save committed.
                     MessageBox.Show("COUNSULTATION SAVED SUCCESSFULLY");
 
                     txtCOMPLAINTS.Text = "";
@@ -226,7 +223,7 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@TEMTCID", getconsultid);
                     cmd.Parameters.AddWithValue("@TEMTPID", getpatientid);
                     cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
-                    con.Open(); cmd.ExecuteNonQuery(); con.Close();
+                    cmd.Transaction = tran; cmd.ExecuteNonQuery();
 
 
                     for (int i = 0; i < dgvTEST.Rows.Count; i++)
@@ -243,14 +240,13 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TEMTAGNSTCID", getconsultid);
                         cmd.Parameters.AddWithValue("@TEMTCTYPE", "Consult");
                         cmd.Parameters.AddWithValue("@TEMTCSUBTYPE", "Consult");
-                        cmd.Parameters.AddWithValue("@TEMTDATE", Convert.ToDateTime(dateCONSULT.Text));
+                        cmd.Parameters.AddWithValue("@TEMTDATE", dateCONSULT.Value.Date);
                         cmd.Parameters.AddWithValue("@TEMTSTATUS", "Completed");
                         cmd.Parameters.AddWithValue("@TEMTSESSION", session);
                         cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
 
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
                     // Examination rows are replaced the same way, removed only after the test rows
@@ -261,7 +257,7 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@TEMTCID", getconsultid);
                     cmd.Parameters.AddWithValue("@TEMTPID", getpatientid);
                     cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
-                    con.Open(); cmd.ExecuteNonQuery(); con.Close();
+                    cmd.Transaction = tran; cmd.ExecuteNonQuery();
 
 
                     for (int i = 0; i < dgvEXAMINATION.Rows.Count; i++)
@@ -278,14 +274,13 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TEMTAGNSTCID", getconsultid);
                         cmd.Parameters.AddWithValue("@TEMTCTYPE", "Consult");
                         cmd.Parameters.AddWithValue("@TEMTCSUBTYPE", "Consult");
-                        cmd.Parameters.AddWithValue("@TEMTDATE", Convert.ToDateTime(dateCONSULT.Text));
+                        cmd.Parameters.AddWithValue("@TEMTDATE", dateCONSULT.Value.Date);
                         cmd.Parameters.AddWithValue("@TEMTSTATUS", "Completed");
                         cmd.Parameters.AddWithValue("@TEMTSESSION", session);
                         cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
 
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
                     // Medicine rows are replaced the same way.
@@ -295,7 +290,7 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@TEMTCID", getconsultid);
                     cmd.Parameters.AddWithValue("@TEMTPID", getpatientid);
                     cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
-                    con.Open(); cmd.ExecuteNonQuery(); con.Close();
+                    cmd.Transaction = tran; cmd.ExecuteNonQuery();
 
 
                     for (int i = 0; i < dgvMEDICINE.Rows.Count; i++)
@@ -314,14 +309,13 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TEMTAGNSTCID", getconsultid);
                         cmd.Parameters.AddWithValue("@TEMTCTYPE", "Consult");
                         cmd.Parameters.AddWithValue("@TEMTCSUBTYPE", "Consult");
-                        cmd.Parameters.AddWithValue("@TEMTDATE", Convert.ToDateTime(dateCONSULT.Text));
+                        cmd.Parameters.AddWithValue("@TEMTDATE", dateCONSULT.Value.Date);
                         cmd.Parameters.AddWithValue("@TEMTSTATUS", "Completed");
                         cmd.Parameters.AddWithValue("@TEMTSESSION", session);
                         cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
 
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
                     // Treatment rows are replaced the same way, as the last group before the
@@ -332,7 +326,7 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@TEMTCID", getconsultid);
                     cmd.Parameters.AddWithValue("@TEMTPID", getpatientid);
                     cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
-                    con.Open(); cmd.ExecuteNonQuery(); con.Close();
+                    cmd.Transaction = tran; cmd.ExecuteNonQuery();
 
 
                     for (int i = 0; i < dgvTREATMENT.Rows.Count; i++)
@@ -351,24 +345,23 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TEMTAGNSTCID", getconsultid);
                         cmd.Parameters.AddWithValue("@TEMTCTYPE", "Consult");
                         cmd.Parameters.AddWithValue("@TEMTCSUBTYPE", "Consult");
-                        cmd.Parameters.AddWithValue("@TEMTDATE", Convert.ToDateTime(dateCONSULT.Text));
+                        cmd.Parameters.AddWithValue("@TEMTDATE", dateCONSULT.Value.Date);
                         cmd.Parameters.AddWithValue("@TEMTSTATUS", "Completed");
                         cmd.Parameters.AddWithValue("@TEMTSESSION", session);
                         cmd.Parameters.AddWithValue("@TEMTFIRM", organization);
 
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
-                    nvdate = Convert.ToDateTime(dateCONSULT.Text).AddDays(Convert.ToInt32(txtNVDAYS.Text.Trim())).ToString("dd/MM/yyyy");
+                    nvdate = dateCONSULT.Value.Date.AddDays(Convert.ToInt32(txtNVDAYS.Text.Trim())).ToString("dd/MM/yyyy");
 
                     string query = "update TELRONO_CONSULTID set ConsultDate=@ConsultDate,COutDate=@COutDate,COutTime=@COutTime,CComplaint=@CComplaint,CHistory=@CHistory,CAdviseTesT=@CAdviseTest,CDiagnosis=@CDiagnosis,CFindings=@CFindings,CDays=@CDays," +
                     "CNextVisit=@CNextVisit,CHSSExtra=@CHSSExtra,CHSSPointA=@CHSSPointA,CHSSPointB=@CHSSPointB,CHSSPointC=@CHSSPointC,CHSSPointD=@CHSSPointD,CHSSScore=@CHSSScore,CStatus=@CStatus,CMUid=@CMUid where ConsultNo=@ConsultNo and Firm=@Firm";
                     cmd = new SqlCommand(query, con);
 
-                    cmd.Parameters.AddWithValue("@ConsultDate", Convert.ToDateTime(dateCONSULT.Text));
-                    cmd.Parameters.AddWithValue("@COutDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                    cmd.Parameters.AddWithValue("@ConsultDate", dateCONSULT.Value.Date);
+                    cmd.Parameters.AddWithValue("@COutDate", DateTime.Today);
                     cmd.Parameters.AddWithValue("@COutTime", DateTime.Now.ToString("hh:mm:ss tt"));
                     cmd.Parameters.AddWithValue("@CComplaint", txtCOMPLAINTS.Text.Trim());
                     cmd.Parameters.AddWithValue("@CHistory", txtHISTORY.Text.Trim());
@@ -376,7 +369,7 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@CDiagnosis", txtDIAGNOSIS.Text.Trim());
                     cmd.Parameters.AddWithValue("@CFindings", txtFINDINGS.Text.Trim());
                     cmd.Parameters.AddWithValue("@CDays", Convert.ToInt32(txtNVDAYS.Text.Trim()));
-                    cmd.Parameters.AddWithValue("@CNextVisit", Convert.ToDateTime(nvdate));
+                    cmd.Parameters.AddWithValue("@CNextVisit", DateTime.ParseExact(nvdate, "dd/MM/yyyy", CultureInfo.CurrentCulture));
                     cmd.Parameters.AddWithValue("@CHSSExtra", chkHSSScore.Checked);
                     cmd.Parameters.AddWithValue("@CHSSPointA", hsspointa);
                     cmd.Parameters.AddWithValue("@CHSSPointB", hsspointb);
@@ -390,8 +383,9 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@ConsultNo", getconsultid);
                     cmd.Parameters.AddWithValue("@Firm", organization);
 
-                    con.Open();
+                    cmd.Transaction = tran;
                     cmd.ExecuteNonQuery();
+                    tran.Commit();
                     con.Close();
                     MessageBox.Show("COUNSULTATION UPDATE SUCCESSFULLY");
 
@@ -425,14 +419,14 @@ namespace CLINICAL_AYURVEDA
             }
             catch(Exception exa)
             {
-                // Any other failure, such as a date or number that will not convert, only shows
-                // its message. Work already committed stays as it is.
+                // Any other failure, such as a number that will not convert, only shows its
+                // message. Nothing of the save was committed.
                 MessageBox.Show(exa.Message);
             }
             finally
             {
-                // Closes the connection if a statement threw between its Open and Close. Closing a
-                // connection that is already closed has no effect.
+                // Closes the connection if a statement threw, which rolls back the uncommitted
+                // transaction. Closing a connection that is already closed has no effect.
                 con.Close();
             }
         }

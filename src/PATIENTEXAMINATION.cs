@@ -276,7 +276,7 @@ namespace CLINICAL_AYURVEDA
 
         private void dgvMEDICINE_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 dgvMEDICINE.Rows.RemoveAt(e.RowIndex);
             }
@@ -333,7 +333,8 @@ namespace CLINICAL_AYURVEDA
 
         private void dgvTREATMENT_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            // A click on the column header comes with row index -1, which has no row to remove.
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 dgvTREATMENT.Rows.RemoveAt(e.RowIndex);
             }
@@ -810,6 +811,8 @@ namespace CLINICAL_AYURVEDA
 
         private void btnUPLOAD_Click(object sender, EventArgs e)
         {
+            Image img = null;
+            FileStream fs = null;
             try
             {
                 // Uploading needs both a consultation and a chosen file. Without either, the click
@@ -820,9 +823,12 @@ namespace CLINICAL_AYURVEDA
                     // its aspect ratio, and re-encoded as PNG under convertimagepath.
                     // convertimagepath is joined by plain concatenation, so it must already end
                     // with a path separator.
-                    Image img = ResizeImage(new Bitmap(Image.FromFile(Path.Combine(Path.GetDirectoryName(dlgrddoc.FileName), Path.GetFileName(dlgrddoc.FileName)))), new Size(imgw, imgh));
+                    // The picked file and its copy are released at once, so the file is not held.
+                    using (Image src = Image.FromFile(Path.Combine(Path.GetDirectoryName(dlgrddoc.FileName), Path.GetFileName(dlgrddoc.FileName))))
+                    using (Bitmap bsrc = new Bitmap(src))
+                        img = ResizeImage(bsrc, new Size(imgw, imgh));
                     img.Save(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
-                    FileStream fs = new FileStream(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png",
+                    fs = new FileStream(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png",
                            FileMode.Open, FileAccess.Read);
                     int len = Convert.ToInt32(fs.Length);
                     Byte[] img1 = File.ReadAllBytes(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
@@ -896,16 +902,19 @@ namespace CLINICAL_AYURVEDA
             finally
             {
                 // The connection is closed here as well, so a failed insert does not leave it open
-                // for the next database call.
+                // for the next database call. A failed upload also releases the image and stream
+                // and removes the temp PNG.
                 con.Close();
+                if (img != null) img.Dispose();
+                if (fs != null) { fs.Dispose(); File.Delete(fs.Name); }
             }
         }
 
         /// <summary>
         /// Scales an image to fit inside the given box, keeping its aspect ratio, using the smaller
         /// of the two scale factors. For example, 4000x3000 into 800x800 gives factors 0.2 and
-        /// 0.267; 0.2 is used, so the result is 800x600. Any failure returns null instead of
-        /// throwing.
+        /// 0.267; 0.2 is used, so the result is 800x600. A failure is thrown on to the caller,
+        /// which shows its message.
         /// </summary>
         private static Image ResizeImage(Image imgToResize, Size size)
         {
@@ -939,7 +948,7 @@ namespace CLINICAL_AYURVEDA
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
 

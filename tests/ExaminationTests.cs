@@ -83,6 +83,9 @@ namespace CLINICAL_AYURVEDA.Tests
             Ui.Type(f, "txtCOST", "150");
             Ui.Type(f, "txtDAYS", "7");
             Ui.Click(f, "btnADDTREATMENT");
+            // A click on the header of a remove column removes nothing.
+            Ui.Call(f, "dgvTREATMENT_CellContentClick", Ui.Get<DataGridView>(f, "dgvTREATMENT"), new DataGridViewCellEventArgs(0, -1));
+            Ui.Call(f, "dgvMEDICINE_CellContentClick", Ui.Get<DataGridView>(f, "dgvMEDICINE"), new DataGridViewCellEventArgs(0, -1));
             Ui.Click(f, "btnSAVE");
 
             Assert.Equal(new[] { "COUNSULTATION SAVED SUCCESSFULLY" }, Ui.Messages);
@@ -129,6 +132,51 @@ namespace CLINICAL_AYURVEDA.Tests
             Assert.Equal("DOCTOR1", c["CUid"]);
             Assert.Equal("DOCTOR2", c["CMUid"]);
             Assert.Contains("TRIBHUVAN KIRTI", Report());
+            f.Close();
+        }
+
+        [Fact]
+        public void AFailedSaveKeepsNothingAndLeavesTheStoredLines()
+        {
+            var f = Open();
+            Ui.Type(f, "txtSEARCH", "P1");
+            Medicine(f, "YOGARAJ GUGGULU", "2");
+            Ui.Type(f, "txtNVDAYS", "");
+            Ui.Click(f, "btnSAVE");
+            Assert.Equal(0L, TestDb.Scalar("select count(*) from TELRONO_PATEINTTEMT"));
+            Ui.Type(f, "txtNVDAYS", "10");
+            Ui.Click(f, "btnSAVE");
+            Assert.Equal("COUNSULTATION SAVED SUCCESSFULLY", Ui.Messages.Last());
+            Assert.Equal(1L, TestDb.Scalar("select count(*) from TELRONO_PATEINTTEMT where TEMTTYPE='MEDICINE'"));
+
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Type(f, "txtSEARCH", "P1");
+            var meds = Ui.Get<DataGridView>(f, "dgvMEDICINE");
+            while (meds.Rows.Count > 0) Ui.Call(f, "dgvMEDICINE_CellContentClick", meds, new DataGridViewCellEventArgs(0, 0));
+            Ui.Type(f, "txtNVDAYS", "");
+            Ui.Click(f, "btnSAVE");
+            Assert.Equal("YOGARAJ GUGGULU", TestDb.Scalar("select group_concat(MEDNAME) from TELRONO_PATEINTTEMT where TEMTTYPE='MEDICINE'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void AMonthFirstCultureSavesTheSameDates()
+        {
+            var f = Open();
+            Ui.Type(f, "txtSEARCH", "P1");
+            Ui.Get<DateTimePicker>(f, "dateCONSULT").Value = new DateTime(2026, 6, 20);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try { Ui.Click(f, "btnSAVE"); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.Equal(new[] { "COUNSULTATION SAVED SUCCESSFULLY" }, Ui.Messages);
+            var c = TestDb.Query("select ConsultDate,CNextVisit,COutDate from TELRONO_CONSULTID where ConsultNo='C1'").Rows[0];
+            Assert.Equal(new DateTime(2026, 6, 20), c["ConsultDate"]);
+            Assert.Equal(new DateTime(2026, 6, 27), c["CNextVisit"]);
+            Assert.Equal(DateTime.Today, c["COutDate"]);
+            Assert.Equal(new DateTime(2026, 6, 20), TestDb.Scalar("select max(TEMTDATE) from TELRONO_PATEINTTEMT"));
+            Report();
             f.Close();
         }
 
