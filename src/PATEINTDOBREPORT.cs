@@ -90,10 +90,9 @@ namespace CLINICAL_AYURVEDA
                         dgvPATIENTDOB.DataSource = null;
 
                         // The combo text is title-cased ("MARCH" becomes "March") and parsed with
-                        // the current culture's month names. It matches only when those names
-                        // equal the English list items; otherwise ParseExact throws and the catch
-                        // shows the message.
-                        monthno = DateTime.ParseExact(myTI.ToTitleCase(cmbMONTH.Text.Trim().ToLower()), "MMMM", CultureInfo.CurrentCulture).Month;
+                        // the English month names of the list items, whatever the machine's
+                        // culture.
+                        monthno = DateTime.ParseExact(myTI.ToTitleCase(cmbMONTH.Text.Trim().ToLower()), "MMMM", CultureInfo.InvariantCulture).Month;
 
                         string sqlQuery = "";
                         sqlQuery = "select PateintId,PateintName,MobileNo,DOB from TELRONO_PATEINT where DOBAct=@DOBAct and datePart(mm,DOB)=@Month";
@@ -375,12 +374,12 @@ namespace CLINICAL_AYURVEDA
                             }
                             else
                             {
-                                // The assignment inside each call also sets the grid's own font to
-                                // Tahoma 9, and that same font is used for the printed text.
-                                e.Graphics.DrawString(dgvPATIENTDOB.Rows[j].Cells[0].FormattedValue.ToString(), dgvPATIENTDOB.Font = new Font("Tahoma", 9), Brushes.Black, new RectangleF(10f, height2, dgvPATIENTDOB.Columns[0].Width, dgvPATIENTDOB.Rows[0].Height));
-                                e.Graphics.DrawString(dgvPATIENTDOB.Rows[j].Cells[1].FormattedValue.ToString(), dgvPATIENTDOB.Font = new Font("Tahoma", 9), Brushes.Black, new RectangleF(150f, height2, dgvPATIENTDOB.Columns[0].Width, dgvPATIENTDOB.Rows[0].Height));
-                                e.Graphics.DrawString(dgvPATIENTDOB.Rows[j].Cells[2].FormattedValue.ToString(), dgvPATIENTDOB.Font = new Font("Tahoma", 9), Brushes.Black, new RectangleF(450f, height2, dgvPATIENTDOB.Columns[0].Width, dgvPATIENTDOB.Rows[0].Height));
-                                e.Graphics.DrawString(dgvPATIENTDOB.Rows[j].Cells[3].FormattedValue.ToString(), dgvPATIENTDOB.Font = new Font("Tahoma", 9), Brushes.Black, new RectangleF(620f, height2, dgvPATIENTDOB.Columns[0].Width, dgvPATIENTDOB.Rows[0].Height));
+                                // Each cell is printed in Tahoma 9, in a box as wide as its own
+                                // column.
+                                e.Graphics.DrawString(dgvPATIENTDOB.Rows[j].Cells[0].FormattedValue.ToString(), new Font("Tahoma", 9), Brushes.Black, new RectangleF(10f, height2, dgvPATIENTDOB.Columns[0].Width, dgvPATIENTDOB.Rows[0].Height));
+                                e.Graphics.DrawString(dgvPATIENTDOB.Rows[j].Cells[1].FormattedValue.ToString(), new Font("Tahoma", 9), Brushes.Black, new RectangleF(150f, height2, dgvPATIENTDOB.Columns[1].Width, dgvPATIENTDOB.Rows[0].Height));
+                                e.Graphics.DrawString(dgvPATIENTDOB.Rows[j].Cells[2].FormattedValue.ToString(), new Font("Tahoma", 9), Brushes.Black, new RectangleF(450f, height2, dgvPATIENTDOB.Columns[2].Width, dgvPATIENTDOB.Rows[0].Height));
+                                e.Graphics.DrawString(dgvPATIENTDOB.Rows[j].Cells[3].FormattedValue.ToString(), new Font("Tahoma", 9), Brushes.Black, new RectangleF(620f, height2, dgvPATIENTDOB.Columns[3].Width, dgvPATIENTDOB.Rows[0].Height));
                             }
                         }
                         else

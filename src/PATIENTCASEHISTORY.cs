@@ -126,6 +126,10 @@ namespace CLINICAL_AYURVEDA
                     getpatientid= dsSEARCH.Tables["TELRONO_PATEINT"].Rows[0]["PateintId"].ToString();
                     lblPATIENTNAME.Text = "PATIENT NAME : " + dsSEARCH.Tables["TELRONO_PATEINT"].Rows[0]["PateintName"].ToString();
                     lblPATIENTAGE.Text = "PATIENT AGE : " + dsSEARCH.Tables["TELRONO_PATEINT"].Rows[0]["Age"].ToString();
+                    // A newly found patient starts with no consult chosen, so no earlier
+                    // patient's follow-ups stay listed.
+                    getconsultid = "";
+                    dgvFOLLOWUP.DataSource = null;
                     BINDDGVCONSULT();
                 }
                 else {
@@ -183,7 +187,9 @@ namespace CLINICAL_AYURVEDA
         {
             // Columns follow the designer order: 0 hidden consult id, 1 consult number, 2 patient
             // id, 3 date, 4 status, 5 SHOW, 6 PRINT, 7 SHOW IMAGE. Each action runs only when
-            // column 4 reads "Completed", compared case-sensitively.
+            // column 4 reads "Completed", compared case-sensitively. A header click (row -1)
+            // does nothing.
+            if (e.RowIndex < 0) return;
             if (e.ColumnIndex == 1 && dgvCONSULT.Rows[e.RowIndex].Cells[4].FormattedValue.ToString().Equals("Completed"))
             {
                 // getconsultid takes the consult number from column 1, not the id in column 0,
@@ -212,7 +218,8 @@ namespace CLINICAL_AYURVEDA
                 da.Fill(dt);
                 if (dt.Rows.Count > 0)
                 {
-                    rd = new ReportDocument();
+                    // A document of its own, so the one the viewer shows is kept.
+                    ReportDocument rd = new ReportDocument();
                     rd.Load(@"C:\CLINICALAYURVEDAREPORTS\CONSULTMEDICINEREPORT.rpt");
                     rd.SetDataSource(dt);
                     rd.SetParameterValue("FIRM", organization);
@@ -314,6 +321,9 @@ namespace CLINICAL_AYURVEDA
                 da.SelectCommand.Parameters.AddWithValue("@TEMTFIRM", organization);
                 dsTreatment = new DataSet();
                 da.Fill(dsTreatment, "TELRONO_PATEINTTEMT");
+                // Releases the document the viewer was showing before the next one is loaded.
+                rd.Close();
+                rd.Dispose();
                 rd = new ReportDocument();                
                 rd.Load(@"C:\CLINICALAYURVEDAREPORTS\CONSULTREPORT.rpt");
                 // Subreport indexes follow their order inside the .rpt file. Index 0 must be the
@@ -353,6 +363,8 @@ namespace CLINICAL_AYURVEDA
                 da.SelectCommand.Parameters.AddWithValue("@TEMTFIRM", organization);
                 dsTreatment = new DataSet();
                 da.Fill(dsTreatment, "TELRONO_PATEINTTEMT");
+                rd.Close();
+                rd.Dispose();
                 rd = new ReportDocument();
                 rd.Load(@"C:\CLINICALAYURVEDAREPORTS\FOLLOWUPREPORT.rpt");
                 rd.Subreports[0].SetDataSource(dsMedicine.Tables["TELRONO_PATEINTTEMT"]);
@@ -473,6 +485,7 @@ namespace CLINICAL_AYURVEDA
         {
             // The follow-up grid uses the same layout: column 1 follow-up number, 4 status, 5
             // SHOW, 6 PRINT, 7 SHOW IMAGE.
+            if (e.RowIndex < 0) return;
             if (e.ColumnIndex == 5 && !string.IsNullOrEmpty(getpatientid) && dgvFOLLOWUP.Rows[e.RowIndex].Cells[4].FormattedValue.ToString().Equals("Completed"))
             {
                 getconsultno = dgvFOLLOWUP.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
@@ -495,7 +508,7 @@ namespace CLINICAL_AYURVEDA
                 da.Fill(dt);
                 if (dt.Rows.Count > 0)
                 {
-                    rd = new ReportDocument();
+                    ReportDocument rd = new ReportDocument();
                     rd.Load(@"C:\CLINICALAYURVEDAREPORTS\FOLLOWUPMEDICINEREPORT.rpt");
                     rd.SetDataSource(dt);
                     rd.SetParameterValue("FIRM", organization);

@@ -100,6 +100,11 @@ namespace CLINICAL_AYURVEDA.Tests
             Ui.Get<CheckBox>(form, "chkFM").Checked = false;
             ClickCell(form, "dgvCONSULT", 1, 0);
             Assert.Equal(new[] { "F/1", "F/2" }, Column(followups, 1));
+            // Another patient found drops the earlier patient's follow-ups.
+            Patient("P0002", "SITA", "9000000002", "1990-01-01", 1);
+            Ui.Type(form, "txtSEARCH", "P0002");
+            Ui.Get<CheckBox>(form, "chkFM").Checked = true;
+            Assert.Empty(Column(followups, 1));
             form.Close();
         }
 
@@ -107,6 +112,7 @@ namespace CLINICAL_AYURVEDA.Tests
         public void ShowsConsultAndFollowUpReports()
         {
             var form = OpenHistory();
+            ClickCell(form, "dgvCONSULT", 5, -1);
             ClickCell(form, "dgvCONSULT", 5, 0);
             string text = Viewer(form);
             Assert.Contains("REPORT CONSULTREPORT.rpt", text);
@@ -115,6 +121,7 @@ namespace CLINICAL_AYURVEDA.Tests
             Assert.Contains("ABHYANGA | 7", text);
             ClickCell(form, "dgvCONSULT", 1, 0);
             Ui.Get<CheckBox>(form, "chkFM").Checked = true;
+            ClickCell(form, "dgvFOLLOWUP", 5, -1);
             ClickCell(form, "dgvFOLLOWUP", 5, 0);
             text = Viewer(form);
             Assert.Contains("REPORT FOLLOWUPREPORT.rpt", text);
@@ -183,6 +190,13 @@ namespace CLINICAL_AYURVEDA.Tests
             Ui.Get<DateTimePicker>(form, "dateDAILY").Value = new DateTime(2026, 3, 2);
             Ui.Click(form, "btnGET");
             Assert.Equal(new[] { "PATIENT 1" }, Column(grid, 1));
+            // The month list is read the same under a culture with other month names.
+            Ui.Get<RadioButton>(form, "rbtnMonthly").Checked = true;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { ListMonth(form, "March"); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(2, grid.Rows.Count);
             Assert.Empty(Ui.Messages);
             form.Close();
         }
