@@ -609,6 +609,7 @@ namespace CLINICAL_AYURVEDA
                 dgvITEM.Rows.Clear();
                 dgvSETTMODE.DataSource = null;
                 dgvSETTMODE.Rows.Clear();
+                txtPREVBALAMT.Text = "0.00";
                 RECALCULATE();
                 CALCULATESETTAMOUNT();
                 pvtype = "Patient";
@@ -640,7 +641,7 @@ namespace CLINICAL_AYURVEDA
                 // Modify clears the bill number so the user has to choose an existing bill, which
                 // is then loaded through PassBillNo.
                 txtBILLNO.Text = "";
-                // The previous balance is reset here but not in New. It only gets a value when an
+                // The previous balance is reset here as in New. It only gets a value when an
                 // existing bill is loaded.
                 txtPREVBALAMT.Text = "0.00";
                 txtPVID.Text = "";
