@@ -12,10 +12,10 @@ namespace CLINICAL_AYURVEDA
     {
         /// <summary>
         /// Saves the bill on screen. The New option inserts a new bill. Any other choice rewrites
-        /// the existing bill with the same number in the current session and firm. Each statement
-        /// opens and closes the shared connection and commits on its own. If one step throws, the
-        /// later steps are skipped and the earlier ones stay in the database. The catch blocks only
-        /// show the message.
+        /// the existing bill with the same number in the current session and firm. The bill's own
+        /// rows, stock changes, settlements and receivable are written in one transaction; the
+        /// patient master is updated after it is committed, each statement on its own. If one
+        /// step throws, the later steps are skipped. The catch blocks only show the message.
         /// </summary>
         private void btnSAVE_Click(object sender, EventArgs e)
         {
@@ -57,6 +57,10 @@ namespace CLINICAL_AYURVEDA
                     // here too, so the bill, settlement, visitor and opening-balance rows share it.
                     GETCURRBILLSERIESBIND();
                     if (rbtnVISITOR.Checked && rbtnPVNEW.Checked) GETCURRVISITORIDBIND();
+                    // The bill's rows, stock changes, settlements and receivable are one transaction,
+                    // committed when all are written; if a step throws, the finally's Close rolls it back.
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
                     // Each grid row becomes one TELRONO_BILL row with type BILL. The bill-level
                     // fields (number, date, visitor, balances, round-off) are repeated on every
                     // row.
@@ -64,7 +68,7 @@ namespace CLINICAL_AYURVEDA
                     {
                         string qry = "insert into TELRONO_BILL(BILLNO,BILLDATE,PVID,PVTYPE,PVNAME,PVMOBILENO,SNO,PARTICULARNAME,SHORTNAME,MRP,PRICE,QUANTITY,DISCPER,DISCAMT,AMOUNT,TAXCODE,TAX,TAXABLEAMT,NONTAXAMT,GST,SGSTPER,SGSTAMT,CGSTPER,CGSTAMT,CESSPER,CESSAMT,PARTICULARTYPE,PREVBALAMOUNT,BALAMOUNT,ROUNDOFF,STATUS,UID,TRANSACTIONTYPE,SESSION,FIRM)" +
                               "values(@BILLNO,@BILLDATE,@PVID,@PVTYPE,@PVNAME,@PVMOBILENO,@SNO,@PARTICULARNAME,@SHORTNAME,@MRP,@PRICE,@QUANTITY,@DISCPER,@DISCAMT,@AMOUNT,@TAXCODE,@TAX,@TAXABLEAMT,@NONTAXAMT,@GST,@SGSTPER,@SGSTAMT,@CGSTPER,@CGSTAMT,@CESSPER,@CESSAMT,@PARTICULARTYPE,@PREVBALAMOUNT,@BALAMOUNT,@ROUNDOFF,@STATUS,@UID,@TRANSACTIONTYPE,@SESSION,@FIRM)";
-                        cmd = new SqlCommand(qry, con);
+                        cmd = new SqlCommand(qry, con, tran);
                         cmd.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@BILLDATE", Convert.ToDateTime(dateBILL.Text));
                         cmd.Parameters.AddWithValue("@PVID", txtPVID.Text.Trim());
@@ -105,23 +109,18 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // This stock procedure runs once per item right after that item's bill
                         // row, with Action "1", the item name and type, and the quantity from cell
-                        // 5. A failure between the two calls leaves a bill row without its stock
-                        // change.
-                        cmd = new SqlCommand("SP_MANAGEQOH", con);
+                        // 5.
+                        cmd = new SqlCommand("SP_MANAGEQOH", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[i].Cells[2].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[i].Cells[5].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[i].Cells[20].FormattedValue.ToString());
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                     }
                     //SETTLEMENT MODE SAVE
@@ -129,7 +128,7 @@ namespace CLINICAL_AYURVEDA
                     {
                         string qrysett = "insert into TELRONO_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTBILLSTATUS,SESSION,FIRM)" +
                                          "values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTBILLSTATUS,@SESSION,@FIRM)";
-                        cmd = new SqlCommand(qrysett, con);
+                        cmd = new SqlCommand(qrysett, con, tran);
                         cmd.Parameters.AddWithValue("@SETTDBTYPE", "RECEIPT");
                         cmd.Parameters.AddWithValue("@SETTDBHEAD", "BILL");
                         cmd.Parameters.AddWithValue("@SETTFORM", "BILL");
@@ -142,9 +141,7 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@SETTBILLSTATUS", "COMPLETED");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
                     //SETTLEMENT MODE SAVE
 
@@ -153,7 +150,7 @@ namespace CLINICAL_AYURVEDA
                     {
                         string qry = "insert into TELRONO_BILL(BILLNO,ARRECEIPTNO,BILLDATE,PVID,PVTYPE,PVNAME,PVMOBILENO,TAXABLEAMT,NONTAXAMT,SGSTAMT,CGSTAMT,IGSTAMT,ROUNDOFF,AMOUNT,DR,CR,STATUS,UID,TRANSACTIONTYPE,SESSION,FIRM)" +
                                        "values(@BILLNO,@ARRECEIPTNO,@BILLDATE,@PVID,@PVTYPE,@PVNAME,@PVMOBILENO,@TAXABLEAMT,@NONTAXAMT,@SGSTAMT,@CGSTAMT,@IGSTAMT,@ROUNDOFF,@AMOUNT,@DR,@CR,@STATUS,@UID,@TRANSACTIONTYPE,@SESSION,@FIRM)";
-                        cmd = new SqlCommand(qry, con);
+                        cmd = new SqlCommand(qry, con, tran);
                         cmd.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
                         // The receivable row uses the bill number as its receipt number. The edit
                         // path finds it by this value.
@@ -179,12 +176,12 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TRANSACTIONTYPE", "ARBILL");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
                     //INSERT INTO ARBILL IF DIFFERENCE AMT GREATER THAN ZERO
 
+                    tran.Commit();
+                    con.Close();
                     //UPDATE PATIENT MASTER
                     if (rbtnVISITOR.Checked)
                     {
@@ -268,27 +265,26 @@ namespace CLINICAL_AYURVEDA
                 {
                     //DELETING PREVIOUS BILL
                     if (rbtnVISITOR.Checked && rbtnPVNEW.Checked) GETCURRVISITORIDBIND();
-                    cmd = new SqlCommand("SP_MANAGEBBMQOH", con);
+                    // One transaction, as for a new bill: the old rows come back if a later step throws.
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
+                    cmd = new SqlCommand("SP_MANAGEBBMQOH", con, tran);
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("@Action", "1");
                     cmd.Parameters.AddWithValue("@Bill_No", txtBILLNO.Text.Trim());
                     cmd.Parameters.AddWithValue("@MachName", mname);
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                     // Only rows of type BILL are removed. The ARBILL row stays and is updated or
                     // cancelled further down.
                     string qrydel = "delete from TELRONO_BILL where BILLNO=@BILLNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
-                    cmd = new SqlCommand(qrydel, con);
+                    cmd = new SqlCommand(qrydel, con, tran);
                     cmd.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
                     cmd.Parameters.AddWithValue("@SESSION", session);
                     cmd.Parameters.AddWithValue("@FIRM", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                     //DELETING PREVIOUS BILL
 
                     //INSERTING UPDATED BILL
@@ -296,7 +292,7 @@ namespace CLINICAL_AYURVEDA
                     {
                         string qry = "insert into TELRONO_BILL(BILLNO,BILLDATE,PVID,PVTYPE,PVNAME,PVMOBILENO,SNO,PARTICULARNAME,SHORTNAME,MRP,PRICE,QUANTITY,DISCPER,DISCAMT,AMOUNT,TAXCODE,TAX,TAXABLEAMT,NONTAXAMT,GST,SGSTPER,SGSTAMT,CGSTPER,CGSTAMT,CESSPER,CESSAMT,PARTICULARTYPE,PREVBALAMOUNT,BALAMOUNT,ROUNDOFF,STATUS,UID,MUID,TRANSACTIONTYPE,SESSION,FIRM)" +
                                      "values(@BILLNO,@BILLDATE,@PVID,@PVTYPE,@PVNAME,@PVMOBILENO,@SNO,@PARTICULARNAME,@SHORTNAME,@MRP,@PRICE,@QUANTITY,@DISCPER,@DISCAMT,@AMOUNT,@TAXCODE,@TAX,@TAXABLEAMT,@NONTAXAMT,@GST,@SGSTPER,@SGSTAMT,@CGSTPER,@CGSTAMT,@CESSPER,@CESSAMT,@PARTICULARTYPE,@PREVBALAMOUNT,@BALAMOUNT,@ROUNDOFF,@STATUS,@UID,@MUID,@TRANSACTIONTYPE,@SESSION,@FIRM)";
-                        cmd = new SqlCommand(qry, con);
+                        cmd = new SqlCommand(qry, con, tran);
                         cmd.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@BILLDATE", Convert.ToDateTime(dateBILL.Text));
                         cmd.Parameters.AddWithValue("@PVID", txtPVID.Text.Trim());
@@ -335,35 +331,29 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
-                        cmd = new SqlCommand("SP_MANAGEQOH", con);
+                        cmd = new SqlCommand("SP_MANAGEQOH", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[i].Cells[2].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[i].Cells[5].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[i].Cells[20].FormattedValue.ToString());
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
                     //SETTLEMENT MODE DELETE AND INSERT
                     string qrydelsett = "delete from TELRONO_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and FIRM=@FIRM";
-                    cmd = new SqlCommand(qrydelsett, con);
+                    cmd = new SqlCommand(qrydelsett, con, tran);
                     cmd.Parameters.AddWithValue("@SETTBILLNO", txtBILLNO.Text.Trim());
                     cmd.Parameters.AddWithValue("@SETTFORM", "BILL");
                     cmd.Parameters.AddWithValue("@SESSION", session);
                     cmd.Parameters.AddWithValue("@FIRM", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                     for (int r = 0; r < dgvSETTMODE.Rows.Count; r++)
                     {
                         string qrysett = "insert into TELRONO_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTBILLSTATUS,SESSION,FIRM)" +
                                          "values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTBILLSTATUS,@SESSION,@FIRM)";
-                        cmd = new SqlCommand(qrysett, con);
+                        cmd = new SqlCommand(qrysett, con, tran);
                         cmd.Parameters.AddWithValue("@SETTDBTYPE", "RECEIPT");
                         cmd.Parameters.AddWithValue("@SETTDBHEAD", "BILL");
                         cmd.Parameters.AddWithValue("@SETTFORM", "BILL");
@@ -376,31 +366,28 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@SETTBILLSTATUS", "COMPLETED");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
                     //SETTLEMENT MODE DELETE AND INSERT
 
                     //INSERT INTO ARBILL IF DIFFERENCE AMT GREATER THAN ZERO
                     if (settamount < Convert.ToDouble(txtGROSSAMOUNT.Text.Trim()))
                     {
-                        con.Open();
-                        // The connection is opened before this query because ExecuteReader needs
-                        // an open connection. Closing the connection also closes the reader.
+                        // The reader is closed after HasRows, as the connection stays open for the
+                        // transaction's next command.
                         string qry1 = "select ARRECEIPTNO from TELRONO_BILL where ARRECEIPTNO=@ARRECEIPTNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
-                        cmd = new SqlCommand(qry1, con);
+                        cmd = new SqlCommand(qry1, con, tran);
                         cmd.Parameters.AddWithValue("@ARRECEIPTNO", txtBILLNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TRANSACTIONTYPE", "ARBILL");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@FIRM", organization);
                         SqlDataReader rd1 = cmd.ExecuteReader();
                         bool ssss = rd1 == null ? false : rd1.HasRows;
-                        con.Close();
+                        rd1.Close();
                         if (ssss)
                         {
                             string update = "update TELRONO_BILL set BILLNO=@BILLNO,BILLDATE=@BILLDATE,PVID=@PVID,PVTYPE=@PVTYPE,PVNAME=@PVNAME,PVMOBILENO=@PVMOBILENO,TAXABLEAMT=@TAXABLEAMT,NONTAXAMT=@NONTAXAMT,SGSTAMT=@SGSTAMT,CGSTAMT=@CGSTAMT,IGSTAMT=@IGSTAMT,ROUNDOFF=@ROUNDOFF,AMOUNT=@AMOUNT,DR=@DR,CR=@CR,STATUS=@STATUS,UID=@UID,MUID=@MUID where ARRECEIPTNO=@ARRECEIPTNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
-                            cmd = new SqlCommand(update, con);
+                            cmd = new SqlCommand(update, con, tran);
                             cmd.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@BILLDATE", Convert.ToDateTime(dateBILL.Text));
                             cmd.Parameters.AddWithValue("@PVID", txtPVID.Text.Trim());
@@ -425,15 +412,13 @@ namespace CLINICAL_AYURVEDA
                             cmd.Parameters.AddWithValue("@TRANSACTIONTYPE", "ARBILL");
                             cmd.Parameters.AddWithValue("@SESSION", session);
                             cmd.Parameters.AddWithValue("@FIRM", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
                         else
                         {
                             string qry = "insert into TELRONO_BILL(BILLNO,ARRECEIPTNO,BILLDATE,PVID,PVTYPE,PVNAME,PVMOBILENO,TAXABLEAMT,NONTAXAMT,SGSTAMT,CGSTAMT,IGSTAMT,ROUNDOFF,AMOUNT,DR,CR,STATUS,UID,TRANSACTIONTYPE,SESSION,FIRM)" +
                                          "values(@BILLNO,@ARRECEIPTNO,@BILLDATE,@PVID,@PVTYPE,@PVNAME,@PVMOBILENO,@TAXABLEAMT,@NONTAXAMT,@SGSTAMT,@CGSTAMT,@IGSTAMT,@ROUNDOFF,@AMOUNT,@DR,@CR,@STATUS,@UID,@TRANSACTIONTYPE,@SESSION,@FIRM)";
-                            cmd = new SqlCommand(qry, con);
+                            cmd = new SqlCommand(qry, con, tran);
                             cmd.Parameters.AddWithValue("@BILLNO", txtBILLNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@ARRECEIPTNO", txtBILLNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@BILLDATE", Convert.ToDateTime(dateBILL.Text));
@@ -457,27 +442,24 @@ namespace CLINICAL_AYURVEDA
                             cmd.Parameters.AddWithValue("@TRANSACTIONTYPE", "ARBILL");
                             cmd.Parameters.AddWithValue("@SESSION", session);
                             cmd.Parameters.AddWithValue("@FIRM", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
                     }
                     else
                     {
-                        con.Open();
                         string qry1 = "select ARRECEIPTNO from TELRONO_BILL where ARRECEIPTNO=@ARRECEIPTNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
-                        cmd = new SqlCommand(qry1, con);
+                        cmd = new SqlCommand(qry1, con, tran);
                         cmd.Parameters.AddWithValue("@ARRECEIPTNO", txtBILLNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TRANSACTIONTYPE", "ARBILL");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@FIRM", organization);
                         SqlDataReader rd1 = cmd.ExecuteReader();
                         bool ssss = rd1 == null ? false : rd1.HasRows;
-                        con.Close();
+                        rd1.Close();
                         if (ssss)
                         {
                             string update = "update TELRONO_BILL set DR=@DR,CR=@CR,STATUS=@STATUS where ARRECEIPTNO=@ARRECEIPTNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
-                            cmd = new SqlCommand(update, con);
+                            cmd = new SqlCommand(update, con, tran);
                             cmd.Parameters.AddWithValue("@DR", txtGROSSAMOUNT.Text.Trim());
                             cmd.Parameters.AddWithValue("@CR", settamount);
                             cmd.Parameters.AddWithValue("@STATUS", "CANCELLED");
@@ -485,11 +467,11 @@ namespace CLINICAL_AYURVEDA
                             cmd.Parameters.AddWithValue("@TRANSACTIONTYPE", "ARBILL");
                             cmd.Parameters.AddWithValue("@SESSION", session);
                             cmd.Parameters.AddWithValue("@FIRM", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
                     }
+                    tran.Commit();
+                    con.Close();
                     //UPDATE PATIENT MASTER
                     if (rbtnVISITOR.Checked)
                     {
@@ -572,8 +554,9 @@ namespace CLINICAL_AYURVEDA
             }
             finally
             {
-                // Closing here also covers a connection left open when a command throws. Close on
-                // an already closed connection does nothing.
+                // Closing here also covers a connection left open when a command throws, and rolls
+                // back a transaction left uncommitted. Close on an already closed connection does
+                // nothing.
                 con.Close();
             }
         }

@@ -174,7 +174,8 @@ namespace CLINICAL_AYURVEDA
 
         /// <summary>
         /// The form owns its own SqlConnection, built from DataLAccess's connection string. Every
-        /// method opens and closes it around one call, so only one command is in flight at a time.
+        /// method opens and closes it around one call, so only one command is in flight at a time;
+        /// a save keeps it open for the commands of its one transaction.
         /// </summary>
         public GENERATEBILL()
         {

@@ -146,6 +146,18 @@ namespace CLINICAL_AYURVEDA.Tests
             Ui.Click(form, "btnSAVE");
             Assert.Equal("CANCELLED", TestDb.Scalar("select STATUS from TELRONO_BILL where ARRECEIPTNO='1' and TRANSACTIONTYPE='ARBILL'"));
             Assert.Equal(2L, TestDb.Scalar("select count(*) from TELRONO_SETTBILLMASTER where SETTBILLNO='1'"));
+
+            // A save that fails part way keeps the bill as it was, and writes no part of a new one.
+            TestDb.Exec("update TELRONO_BILL set PREVBALAMOUNT='100.00' where BILLNO='1'");
+            Help(form, "pbBILLHELP");
+            Line(form, "TRIPHALA", "4");
+            TestDb.Exec("drop table TELRONO_SETTBILLMASTER");
+            Ui.Click(form, "btnSAVE");
+            Assert.Equal("3|47.000", Q("select QUANTITY,QOH from TELRONO_BILL join TELRONO_PRODUCTMASTER on PRODUCTNAME=PARTICULARNAME where BILLNO='1' and PARTICULARNAME='TRIPHALA'"));
+            Ui.Get<RadioButton>(form, "rbtnNEW").Checked = true;
+            Assert.Equal("0.00", Text(form, "txtPREVBALAMT"));
+            SavePatientBill(form);
+            Assert.Equal(0L, TestDb.Scalar("select count(*) from TELRONO_BILL where BILLNO='2'"));
             form.Close();
         }
 

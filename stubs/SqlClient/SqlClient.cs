@@ -78,6 +78,8 @@ namespace System.Data.SqlClient
 
         public void Open() { SqlException.Wrap(() => { My.Open(); return 0; }); }
 
+        public SqlTransaction BeginTransaction() => SqlException.Wrap(() => new SqlTransaction(My.BeginTransaction()));
+
         public void Close()
         {
             Reader?.Close();
@@ -143,12 +145,14 @@ namespace System.Data.SqlClient
     {
         public string CommandText { get; set; }
         public SqlConnection Connection { get; set; }
+        public SqlTransaction Transaction { get; set; }
         public CommandType CommandType { get; set; } = CommandType.Text;
         public SqlParameterCollection Parameters { get; } = new SqlParameterCollection();
 
         public SqlCommand() { }
         public SqlCommand(string cmdText) { CommandText = cmdText; }
         public SqlCommand(string cmdText, SqlConnection connection) { CommandText = cmdText; Connection = connection; }
+        public SqlCommand(string cmdText, SqlConnection connection, SqlTransaction transaction) : this(cmdText, connection) { Transaction = transaction; }
 
         // Only the T-SQL forms the program writes: TOP n, datePart(dd|mm, x), CAST(x AS FLOAT)
         // (FLOAT is 8 bytes on SQL Server), CREATE DATABASE ... ON PRIMARY (...) LOG ON (...),
@@ -169,7 +173,7 @@ namespace System.Data.SqlClient
 
         internal MySqlCommand ToMy()
         {
-            var c = new MySqlCommand(Rewrite(CommandText), Connection.My) { CommandType = CommandType };
+            var c = new MySqlCommand(Rewrite(CommandText), Connection.My) { CommandType = CommandType, Transaction = Transaction?.My };
             foreach (SqlParameter p in Parameters.List) c.Parameters.Add(p.ToMy());
             return c;
         }
