@@ -61,19 +61,18 @@ namespace CLINICAL_AYURVEDA
                         quantity = Convert.ToDouble(txtQUANTITY.Text.Trim());
                         total = rate * quantity;
                         // The working totals are cleared so a branch that assigns only some of
-                        // them cannot inherit values from the previous line. cessamt is not
-                        // cleared here, so if no branch below matches, it keeps whatever the last
-                        // assignment left.
+                        // them cannot inherit values from the previous line.
                         gettt = 0;
                         calTaxAmt = 0;
                         nontax = 0;
                         calVAT = 0;
                         calVAT1 = 0;
                         calVAT2 = 0;
+                        cessamt = 0;
 
                         // Tax is worked out only for percentage rates. For any other cumtype the
-                        // taxable, tax and split amounts stay 0, and the net falls back to total
-                        // minus discount plus cessamt.
+                        // taxable, tax, split and cess amounts stay 0, and the net falls back to
+                        // total minus discount.
                         if (cumtype == "Percentage")
                         {
                             if (taxon == "On Value")
@@ -92,10 +91,10 @@ namespace CLINICAL_AYURVEDA
                                     // Inclusive backs the taxable base out of a price that already
                                     // contains tax and cess. Example: total 1180, vat 18, cess 0
                                     // gives 1180 / 118 * 100 = 1000 taxable and 180 tax. Cess on
-                                    // the next line is taken on the full total, not on this base.
+                                    // the next line is taken on this base too.
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             // On Discounted Value takes tax on the amount after the line discount.
@@ -164,16 +163,17 @@ namespace CLINICAL_AYURVEDA
                                         calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
-                                        // The taxable amount is recomputed as the rounded price
-                                        // minus the rounded parts, so taxable plus tax comes back
-                                        // to the price to the paisa. Example: gettt 100, vat 18,
-                                        // vat1 9, vat2 9 gives 84.7457 * 9% = 7.63 per part, so
-                                        // taxable is 100 - 15.26 = 84.74, not the rounded 84.75.
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
-                                        calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
-                                        // Cess is taken on the adjusted taxable amount, so it has
-                                        // to come after that amount is recomputed.
+                                        // Cess is taken on the base backed out of the price,
+                                        // before that base is adjusted below.
                                         cessamt = (calTaxAmt * cessper) / 100;
+                                        // The taxable amount is recomputed as the rounded price
+                                        // minus the rounded parts and cess, so taxable plus tax
+                                        // and cess comes back to the price to the paisa. Example:
+                                        // gettt 100, vat 18, vat1 9, vat2 9, no cess gives 84.7457
+                                        // * 9% = 7.63 per part, so taxable is 100 - 15.26 = 84.74,
+                                        // not the rounded 84.75.
+                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven) + Math.Round(cessamt, 2, MidpointRounding.ToEven));
+                                        calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                     }
                                 }
                             }
@@ -256,6 +256,7 @@ namespace CLINICAL_AYURVEDA
                         calVAT = 0;
                         calVAT1 = 0;
                         calVAT2 = 0;
+                        cessamt = 0;
 
                         if (cumtype == "Percentage")
                         {
@@ -270,11 +271,10 @@ namespace CLINICAL_AYURVEDA
                                 if (stax == "Inclusive")
                                 {
                                     // Inclusive: the base is the total divided by (100 + vat +
-                                    // cessper), times 100. Cess is still taken on the undivided
-                                    // total.
+                                    // cessper), times 100. Cess is taken on that base.
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -334,12 +334,11 @@ namespace CLINICAL_AYURVEDA
                                         calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
-                                        // The taxable amount is recomputed from the rounded price
-                                        // and parts so the line adds back to gettt exactly. Cess
-                                        // must follow this line.
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
-                                        calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
+                                        // The taxable amount is recomputed from the rounded price,
+                                        // parts and cess so the line adds back to gettt exactly.
+                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven) + Math.Round(cessamt, 2, MidpointRounding.ToEven));
+                                        calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                     }
                                 }
                             }
@@ -430,6 +429,7 @@ namespace CLINICAL_AYURVEDA
                                 calVAT = 0;
                                 calVAT1 = 0;
                                 calVAT2 = 0;
+                                cessamt = 0;
 
                                 if (cumtype == "Percentage")
                                 {
@@ -444,11 +444,10 @@ namespace CLINICAL_AYURVEDA
                                         if (stax == "Inclusive")
                                         {
                                             // Inclusive on the full value: the base comes from vat
-                                            // and cessper together, while cess is taken on the
-                                            // undivided total.
+                                            // and cessper together, and cess is taken on that base.
                                             calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                             calVAT = (calTaxAmt * vat) / 100;
-                                            cessamt = (total * cessper) / 100;
+                                            cessamt = (calTaxAmt * cessper) / 100;
                                         }
                                     }
                                     if (taxon == "On Discounted Value")
@@ -506,12 +505,12 @@ namespace CLINICAL_AYURVEDA
                                                 calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                                 calVAT1 = (calTaxAmt * vat1) / 100;
                                                 calVAT2 = (calTaxAmt * vat2) / 100;
-                                                // Taxable is the rounded price minus the rounded
-                                                // parts, which keeps taxable plus tax equal to the
-                                                // discounted price to two places.
-                                                calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
-                                                calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                                 cessamt = (calTaxAmt * cessper) / 100;
+                                                // Taxable is the rounded price minus the rounded
+                                                // parts and cess, which keeps taxable plus tax and
+                                                // cess equal to the discounted price to two places.
+                                                calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven) + Math.Round(cessamt, 2, MidpointRounding.ToEven));
+                                                calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             }
                                         }
                                     }
@@ -578,6 +577,7 @@ namespace CLINICAL_AYURVEDA
                                 calVAT = 0;
                                 calVAT1 = 0;
                                 calVAT2 = 0;
+                                cessamt = 0;
 
                                 if (cumtype == "Percentage")
                                 {
@@ -593,7 +593,7 @@ namespace CLINICAL_AYURVEDA
                                         {
                                             calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                             calVAT = (calTaxAmt * vat) / 100;
-                                            cessamt = (total * cessper) / 100;
+                                            cessamt = (calTaxAmt * cessper) / 100;
                                         }
                                     }
                                     if (taxon == "On Discounted Value")
@@ -649,9 +649,9 @@ namespace CLINICAL_AYURVEDA
                                                 calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                                 calVAT1 = (calTaxAmt * vat1) / 100;
                                                 calVAT2 = (calTaxAmt * vat2) / 100;
-                                                calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
-                                                calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                                 cessamt = (calTaxAmt * cessper) / 100;
+                                                calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven) + Math.Round(cessamt, 2, MidpointRounding.ToEven));
+                                                calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             }
                                         }
                                     }
@@ -721,6 +721,7 @@ namespace CLINICAL_AYURVEDA
                             calVAT = 0;
                             calVAT1 = 0;
                             calVAT2 = 0;
+                            cessamt = 0;
 
                             if (cumtype == "Percentage")
                             {
@@ -735,10 +736,10 @@ namespace CLINICAL_AYURVEDA
                                     if (stax == "Inclusive")
                                     {
                                         // Inclusive on the full value: the base is divided out by
-                                        // (100 + vat + cessper), and cess is taken on the total.
+                                        // (100 + vat + cessper), and cess is taken on that base.
                                         calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                         calVAT = (calTaxAmt * vat) / 100;
-                                        cessamt = (total * cessper) / 100;
+                                        cessamt = (calTaxAmt * cessper) / 100;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -796,9 +797,9 @@ namespace CLINICAL_AYURVEDA
                                             calVAT2 = (calTaxAmt * vat2) / 100;
                                             // Taxable is the rounded price minus the rounded
                                             // parts, so the stored amounts add back to the price.
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
-                                            calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = (calTaxAmt * cessper) / 100;
+                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven) + Math.Round(cessamt, 2, MidpointRounding.ToEven));
+                                            calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         }
                                     }
                                 }
@@ -872,6 +873,7 @@ namespace CLINICAL_AYURVEDA
                         calVAT = 0;
                         calVAT1 = 0;
                         calVAT2 = 0;
+                        cessamt = 0;
 
                         if (cumtype == "Percentage")
                         {
@@ -887,10 +889,10 @@ namespace CLINICAL_AYURVEDA
                                 {
                                     // Inclusive on the full value: the base is the total divided
                                     // by (100 + vat + cessper), times 100, and cess is taken on
-                                    // the total.
+                                    // that base.
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -946,11 +948,11 @@ namespace CLINICAL_AYURVEDA
                                         calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
-                                        // Taxable is recomputed from the rounded price and parts,
-                                        // and cess must come after this line.
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
-                                        calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
+                                        // Taxable is recomputed from the rounded price, parts and
+                                        // cess.
+                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven) + Math.Round(cessamt, 2, MidpointRounding.ToEven));
+                                        calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                     }
                                 }
                             }

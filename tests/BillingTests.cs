@@ -193,6 +193,9 @@ namespace CLINICAL_AYURVEDA.Tests
                 { "TAX VALUE EXTRA", "1000", "10", "18,9,9,0,'Percentage','On Tax','On Value','Extra','T-Taxable'", "100|1000|1000|0|180|90|90|0" },
                 { "TAX DISC INCL", "125", "20", "18,9,9,0,'Percentage','On Tax','On Discounted Value','Inclusive','T-Taxable'", "25|84.74|84.74|0|15.26|7.63|7.63|0" },
                 { "NON TAXABLE", "200", "0", "0,0,0,0,'Percentage','On Value','','Extra','N-NonTaxable'", "0|200|0|200|0|0|0|0" },
+                { "VALUE INCL CESS", "1190", "0", "18,0,0,1,'Percentage','On Value','','Inclusive','T-Taxable'", "0|1000|1000|0|180|0|0|10" },
+                { "AMOUNT RATE", "100", "0", "0,0,0,0,'Amount','On Value','','Extra','T-Taxable'", "0|0|0|0|0|0|0|0" },
+                { "TAX DISC INCL CESS", "125", "20", "18,9,9,2,'Percentage','On Tax','On Discounted Value','Inclusive','T-Taxable'", "25|83.33|83.33|0|15|7.5|7.5|1.67" },
             };
             string more = "";
             for (int i = 0; i < cases.GetLength(0); i++)
