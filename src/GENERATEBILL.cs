@@ -779,10 +779,16 @@ namespace CLINICAL_AYURVEDA
                 if (rptDCT != null)
                 {
                     PrintDocument pd = new PrintDocument();
-                    rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
-                    rptDCT.PrintToPrinter(1, true, 0, 0);
-                    rptDCT.Close();
-                    rptDCT.Dispose();
+                    try
+                    {
+                        rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
+                        rptDCT.PrintToPrinter(1, true, 0, 0);
+                    }
+                    finally
+                    {
+                        rptDCT.Close();
+                        rptDCT.Dispose();
+                    }
                 }
             }
             catch (SqlException sqe)

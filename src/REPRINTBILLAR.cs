@@ -358,11 +358,16 @@ namespace CLINICAL_AYURVEDA
                     PrintDocument pd = new PrintDocument();
                     // A new PrintDocument starts with the system default printer.
                     // PrintToPrinter prints one collated copy, and 0, 0 means all pages.
-                    rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
-                    rptDCT.PrintToPrinter(1, true, 0, 0);
-
-                    rptDCT.Close();
-                    rptDCT.Dispose();
+                    try
+                    {
+                        rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
+                        rptDCT.PrintToPrinter(1, true, 0, 0);
+                    }
+                    finally
+                    {
+                        rptDCT.Close();
+                        rptDCT.Dispose();
+                    }
                 }
             }
             catch (SqlException sqle)
