@@ -174,7 +174,8 @@ namespace CLINICAL_AYURVEDA
 
         /// <summary>
         /// The form owns its own SqlConnection, built from DataLAccess's connection string. Every
-        /// method opens and closes it around one call, so only one command is in flight at a time.
+        /// method opens and closes it around one call, so only one command is in flight at a time;
+        /// a save keeps it open for the commands of its one transaction.
         /// </summary>
         public GENERATEBILL()
         {
@@ -609,6 +610,7 @@ namespace CLINICAL_AYURVEDA
                 dgvITEM.Rows.Clear();
                 dgvSETTMODE.DataSource = null;
                 dgvSETTMODE.Rows.Clear();
+                txtPREVBALAMT.Text = "0.00";
                 RECALCULATE();
                 CALCULATESETTAMOUNT();
                 pvtype = "Patient";
@@ -640,7 +642,7 @@ namespace CLINICAL_AYURVEDA
                 // Modify clears the bill number so the user has to choose an existing bill, which
                 // is then loaded through PassBillNo.
                 txtBILLNO.Text = "";
-                // The previous balance is reset here but not in New. It only gets a value when an
+                // The previous balance is reset here as in New. It only gets a value when an
                 // existing bill is loaded.
                 txtPREVBALAMT.Text = "0.00";
                 txtPVID.Text = "";
@@ -777,10 +779,16 @@ namespace CLINICAL_AYURVEDA
                 if (rptDCT != null)
                 {
                     PrintDocument pd = new PrintDocument();
-                    rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
-                    rptDCT.PrintToPrinter(1, true, 0, 0);
-                    rptDCT.Close();
-                    rptDCT.Dispose();
+                    try
+                    {
+                        rptDCT.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
+                        rptDCT.PrintToPrinter(1, true, 0, 0);
+                    }
+                    finally
+                    {
+                        rptDCT.Close();
+                        rptDCT.Dispose();
+                    }
                 }
             }
             catch (SqlException sqe)

@@ -146,6 +146,18 @@ namespace CLINICAL_AYURVEDA.Tests
             Ui.Click(form, "btnSAVE");
             Assert.Equal("CANCELLED", TestDb.Scalar("select STATUS from TELRONO_BILL where ARRECEIPTNO='1' and TRANSACTIONTYPE='ARBILL'"));
             Assert.Equal(2L, TestDb.Scalar("select count(*) from TELRONO_SETTBILLMASTER where SETTBILLNO='1'"));
+
+            // A save that fails part way keeps the bill as it was, and writes no part of a new one.
+            TestDb.Exec("update TELRONO_BILL set PREVBALAMOUNT='100.00' where BILLNO='1'");
+            Help(form, "pbBILLHELP");
+            Line(form, "TRIPHALA", "4");
+            TestDb.Exec("drop table TELRONO_SETTBILLMASTER");
+            Ui.Click(form, "btnSAVE");
+            Assert.Equal("3|47.000", Q("select QUANTITY,QOH from TELRONO_BILL join TELRONO_PRODUCTMASTER on PRODUCTNAME=PARTICULARNAME where BILLNO='1' and PARTICULARNAME='TRIPHALA'"));
+            Ui.Get<RadioButton>(form, "rbtnNEW").Checked = true;
+            Assert.Equal("0.00", Text(form, "txtPREVBALAMT"));
+            SavePatientBill(form);
+            Assert.Equal(0L, TestDb.Scalar("select count(*) from TELRONO_BILL where BILLNO='2'"));
             form.Close();
         }
 
@@ -181,6 +193,9 @@ namespace CLINICAL_AYURVEDA.Tests
                 { "TAX VALUE EXTRA", "1000", "10", "18,9,9,0,'Percentage','On Tax','On Value','Extra','T-Taxable'", "100|1000|1000|0|180|90|90|0" },
                 { "TAX DISC INCL", "125", "20", "18,9,9,0,'Percentage','On Tax','On Discounted Value','Inclusive','T-Taxable'", "25|84.74|84.74|0|15.26|7.63|7.63|0" },
                 { "NON TAXABLE", "200", "0", "0,0,0,0,'Percentage','On Value','','Extra','N-NonTaxable'", "0|200|0|200|0|0|0|0" },
+                { "VALUE INCL CESS", "1190", "0", "18,0,0,1,'Percentage','On Value','','Inclusive','T-Taxable'", "0|1000|1000|0|180|0|0|10" },
+                { "AMOUNT RATE", "100", "0", "0,0,0,0,'Amount','On Value','','Extra','T-Taxable'", "0|0|0|0|0|0|0|0" },
+                { "TAX DISC INCL CESS", "125", "20", "18,9,9,2,'Percentage','On Tax','On Discounted Value','Inclusive','T-Taxable'", "25|83.33|83.33|0|15|7.5|7.5|1.67" },
             };
             string more = "";
             for (int i = 0; i < cases.GetLength(0); i++)

@@ -152,6 +152,7 @@ namespace System.Data.SqlClient
         public SqlCommand() { }
         public SqlCommand(string cmdText) { CommandText = cmdText; }
         public SqlCommand(string cmdText, SqlConnection connection) { CommandText = cmdText; Connection = connection; }
+        public SqlCommand(string cmdText, SqlConnection connection, SqlTransaction transaction) : this(cmdText, connection) { Transaction = transaction; }
 
         // Only the T-SQL forms the program writes: TOP n, datePart(dd|mm, x), CAST(x AS FLOAT)
         // (FLOAT is 8 bytes on SQL Server), CREATE DATABASE ... ON PRIMARY (...) LOG ON (...),
