@@ -1172,9 +1172,9 @@ namespace CLINICAL_AYURVEDA
             try
             {
                 // Column 2 is the DELETE button column, third in the grid's designer column order.
-                // CellContentClick fires for the button itself. Clicks on the ID or name cells do
-                // nothing here.
-                if (e.ColumnIndex == 2)
+                // CellContentClick fires for the button itself. Clicks on the ID or name cells, or
+                // on the DELETE header (row -1), do nothing here.
+                if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
                     // Cells[0] is the hidden ID column bound to MASTERID. Its formatted text is
                     // parsed back to a number, so a row showing "12" there deletes MASTERID 12.
@@ -1312,7 +1312,7 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                if (e.ColumnIndex == 2)
+                if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
                     id = Convert.ToInt32(dgvDISEASE.Rows[e.RowIndex].Cells[0].FormattedValue);
                     cmd = new SqlCommand("delete from TELRONO_MASTER where MASTERID = @MASTERID", con);
@@ -1346,7 +1346,7 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                if (e.ColumnIndex == 2)
+                if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
                     id = Convert.ToInt32(dgvMSMASTER.Rows[e.RowIndex].Cells[0].FormattedValue);
                     cmd = new SqlCommand("delete from TELRONO_MASTER where MASTERID = @MASTERID", con);
@@ -1380,7 +1380,7 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                if (e.ColumnIndex == 2)
+                if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
                     id = Convert.ToInt32(dgvREACHUS.Rows[e.RowIndex].Cells[0].FormattedValue);
                     cmd = new SqlCommand("delete from TELRONO_MASTER where MASTERID = @MASTERID", con);
@@ -1414,7 +1414,7 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                if (e.ColumnIndex == 2)
+                if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
                     id = Convert.ToInt32(dgvEDUCATION.Rows[e.RowIndex].Cells[0].FormattedValue);
                     cmd = new SqlCommand("delete from TELRONO_MASTER where MASTERID = @MASTERID", con);
@@ -1448,7 +1448,7 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                if (e.ColumnIndex == 2)
+                if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
                     id = Convert.ToInt32(dgvOCCUPATION.Rows[e.RowIndex].Cells[0].FormattedValue);
                     cmd = new SqlCommand("delete from TELRONO_MASTER where MASTERID = @MASTERID", con);
@@ -1482,7 +1482,7 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                if (e.ColumnIndex == 2)
+                if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
                     id = Convert.ToInt32(dgvTEST.Rows[e.RowIndex].Cells[0].FormattedValue);
                     cmd = new SqlCommand("delete from TELRONO_MASTER where MASTERID = @MASTERID", con);
@@ -1516,7 +1516,7 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                if (e.ColumnIndex == 2)
+                if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
                     id = Convert.ToInt32(dgvEXAMINATION.Rows[e.RowIndex].Cells[0].FormattedValue);
                     cmd = new SqlCommand("delete from TELRONO_MASTER where MASTERID = @MASTERID", con);

@@ -49,6 +49,9 @@ namespace CLINICAL_AYURVEDA.Tests
                 Assert.Equal("DUPLICATE", tip.ToolTipTitle);
                 Assert.Equal(1L, TestDb.Scalar("select count(*) from TELRONO_MASTER where MASTERTYPE=@t", "@t", type));
 
+                // A click on the DELETE header (row -1) deletes nothing and throws nothing.
+                Ui.Call(form, tabs[i, 2] + "_CellContentClick", grid, new DataGridViewCellEventArgs(2, -1));
+                Assert.Equal(1L, TestDb.Scalar("select count(*) from TELRONO_MASTER where MASTERTYPE=@t", "@t", type));
                 Ui.Call(form, tabs[i, 2] + "_CellContentClick", grid, new DataGridViewCellEventArgs(2, 0));
                 Assert.Equal(0L, TestDb.Scalar("select count(*) from TELRONO_MASTER where MASTERTYPE=@t", "@t", type));
                 Assert.Equal(0, grid.Rows.Count);
