@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows.Forms;
 using CLINICAL_AYURVEDA.REPORT;
 using CrystalDecisions.Windows.Forms;
@@ -9,12 +10,18 @@ namespace CLINICAL_AYURVEDA.Tests
     {
         const string F = SignIn.Firm, S = SignIn.Session;
 
+        // Whether closing the form last shown by Shown disposed the report its viewer showed.
+        static bool released;
+
         // Shows the form (its Load builds the report) and returns what its viewer shows.
         static string Shown(Form form)
         {
             form.Show();
             Application.DoEvents();
-            string text = Ui.Get<CrystalReportViewer>(form, "crystalReportViewer1").Controls[0].Text;
+            var viewer = Ui.Get<CrystalReportViewer>(form, "crystalReportViewer1");
+            string text = viewer.Controls[0].Text;
+            released = false;
+            if (viewer.ReportSource != null) ((Component)viewer.ReportSource).Disposed += delegate { released = true; };
             form.Close();
             return text;
         }
@@ -50,6 +57,7 @@ namespace CLINICAL_AYURVEDA.Tests
                 Assert.Equal(kind != "PURCHASE", text.Contains("ASHWAGANDHA | 2 | 100.00 | 0.00 | 12.00 | 112.00"));
                 Assert.Equal(kind != "SALE", text.Contains("BRAHMI | 2 |"));
                 Assert.Contains(kind == "BOTH" ? "(2 rows)" : "(1 rows)", text);
+                Assert.True(released);
             }
             var none = new PRODUCTSALEPURCHASEFORM();
             none.SPDATA(Combo(""), Combo(""), "01/01/2023", "31/01/2023", Combo("SALE"), S, F);
@@ -111,6 +119,7 @@ namespace CLINICAL_AYURVEDA.Tests
                 form.CONSULTDATA(c, "P1", S, F, c == "C1" ? "Consult" : "Followup");
                 string text = Shown(form);
                 Assert.Contains(c == "C1" ? "REPORT CONSULTREPORT.rpt" : "REPORT FOLLOWUPREPORT.rpt", text);
+                Assert.True(released);
                 Assert.Contains("PARAMETER ORGANIZATION = " + F, text);
                 Assert.Contains("(2 rows)", text);
                 Assert.Contains(c == "C1" ? "| COUGH |" : "| LESS COUGH | WARM FOOD |", text);
@@ -135,6 +144,7 @@ namespace CLINICAL_AYURVEDA.Tests
             Assert.Contains("PARAMETER ORGANIZATION = " + F, text);
             Assert.Contains("(1 rows)", text);
             Assert.Contains("| O1 | EX1 |", text);
+            Assert.True(released);
 
             var none = new COURIERDETAIL();
             none.DATA("01/01/2023", "31/01/2023", F);

@@ -98,6 +98,8 @@ namespace CLINICAL_AYURVEDA.REPORT
                     da.Fill(dsTreatment, "TELRONO_PATEINTTEMT");
 
                     ReportDocument cryrpt = new ReportDocument();
+                    // The report stays open while the viewer shows it; closing the form releases it.
+                    this.FormClosed += delegate { cryrpt.Close(); cryrpt.Dispose(); };
 
                     // This is a fixed path. If the file is missing, Load throws, the catch below
                     // shows the message, and the viewer stays empty.
@@ -149,6 +151,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                     da.Fill(dsTreatment, "TELRONO_PATEINTTEMT");
 
                     ReportDocument cryrpt = new ReportDocument();
+                    this.FormClosed += delegate { cryrpt.Close(); cryrpt.Dispose(); };
 
                     cryrpt.Load(@"C:\CLINICALAYURVEDAREPORTS\FOLLOWUPREPORT.rpt");
                     cryrpt.Subreports[0].SetDataSource(dsMedicine.Tables["TELRONO_PATEINTTEMT"]);

@@ -62,6 +62,8 @@ namespace CLINICAL_AYURVEDA.REPORT
                 da.Fill(dt);
 
                 ReportDocument cryrpt = new ReportDocument();
+                // The report stays open while the viewer shows it; closing the form releases it.
+                this.FormClosed += delegate { cryrpt.Close(); cryrpt.Dispose(); };
                 // If this fixed-path file is missing, the catch shows the error and the viewer
                 // stays empty.
                 cryrpt.Load(@"C:\CLINICALAYURVEDAREPORTS\COURIERREPORT.rpt");

@@ -112,6 +112,8 @@ namespace CLINICAL_AYURVEDA.REPORT
                             dt = new DataTable();
                             da.Fill(dt);
                             ReportDocument cryRpt = new ReportDocument();
+                            // The report stays open while the viewer shows it; closing the form releases it.
+                            this.FormClosed += delegate { cryRpt.Close(); cryRpt.Dispose(); };
                             // Absolute path: the .rpt file has to exist at this location on every
                             // machine that opens the form.
                             cryRpt.Load(@"C:\CLINICALAYURVEDAREPORTS\PAYMENTSUPPROUTEREPORT.rpt");
@@ -138,6 +140,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                             dt = new DataTable();
                             da.Fill(dt);
                             ReportDocument cryRpt = new ReportDocument();
+                            this.FormClosed += delegate { cryRpt.Close(); cryRpt.Dispose(); };
                             cryRpt.Load(@"C:\CLINICALAYURVEDAREPORTS\PAYMENTSUPPROUTEREPORT.rpt");
                             cryRpt.SetDataSource(dt);
                             cryRpt.SetParameterValue("FIRM", firm);
@@ -164,6 +167,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                             dt = new DataTable();
                             da.Fill(dt);
                             ReportDocument cryRpt = new ReportDocument();
+                            this.FormClosed += delegate { cryRpt.Close(); cryRpt.Dispose(); };
                             cryRpt.Load(@"C:\CLINICALAYURVEDAREPORTS\PAYMENTCUSTROUTEREPORT.rpt");
                             cryRpt.SetDataSource(dt);
                             cryRpt.SetParameterValue("FIRM", firm);
@@ -182,6 +186,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                             dt = new DataTable();
                             da.Fill(dt);
                             ReportDocument cryRpt = new ReportDocument();
+                            this.FormClosed += delegate { cryRpt.Close(); cryRpt.Dispose(); };
                             cryRpt.Load(@"C:\CLINICALAYURVEDAREPORTS\PAYMENTCUSTROUTEREPORT.rpt");
                             cryRpt.SetDataSource(dt);
                             cryRpt.SetParameterValue("FIRM", firm);
@@ -208,6 +213,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                             dt = new DataTable();
                             da.Fill(dt);
                             ReportDocument cryRpt = new ReportDocument();
+                            this.FormClosed += delegate { cryRpt.Close(); cryRpt.Dispose(); };
                             cryRpt.Load(@"C:\CLINICALAYURVEDAREPORTS\PAYMENTSUPPROUTEREPORT.rpt");
                             cryRpt.SetDataSource(dt);
                             cryRpt.SetParameterValue("FIRM", firm);
@@ -224,6 +230,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                             dt = new DataTable();
                             da.Fill(dt);
                             ReportDocument cryRpt = new ReportDocument();
+                            this.FormClosed += delegate { cryRpt.Close(); cryRpt.Dispose(); };
                             cryRpt.Load(@"C:\CLINICALAYURVEDAREPORTS\PAYMENTSUPPROUTEREPORT.rpt");
                             cryRpt.SetDataSource(dt);
                             cryRpt.SetParameterValue("FIRM", firm);
@@ -244,6 +251,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                             dt = new DataTable();
                             da.Fill(dt);
                             ReportDocument cryRpt = new ReportDocument();
+                            this.FormClosed += delegate { cryRpt.Close(); cryRpt.Dispose(); };
                             cryRpt.Load(@"C:\CLINICALAYURVEDAREPORTS\PAYMENTCUSTROUTEREPORT.rpt");
                             cryRpt.SetDataSource(dt);
                             cryRpt.SetParameterValue("FIRM", firm);
@@ -260,6 +268,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                             dt = new DataTable();
                             da.Fill(dt);
                             ReportDocument cryRpt = new ReportDocument();
+                            this.FormClosed += delegate { cryRpt.Close(); cryRpt.Dispose(); };
                             cryRpt.Load(@"C:\CLINICALAYURVEDAREPORTS\PAYMENTCUSTROUTEREPORT.rpt");
                             cryRpt.SetDataSource(dt);
                             cryRpt.SetParameterValue("FIRM", firm);

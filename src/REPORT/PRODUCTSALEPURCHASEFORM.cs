@@ -87,6 +87,8 @@ namespace CLINICAL_AYURVEDA.REPORT
                         if (dt.Rows.Count > 0)
                         {
                             ReportDocument reportdocument = new ReportDocument();
+                            // The report stays open while the viewer shows it; closing the form releases it.
+                            this.FormClosed += delegate { reportdocument.Close(); reportdocument.Dispose(); };
                             // The report file must exist at this fixed path on every machine. A
                             // missing or unreadable file raises an exception that the general
                             // catch shows.
@@ -121,6 +123,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                         if (dt.Rows.Count > 0)
                         {
                             ReportDocument reportdocument = new ReportDocument();
+                            this.FormClosed += delegate { reportdocument.Close(); reportdocument.Dispose(); };
                             reportdocument.Load(@"C:\CLINICALAYURVEDAREPORTS\PRODUCTSALEREPORT.rpt");
                             reportdocument.SetDataSource(dt);
                             reportdocument.SetParameterValue("FIRM", firm);
@@ -150,6 +153,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                         if (dt.Rows.Count > 0)
                         {
                             ReportDocument reportdocument = new ReportDocument();
+                            this.FormClosed += delegate { reportdocument.Close(); reportdocument.Dispose(); };
                             reportdocument.Load(@"C:\CLINICALAYURVEDAREPORTS\PRODUCTPURCHASEREPORT.rpt");
                             reportdocument.SetDataSource(dt);
                             reportdocument.SetParameterValue("FIRM", firm);
@@ -176,6 +180,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                         if (dt.Rows.Count > 0)
                         {
                             ReportDocument reportdocument = new ReportDocument();
+                            this.FormClosed += delegate { reportdocument.Close(); reportdocument.Dispose(); };
                             reportdocument.Load(@"C:\CLINICALAYURVEDAREPORTS\PRODUCTPURCHASEREPORT.rpt");
                             reportdocument.SetDataSource(dt);
                             reportdocument.SetParameterValue("FIRM", firm);
@@ -209,6 +214,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                         if (dt.Rows.Count > 0)
                         {
                             ReportDocument reportdocument = new ReportDocument();
+                            this.FormClosed += delegate { reportdocument.Close(); reportdocument.Dispose(); };
                             reportdocument.Load(@"C:\CLINICALAYURVEDAREPORTS\PRODUCTSALEPURCHASEREPORT.rpt");
                             reportdocument.SetDataSource(dt);
                             reportdocument.SetParameterValue("FIRM", firm);
@@ -234,6 +240,7 @@ namespace CLINICAL_AYURVEDA.REPORT
                         if (dt.Rows.Count > 0)
                         {
                             ReportDocument reportdocument = new ReportDocument();
+                            this.FormClosed += delegate { reportdocument.Close(); reportdocument.Dispose(); };
                             reportdocument.Load(@"C:\CLINICALAYURVEDAREPORTS\PRODUCTSALEPURCHASEREPORT.rpt");
                             reportdocument.SetDataSource(dt);
                             reportdocument.SetParameterValue("FIRM", firm);
