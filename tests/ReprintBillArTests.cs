@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -115,7 +116,10 @@ namespace CLINICAL_AYURVEDA.Tests
                 Assert.Contains(kind == "rbtnBILL" ? "REPORT GA4-B1.rpt" : "REPORT GA5-AR1.rpt", text);
                 Assert.Contains("PARAMETER DOCTORNAME = DR. VAIDYA", text);
                 Assert.Contains(kind == "rbtnBILL" ? "CASH | 168.00" : "UPI | 40.00", text);
+                bool released = false;
+                ((Component)Ui.Get<CrystalReportViewer>(preview, "crystalReportViewer1").ReportSource).Disposed += delegate { released = true; };
                 preview.Close();
+                Assert.True(released);
             }
             Assert.Empty(Ui.Messages);
             form.Close();

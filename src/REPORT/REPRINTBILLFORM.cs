@@ -47,6 +47,9 @@ namespace CLINICAL_AYURVEDA.REPORT
                 // The same report that REPRINTBILLAR prints for this bill or AR receipt; a number with no rows
                 // leaves the viewer empty.
                 crystalReportViewer1.ReportSource = REPRINTBILLAR.GETREPORT(con, date, billno, session, organization, defgst, format, bill);
+                // The report stays open while the viewer shows it; closing the form releases it.
+                ReportDocument shown = crystalReportViewer1.ReportSource as ReportDocument;
+                this.FormClosed += delegate { if (shown != null) { shown.Close(); shown.Dispose(); } };
             }
             catch (SqlException ex)
             {
