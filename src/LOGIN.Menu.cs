@@ -22,31 +22,17 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                // MenuName is compared with string.Equals, which is exact and case-sensitive. The
-                // stored text must match the literals below character for character, or that
-                // button is left untouched.
                 string sql = "select MenuName,IsActive,IsTrue from TELRONO_USERPERMISSION where UserId=@UserId";
                 da = new SqlDataAdapter(sql, con);
-                // The id is trimmed so stray spaces typed around it still match the stored UserId.
                 da.SelectCommand.Parameters.AddWithValue("@UserId", txtUID.Text.Trim());
                 dtMENU = new DataTable();
-                // Fill opens the connection if it is closed and returns it to that state
-                // afterwards. The finally block closes it again, so the shared connection is
-                // closed after this method whichever path is taken.
                 da.Fill(dtMENU);
-                // With zero rows, no button changes state.
                 if (dtMENU.Rows.Count > 0)
                 {
-                    // Every row is checked against every name. If two rows share a MenuName, the
-                    // later row decides the button's state.
                     foreach (DataRow item in dtMENU.AsEnumerable())
                     {
                         if (item["MenuName"].ToString().Equals("PARTICULAR MASTER"))
                         {
-                            // bool.Parse accepts only "True" or "False", ignoring case and
-                            // surrounding white space. Any other value, including the empty text
-                            // of a DBNull, throws FormatException. That exception is caught below
-                            // and stops the loop, so rows after it are not applied.
                             btnPRODMASTER.Enabled = bool.Parse(item["IsTrue"].ToString());
                         }
                         if (item["MenuName"].ToString().Equals("OTHER MASTER"))
@@ -182,25 +168,17 @@ namespace CLINICAL_AYURVEDA
             }
             catch (SqlException exm)
             {
-                // A database error is shown to the user instead of being thrown. The form stays
-                // open with buttons in whatever state they had reached.
                 MessageBox.Show(exm.Message.ToString());
             }
             catch (Exception ex)
             {
-                // Parse errors from the loop end up here.
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                // The connection is closed even after an exception so the next command can open
-                // it. Closing an already closed SqlConnection does nothing.
                 con.Close();
             }
         }
-        /// <summary>
-        /// Clears only the two sign-in text boxes. No database state or session field is touched.
-        /// </summary>
         private void btnReset_Click(object sender, EventArgs e)
         {
             txtUID.Text = "";
@@ -213,19 +191,13 @@ namespace CLINICAL_AYURVEDA
             if (e.KeyCode == Keys.Return)
             {
 
-                // Suppressing the key press stops the Enter from also being handled as a character
-                // by the focused control.
                 e.SuppressKeyPress = true;
-                // The arguments are: forward, tab stops only, include nested controls, and wrap
-                // from the last control back to the first.
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
             }
-            // The window title is reset to "CLINIC DESK SUITE" on log-out. So a different title is
-            // what marks a signed-in session here, and F1 does nothing on the sign-in screen. F1
-            // also does nothing while the user's permission keeps the registration button disabled.
+            // F1 opens patient registration once signed in (sign-in changes the title), if its
+            // button is enabled.
             if(e.KeyCode == Keys.F1 && this.Text!= "CLINIC DESK SUITE" && btnRPATEINT.Enabled)
             {
-                // Same single-instance pattern as the patient registration button.
                 PATIENTREGISTRATION frmpatreg = new PATIENTREGISTRATION();
                 if (IsFormAlreadyOpen(typeof(PATIENTREGISTRATION)) == null)
                 {
@@ -240,28 +212,20 @@ namespace CLINICAL_AYURVEDA
                     frmpatreg.Focus();
                 }
             }
-            // Alt+L is a keyboard log-out. Like the log-out button, it matches User_Id against the
-            // plain uid or its encrypted form and resets loginflag.
+            // Alt+L logs out, as the log-out button does.
             if (e.Alt && e.KeyCode == Keys.L)
             {
                 string sql = "update TELRONO_LOGIN set Logged='0' where User_Id=@User_Id or User_Id=@EUID";
                 cmd = new SqlCommand(sql, con);
                 cmd.Parameters.AddWithValue("@User_Id", uid);
                 cmd.Parameters.AddWithValue("@EUID", EDPassword.Encrypt(uid));
-                // ExecuteNonQuery needs an open connection, so it is opened just for this update
-                // and closed right after.
                 con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
                 loginflag = "0";
-                // Child forms are closed before the sign-in panel is shown again, so no screen
-                // from the previous session stays open.
                 closeAllActiveForm();
-                // panel2 holds the menu and panel1 the sign-in fields. Hiding one and showing the
-                // other returns the window to the sign-in state.
                 panel2.Visible = false;
                 panel1.Visible = true;
-                // Resetting the title also switches the F1 shortcut off until the next sign-in.
                 this.Text = "CLINIC DESK SUITE";
                 txtUID.Focus();
             }
@@ -273,22 +237,15 @@ namespace CLINICAL_AYURVEDA
             string sql = "update TELRONO_LOGIN set Logged='0' where User_Id=@UID or User_Id=@EUID";
             cmd = new SqlCommand(sql, con);
             cmd.Parameters.AddWithValue("@UID", uid);
-            // EDPassword.Encrypt(uid) must give the same text as the stored encrypted id for the
-            // second match to hit.
             cmd.Parameters.AddWithValue("@EUID", EDPassword.Encrypt(uid));
             con.Open();
             cmd.ExecuteNonQuery();
             con.Close();
-            // loginflag is reset together with the database flag so the in-memory state agrees
-            // with the Logged column.
             loginflag = "0";
-            // The order follows Alt+L: database flag first, then child forms closed, then the
-            // sign-in panel shown.
             closeAllActiveForm();
             panel2.Visible = false;
             panel1.Visible = true;
             this.Text = "CLINIC DESK SUITE";
-            // Focus goes to the user id box so the next user can type straight away.
             txtUID.Focus();
         }
         /// <summary>
@@ -313,9 +270,6 @@ namespace CLINICAL_AYURVEDA
             }
 
         }
-        /// <summary>
-        /// The order booking form is not among the permission-controlled buttons.
-        /// </summary>
         private void btnORDERBOOKING_Click(object sender, EventArgs e)
         {
             ORDERRECONFIRM frmordbook = new ORDERRECONFIRM();
@@ -349,11 +303,7 @@ namespace CLINICAL_AYURVEDA
         private void btnCPWD_Click(object sender, EventArgs e)
         {
             CHANGEPASSWORD frmcpwd = new CHANGEPASSWORD();
-            // The user id, password and gettype are handed to the change-password form through its
-            // DATA method before it is shown. Its load code can then rely on them being set.
             delPASSCP DATACP = new delPASSCP(frmcpwd.DATA);
-            // This runs before the open check, so the values reach the new instance whether or not
-            // one is already open.
             DATACP(uid, pwd, gettype);
             if (IsFormAlreadyOpen(typeof(CHANGEPASSWORD)) == null)
             {
@@ -383,10 +333,6 @@ namespace CLINICAL_AYURVEDA
             }
 
         }
-        /// <summary>
-        /// Database configuration opens with no permission row of its own. Its button is not among
-        /// those switched in MENUENABLEDDISABLED.
-        /// </summary>
         private void btnCONFIGURE_Click(object sender, EventArgs e)
         {
             CONFIGUREDATABASE frmconfdata = new CONFIGUREDATABASE();
@@ -432,9 +378,6 @@ namespace CLINICAL_AYURVEDA
                 frmproduct.Focus();
             }
         }
-        /// <summary>
-        /// The enquiry form is not among the permission-controlled buttons either.
-        /// </summary>
         private void btnENQUIRY_Click(object sender, EventArgs e)
         {
             CUSTOMERENQUIRY frmcusenquiry = new CUSTOMERENQUIRY();
@@ -533,9 +476,6 @@ namespace CLINICAL_AYURVEDA
             }
 
         }
-        /// <summary>
-        /// Like the database configuration button, this one has no permission mapping above.
-        /// </summary>
         private void btnCONFIGSMSAPI_Click(object sender, EventArgs e)
         {
             CONFIGURESMSAPI frmconfigapi = new CONFIGURESMSAPI();
@@ -553,13 +493,8 @@ namespace CLINICAL_AYURVEDA
 
 
         }
-        /// <summary>
-        /// Starts the browser automation instance kept by GlobalDriver. No form is opened and no
-        /// permission check is made here.
-        /// </summary>
         private void btnChromeDriver_Click(object sender, EventArgs e)
         {
-            // Any error from starting the driver is not caught in this handler.
             GlobalDriver.LaunchInstance();
         }
         private void btnOTHERMASTER_Click(object sender, EventArgs e)
@@ -607,17 +542,10 @@ namespace CLINICAL_AYURVEDA
             }
         }
 
-        /// <summary>
-        /// Billing gets the same session values as change-password, through the form's DATA method,
-        /// before Show.
-        /// </summary>
         private void btnGENERATEBILL_Click(object sender, EventArgs e)
         {
             GENERATEBILL frmgenbill = new GENERATEBILL();
-            // delPASSCP wraps frmgenbill.DATA. Calling it is the same as calling DATA directly
-            // with these three values.
             delPASSCP DATACP = new delPASSCP(frmgenbill.DATA);
-            // The values are passed before the open check, as in the change-password handler.
             DATACP(uid, pwd, gettype);
             if (IsFormAlreadyOpen(typeof(GENERATEBILL)) == null)
             {
@@ -678,10 +606,6 @@ namespace CLINICAL_AYURVEDA
             }
         }
 
-        /// <summary>
-        /// ADDFORM has no permission row above, so its button is never switched by
-        /// MENUENABLEDDISABLED.
-        /// </summary>
         private void btnADDFORM_Click(object sender, EventArgs e)
         {
             ADDFORM frmaddform = new ADDFORM();
@@ -742,9 +666,6 @@ namespace CLINICAL_AYURVEDA
             }
         }
 
-        /// <summary>
-        /// CREATEALTERQUERY is also outside the permission mapping.
-        /// </summary>
         private void btnCAQUERY_Click(object sender, EventArgs e)
         {
             CREATEALTERQUERY frmequery = new CREATEALTERQUERY();
