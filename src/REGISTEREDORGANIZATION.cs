@@ -93,8 +93,6 @@ namespace CLINICAL_AYURVEDA
         public REGISTEREDORGANIZATION()
         {
             dlac.CreateConnection();
-            // Both connection strings are read before InitializeComponent. Load later parses
-            // connectionstring, which comes from dlac, for the server, database and login.
             con = new SqlConnection(dlac.SqlCon.ConnectionString);
 
             dgac.CreateConnection();
@@ -108,10 +106,7 @@ namespace CLINICAL_AYURVEDA
         //To prevent moving the form through the system menu
         protected override void WndProc(ref Message m)
         {
-            // 0x112 is WM_SYSCOMMAND and 0xF010 is SC_MOVE. Windows uses the low four bits of
-            // wParam internally, so it is masked with 0xFFF0 before comparing. Swallowing the
-            // message here stops the move, while every other system command still reaches
-            // base.WndProc.
+            // WM_SYSCOMMAND with SC_MOVE; Windows keeps the low four bits of wParam for itself.
             if (m.Msg == 0x112)
             {
                 if ((m.WParam.ToInt32() & 0xFFF0) == 0xF010)
@@ -141,10 +136,6 @@ namespace CLINICAL_AYURVEDA
         }
         #endregion
         #region For Get Ip Address
-        /// <summary>
-        /// Returns null when the ping reply is anything other than Success. Ping.Send itself can
-        /// throw when the host cannot be resolved.
-        /// </summary>
         public static IPAddress GetIPAddress(string hostName)
         {
 
@@ -170,22 +161,14 @@ namespace CLINICAL_AYURVEDA
             pwd = ob.Password;
             pcname = SystemInformation.ComputerName;
             ipaddress = Convert.ToString(GetIPAddress(Dns.GetHostName()));
-            // For example, a computer named PC01 gives "tcp:PC01,1433", which forces TCP on port
-            // 1433.
             server = "tcp:" + pcname + ",1433";
             try
             {
-                // drive is concatenated with no separator, so it must already end in one. For
-                // example, "D:\" gives "D:\TELRONO_Database".
                 string database_path = drive + "TELRONO_Database";
                 System.IO.Directory.CreateDirectory(database_path);
-                // With db "Clinic", this gives "D:\TELRONO_Database\Clinic.mdf", and the log file
-                // sits next to it with the .ldf extension.
                 mdf = database_path + "\\" + db + ".mdf";
                 ldf = database_path + "\\" + db + ".ldf";
 
-                // CREATE DATABASE runs against master because the target database does not exist
-                // yet. It uses the SQL login taken from dlac's connection string.
                 SqlConnection CusConnection = new SqlConnection("Server='" + datasource + "';uid='" + uid + "';pwd='" + pwd + "';Integrated Security=false;database=master");
 
                 DirectoryInfo DirInfo = new DirectoryInfo(database_path);
@@ -195,11 +178,7 @@ namespace CLINICAL_AYURVEDA
                 }
                 if (DirInfo.Exists == true)
                 {
-                    // A closing bracket is doubled so the name stays one bracketed identifier. For
-                    // example, "a]b" becomes [a]]b].
                     string qdb = db.Replace("]", "]]");
-                    // Single quotes in the file paths are doubled for the same reason. The data
-                    // and log files each start at 10MB and grow by 10% up to 700MB.
                     SqlCommand cmd = new SqlCommand(" CREATE DATABASE  [" + qdb + "]  ON PRIMARY "
                   + " (NAME = [" + qdb + "_Data], FILENAME = '" + mdf.Replace("'", "''") + "', SIZE = 10MB, MAXSIZE = 700MB, FILEGROWTH = 10%) "
                   + " LOG ON (NAME = [" + qdb + "_Log], FILENAME = '" + ldf.Replace("'", "''") + "', SIZE = 10MB, MAXSIZE = 700MB, FILEGROWTH = 10%)", CusConnection);
@@ -211,9 +190,6 @@ namespace CLINICAL_AYURVEDA
                     }
                     catch (Exception e1)
                     {
-                        // Any failure here closes the form and returns before the table step,
-                        // including when the database already exists. So the tables and seed rows
-                        // below are only ever created for a database this call has just made.
                         MessageBox.Show(e1.Message.ToString());
                         MessageBox.Show("Something wrong or Database Already Exist or You are Client ", "Database Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.Close();
@@ -221,7 +197,6 @@ namespace CLINICAL_AYURVEDA
                     }
                     finally
                     {
-                        // The connection is closed only if Open succeeded.
                         if (CusConnection.State == ConnectionState.Open)
                         {
                             CusConnection.Close();
@@ -284,24 +259,16 @@ namespace CLINICAL_AYURVEDA
                 SqlCommand s46 = new SqlCommand("insert into TELRONO_STATE(Country,State)values('China','Bizing')", dbcon);
 
                 SqlCommand cmd4 = new SqlCommand("create table TELRONO_CONNECTION(Server_Name nvarchar(200),Database_Name nvarchar(200),UserId nvarchar(20),Password nvarchar(100),Security nvarchar(100),Firm nvarchar(200),Session nvarchar(20))", dbcon);
-                // The Security column always gets this fixed text, whatever login was used above.
-                // Firm and Session are left null by this insert.
                 SqlCommand s47 = new SqlCommand("insert into TELRONO_CONNECTION(Server_Name,Database_Name,UserId,Password,Security)values(@Server_Name,@Database_Name,@UserId,@Password,'Integrated Security=true')", dbcon);
-                // A null value would leave the parameter unsupplied and fail the insert, so an
-                // empty string is stored instead.
                 s47.Parameters.AddWithValue("@Server_Name", datasource ?? "");
                 s47.Parameters.AddWithValue("@Database_Name", db ?? "");
                 s47.Parameters.AddWithValue("@UserId", uid ?? "");
                 s47.Parameters.AddWithValue("@Password", pwd ?? "");
-                // The three display flags all start as 'N'.
                 SqlCommand s48 = new SqlCommand("insert into TELRONO_DRIVE(Drive,SHWRPT,SHWEMO,SHWENQ)values(@Drive,'N','N','N')", dbcon);
                 s48.Parameters.AddWithValue("@Drive", drive ?? "");
                 SqlCommand cmdrr = new SqlCommand("create table TELRONO_RPTFMT(Report_Format nvarchar(17))", dbcon);
                 SqlCommand cmdfolder = new SqlCommand("create table TELRONO_RPTPATH(Drive nvarchar(15),Type nvarchar(15),Folder_Name nvarchar(50))", dbcon);
 
-                // Each table is created before its own inserts, and TELRONO_DRIVE is created just
-                // before its row. Nothing here runs in a transaction. If a statement throws, the
-                // rows already inserted stay and the rest are skipped.
                 dbcon.Open();
                 cmd2.ExecuteNonQuery();
                 s1.ExecuteNonQuery();
@@ -360,14 +327,10 @@ namespace CLINICAL_AYURVEDA
                 s48.ExecuteNonQuery();
                 dbcon.Close();
 
-                // Fill opens and closes the connection itself when it is closed, so dbcon can stay
-                // closed here. distinct collapses any repeated city names.
                 String select = "select distinct City from TELRONO_CITY";
                 da = new SqlDataAdapter(select, dbcon);
                 ds = new DataSet();
                 da.Fill(ds, "TELRONO_CITY");
-                // A combo is bound only when rows came back. SelectedIndex -1 leaves nothing
-                // preselected, so the user has to pick.
                 if (ds.Tables["TELRONO_CITY"].Rows.Count > 0)
                 {
                     cmbCITY.DataSource = ds.Tables[0];
@@ -377,8 +340,6 @@ namespace CLINICAL_AYURVEDA
 
                 String select1 = "select distinct State from TELRONO_STATE";
                 da = new SqlDataAdapter(select1, dbcon);
-                // A fresh DataSet is used each time so that Tables[0] is always the result of this
-                // query.
                 ds = new DataSet();
                 da.Fill(ds, "TELRONO_STATE");
                 if (ds.Tables["TELRONO_STATE"].Rows.Count > 0)
@@ -388,8 +349,6 @@ namespace CLINICAL_AYURVEDA
                     cmbSTATE.SelectedIndex = -1;
                 }
 
-                // Country comes from TELRONO_STATE because the city seeds above fill only the City
-                // column.
                 String select2 = "select distinct Country from TELRONO_STATE";
                 da = new SqlDataAdapter(select2, dbcon);
                 ds = new DataSet();
@@ -417,8 +376,6 @@ namespace CLINICAL_AYURVEDA
             }
             finally
             {
-                // Closing a connection that was never opened does nothing, so this is harmless on
-                // every path.
                 con.Close();
             }
 
@@ -599,7 +556,6 @@ namespace CLINICAL_AYURVEDA
             checkpid = ini.IniReadValue("SP", "PROCID");
             checkhdid = ini.IniReadValue("SP", "HARDID");
             generatemachineuid = ini.IniReadValue("SP", "GENERATEMCHNUID");
-            // The boxes are cleared first so that a disabled source never shows a stale value.
             txtPROCESSORKEY.Text = "";
             txtHARDWAREKEY.Text = "";
             txtMachineUid.Text = "";
@@ -617,12 +573,10 @@ namespace CLINICAL_AYURVEDA
             if (generatemachineuid == "Y")
             {
                 string machine_name = "localhost";
-                // WMI is queried on the local machine through the root\CIMV2 namespace.
                 ManagementScope mgtScope = new ManagementScope(@"\\" + machine_name + @"\root\CIMV2");
                 mgtScope.Connect();
                 ObjectQuery objQuery = new ObjectQuery("SELECT UUID FROM Win32_ComputerSystemProduct");
                 ManagementObjectSearcher mgtSearcher = new ManagementObjectSearcher(mgtScope, objQuery);
-                // If more than one product row is returned, the box keeps the last UUID.
                 foreach (ManagementObject obj in mgtSearcher.Get())
                 {
                     txtMachineUid.Text = obj["UUID"].ToString();
