@@ -198,9 +198,6 @@ namespace CLINICAL_AYURVEDA
 
         public LOGIN()
         {
-            // Each connection copies the connection string prepared by its access class. This
-            // happens before InitializeComponent, so a failure here stops the form from being
-            // built at all.
             dlac.CreateConnection();
             con = new SqlConnection(dlac.SqlCon.ConnectionString);
 
@@ -210,7 +207,6 @@ namespace CLINICAL_AYURVEDA
             dmysac.CreateConnection();
             mscon = new SqlConnection(dmysac.SqlCon.ConnectionString);
 
-            // Only the last voice in the installed list is kept in voicename.
             foreach (InstalledVoice voice in speaker.GetInstalledVoices())
             {
                 voicename = voice.VoiceInfo.Name;
@@ -510,8 +506,6 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                // The combo box is bound only when sessions exist. With no rows it keeps its
-                // design-time contents.
                 String sa = "select Session from TELRONO_SESSION";
                 da = new SqlDataAdapter(sa, con);
                 ds = new DataSet();
@@ -520,21 +514,15 @@ namespace CLINICAL_AYURVEDA
                 {
                     cmbSession.DataSource = ds.Tables["TELRONO_SESSION"];
                     cmbSession.DisplayMember = "Session";
-                    // Clearing the selection leaves nothing chosen until the active session is
-                    // applied below.
                     cmbSession.SelectedIndex = -1;
                 }
 
-                // Only the first session with Status 'True' is preselected, even if several are
-                // active.
                 String ss = "select Session from TELRONO_SESSION where Status='True'";
                 da = new SqlDataAdapter(ss, con);
                 ds = new DataSet();
                 da.Fill(ds, "TELRONO_SESSION");
                 if (ds.Tables["TELRONO_SESSION"].Rows.Count > 0)
                 {
-                    // Setting Text picks the matching bound item. If the active session is not in
-                    // the list, the text is shown with no item selected.
                     cmbSession.Text = ds.Tables["TELRONO_SESSION"].Rows[0]["Session"].ToString();
                 }
 
@@ -542,8 +530,6 @@ namespace CLINICAL_AYURVEDA
                 da = new SqlDataAdapter(ssh, con);
                 ds = new DataSet();
                 da.Fill(ds, "TELRONO_DRIVE");
-                // Only the first TELRONO_DRIVE row counts. With no row, both report and enquiry
-                // display options fall back to "N".
                 if (ds.Tables["TELRONO_DRIVE"].Rows.Count > 0)
                 {
                     shwrpt = ds.Tables["TELRONO_DRIVE"].Rows[0]["SHWRPT"].ToString();
@@ -558,8 +544,6 @@ namespace CLINICAL_AYURVEDA
             }
             catch (SqlException ex)
             {
-                // Errors here are only shown to the user. The login form stays usable without
-                // sessions or display options.
                 MessageBox.Show(ex.Message.ToString());
             }
             catch (Exception ex)
