@@ -168,7 +168,7 @@ namespace CLINICAL_AYURVEDA
             }
             catch (SqlException exm)
             {
-                MessageBox.Show(exm.Message.ToString());
+                MessageBox.Show(exm.Message);
             }
             catch (Exception ex)
             {

@@ -122,7 +122,7 @@ namespace CLINICAL_AYURVEDA
         /// </summary>
         public void PdData(string get)
         {
-            set1 = get.ToString();
+            set1 = get;
         }
         #endregion
         #region GETTING DRIVE NAME
@@ -190,7 +190,7 @@ namespace CLINICAL_AYURVEDA
                     }
                     catch (Exception e1)
                     {
-                        MessageBox.Show(e1.Message.ToString());
+                        MessageBox.Show(e1.Message);
                         MessageBox.Show("Something wrong or Database Already Exist or You are Client ", "Database Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.Close();
                         return;
