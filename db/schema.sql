@@ -295,7 +295,7 @@ CREATE TABLE IF NOT EXISTS TELRONO_PRODUCTMASTER (
   QOH DECIMAL(18,3) NOT NULL DEFAULT 0
 );
 
--- Tax codes, with the rates and structure GETCALCULATE (GENERATEBILL.3.cs) works with:
+-- Tax codes, with the rates and structure GETCALCULATE (GENERATEBILL.LineCalculation.cs) works with:
 --   VAT           whole tax rate in percent (vat): the TAX column, its amount the GST column
 --   VAT1, VAT2    the two split rates when TAXON is On Tax (vat1, vat2): SGSTPER and CGSTPER
 --   CESSPER       cess rate in percent (cessper)
