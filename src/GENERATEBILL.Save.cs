@@ -382,9 +382,9 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@FIRM", organization);
                         SqlDataReader rd1 = cmd.ExecuteReader();
-                        bool ssss = rd1 == null ? false : rd1.HasRows;
+                        bool arbillexists = rd1.HasRows;
                         rd1.Close();
-                        if (ssss)
+                        if (arbillexists)
                         {
                             string update = "update TELRONO_BILL set BILLNO=@BILLNO,BILLDATE=@BILLDATE,PVID=@PVID,PVTYPE=@PVTYPE,PVNAME=@PVNAME,PVMOBILENO=@PVMOBILENO,TAXABLEAMT=@TAXABLEAMT,NONTAXAMT=@NONTAXAMT,SGSTAMT=@SGSTAMT,CGSTAMT=@CGSTAMT,IGSTAMT=@IGSTAMT,ROUNDOFF=@ROUNDOFF,AMOUNT=@AMOUNT,DR=@DR,CR=@CR,STATUS=@STATUS,UID=@UID,MUID=@MUID where ARRECEIPTNO=@ARRECEIPTNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
                             cmd = new SqlCommand(update, con, tran);
@@ -454,9 +454,9 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@FIRM", organization);
                         SqlDataReader rd1 = cmd.ExecuteReader();
-                        bool ssss = rd1 == null ? false : rd1.HasRows;
+                        bool arbillexists = rd1.HasRows;
                         rd1.Close();
-                        if (ssss)
+                        if (arbillexists)
                         {
                             string update = "update TELRONO_BILL set DR=@DR,CR=@CR,STATUS=@STATUS where ARRECEIPTNO=@ARRECEIPTNO and TRANSACTIONTYPE=@TRANSACTIONTYPE and SESSION=@SESSION and FIRM=@FIRM";
                             cmd = new SqlCommand(update, con, tran);
