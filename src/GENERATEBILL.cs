@@ -226,8 +226,6 @@ namespace CLINICAL_AYURVEDA
             }
             finally
             {
-                // SqlDataAdapter.Fill opens and closes a closed connection itself; this Close
-                // covers the paths where the connection was left open.
                 con.Close();
             }
         }
@@ -345,8 +343,6 @@ namespace CLINICAL_AYURVEDA
                     da.SelectCommand.Parameters.AddWithValue("@PateintId", txtPVID.Text.Trim());
                     dsBILLPVID = new DataSet();
                     da.Fill(dsBILLPVID, "PCSNP_PATEINT");
-                    // If the patient record is missing, the name and mobile fields keep their
-                    // earlier contents and the modify option is not switched on.
                     if (dsBILLPVID.Tables["PCSNP_PATEINT"].Rows.Count > 0)
                     {
                         txtPVNAME.Text = dsBILLPVID.Tables["PCSNP_PATEINT"].Rows[0]["PateintName"].ToString();
@@ -382,14 +378,10 @@ namespace CLINICAL_AYURVEDA
 
         private void GENERATEBILL_Load(object sender, EventArgs e)
         {
-            // The owner must be the LOGIN form; any other owner, or none, makes this cast throw
-            // before anything else loads.
             LOGIN lg = (LOGIN)this.Owner;
             date = lg.label9.Text;
             userlevel = lg.lbluserlevel.Text;
-            // The firm name is the part of the owner's title after "->". If the title has no "->",
-            // IndexOf gives -1 and the substring starts at index 1, so the whole title minus its
-            // first character is used.
+            // The firm name is the part of the owner's title after "->".
             organization = lg.Text.Substring((lg.Text.IndexOf("->") + 2));
             // Session and organization must be set before the lookups below, since every bill and
             // settlement query and both series procedures filter on them.
@@ -443,8 +435,6 @@ namespace CLINICAL_AYURVEDA
             da.Fill(dsDMENU, "PCSNP_USERPERMISSION");
             if (dsDMENU.Tables["PCSNP_USERPERMISSION"].Rows.Count > 0)
             {
-                // IsTrue must hold text bool.Parse accepts, such as "True" or "False"; any other
-                // value throws here.
                 billdelete = bool.Parse(dsDMENU.Tables["PCSNP_USERPERMISSION"].Rows[0]["IsTrue"].ToString());
             }
             string nmysql2 = "select IsTrue from TELRONO_USERPERMISSION where UserId=@UserId and MenuName=@MenuName";
@@ -459,8 +449,6 @@ namespace CLINICAL_AYURVEDA
             }
             #endregion
 
-            // The bill series lookup needs session and organization, which were set above, so
-            // these binds must stay after that block.
             PARTICULARBIND();
             GETBILLSERIESBIND();
             SETTMODEBIND();
@@ -581,11 +569,7 @@ namespace CLINICAL_AYURVEDA
                 cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
                 con.Open();
                 cmd.ExecuteNonQuery();
-                // The connection is closed before the output value is read, which is still
-                // available on the parameter after the call.
                 con.Close();
-                // If the procedure leaves the output unset, DBNull converts to an empty string and
-                // the bill number box is blank.
                 txtBILLNO.Text = cmd.Parameters["@CurrNo"].Value.ToString();
             }
             catch (SqlException sqe)
@@ -668,8 +652,6 @@ namespace CLINICAL_AYURVEDA
                 con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
-                // Uses the same parameters and output size as GETBILLSERIESBIND, but calls a
-                // different procedure.
                 txtBILLNO.Text = cmd.Parameters["@CurrNo"].Value.ToString();
             }
             catch (SqlException sqe)
