@@ -38,8 +38,7 @@ namespace CLINICAL_AYURVEDA
                     if (row.Cells[2].FormattedValue.ToString().Equals(cmbPARTICULAR.Text.Trim()))
                     {
                         // Both prices are compared as two-decimal text, so "50", "50.0" and
-                        // "50.00" all match. A blank or non-numeric cost cell throws here and ends
-                        // the call through the catch.
+                        // "50.00" all match.
                         if (Convert.ToDouble(row.Cells[4].FormattedValue).ToString("0.00").Equals(Convert.ToDouble(txtCOST.Text.Trim()).ToString("0.00")) && row.Cells[20].FormattedValue.ToString().Equals(particulartype))
                         {
                             prowindex = row.Index;
@@ -54,9 +53,6 @@ namespace CLINICAL_AYURVEDA
                 {
                     if (prowindex != -1)
                     {
-                        // The cost and quantity boxes are parsed before anything is reset. If
-                        // either holds non-numeric text, the call stops in the catch and the grid
-                        // is left as it was.
                         rate = Convert.ToDouble(txtCOST.Text.Trim());
                         quantity = Convert.ToDouble(txtQUANTITY.Text.Trim());
                         total = rate * quantity;
@@ -137,9 +133,6 @@ namespace CLINICAL_AYURVEDA
                                     }
                                     if (stax == "Inclusive")
                                     {
-                                        // The Inclusive base here still divides by vat, not by
-                                        // vat1 + vat2, so the split parts add up to the whole tax
-                                        // only when vat equals vat1 + vat2.
                                         calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                         calVAT = (calTaxAmt * vat) / 100;
                                         calVAT1 = (calTaxAmt * vat1) / 100;
@@ -190,9 +183,7 @@ namespace CLINICAL_AYURVEDA
                             value = total - caldiscount + calVAT + cessamt;
                             subvalue1 = value.ToString("0.00");
                         }
-                        // The net goes through two-decimal text, so it is already rounded here. A
-                        // non-numeric result such as NaN from a zero divisor would throw at this
-                        // point.
+                        // The net is rounded through two-decimal text.
                         double netamount = Convert.ToDouble(subvalue1);
                         // Non-taxable lines move the whole base into the non-taxable amount and
                         // zero the taxable one. The amount column below still shows the same sum
@@ -233,8 +224,7 @@ namespace CLINICAL_AYURVEDA
                     else
                     {
                         // The next serial number is one more than the highest in column 1. An
-                        // empty grid starts at 1. A blank serial cell reads as 0, and non-numeric
-                        // text throws into the catch.
+                        // empty grid starts at 1.
                         if (dgvITEM.Rows.Count > 0)
                         {
                             max = dgvITEM.Rows.Cast<DataGridViewRow>().Max(r => Convert.ToInt32(r.Cells[1].Value));
@@ -245,8 +235,7 @@ namespace CLINICAL_AYURVEDA
                             max = 1;
                         }
 
-                        // Same computation as the update path above. Any change to the tax rules
-                        // has to be repeated in every copy of this block in the method.
+                        // Same computation as the update path above.
                         rate = Convert.ToDouble(txtCOST.Text.Trim());
                         quantity = Convert.ToDouble(txtQUANTITY.Text.Trim());
                         total = rate * quantity;
@@ -828,9 +817,6 @@ namespace CLINICAL_AYURVEDA
                                 calTaxAmt = 0;
                             }
 
-                            // The DataTable needs columns with these names. A missing column
-                            // throws into the catch, and a non-DataTable source makes dtbl null
-                            // and throws on the next line.
                             DataTable dtbl = dgvITEM.DataSource as DataTable;
                             DataRow drow = dtbl.NewRow();
                             drow["SNO"] = max;
@@ -1005,8 +991,6 @@ namespace CLINICAL_AYURVEDA
             }
             catch (Exception ex)
             {
-                // Only the message is shown. Anything written to the grid before the failure stays
-                // in place.
                 MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

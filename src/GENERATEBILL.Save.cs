@@ -75,9 +75,6 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@PVTYPE", pvtype);
                         cmd.Parameters.AddWithValue("@PVNAME", txtPVNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@PVMOBILENO", txtPVMOBILENO.Text.Trim());
-                        // Cells 1 to 20 map to fixed columns, and cell 0 is never stored.
-                        // Reordering the grid columns would shift values into the wrong fields.
-                        // FormattedValue stores the displayed text, not the raw cell value.
                         cmd.Parameters.AddWithValue("@SNO", dgvITEM.Rows[i].Cells[1].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[i].Cells[2].FormattedValue.ToString());
                         // The short name is always stored empty from this form.
@@ -111,9 +108,6 @@ namespace CLINICAL_AYURVEDA
                         cmd.Parameters.AddWithValue("@FIRM", organization);
                         cmd.ExecuteNonQuery();
 
-                        // This stock procedure runs once per item right after that item's bill
-                        // row, with Action "1", the item name and type, and the quantity from cell
-                        // 5.
                         cmd = new SqlCommand("SP_MANAGEQOH", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
@@ -238,8 +232,6 @@ namespace CLINICAL_AYURVEDA
                     txtROUNDOFF.Text = "";
                     txtPREVBALAMT.Text = "";
                     txtREMAMT.Text = "";
-                    // The previous balance ends as "0.00", not empty, since this line follows the
-                    // blank assignment above.
                     txtPREVBALAMT.Text = "0.00";
                     label6.Text = "PREVIOUS ADV. AMOUNT";
                     txtNETAMOUNT.Text = "";
@@ -531,8 +523,6 @@ namespace CLINICAL_AYURVEDA
                     settamount = 0;
                     txtBILLNO.Text = "";
                     txtPVID.Text = "";
-                    // In edit mode this is false, so the bill number box stays empty after the
-                    // reset.
                     if (rbtnNEW.Checked)
                     {
                         GETBILLSERIESBIND();
@@ -554,9 +544,7 @@ namespace CLINICAL_AYURVEDA
             }
             finally
             {
-                // Closing here also covers a connection left open when a command throws, and rolls
-                // back a transaction left uncommitted. Close on an already closed connection does
-                // nothing.
+                // Closing also rolls back a transaction left uncommitted.
                 con.Close();
             }
         }
