@@ -52,14 +52,11 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                // The owner must be the LOGIN form. Any other owner or none throws here, the
-                // message box shows, and session, organization and the list stay unset.
                 LOGIN lgn = (LOGIN)this.Owner;
                 date = lgn.label9.Text;
                 session = lgn.label13.Text;
                 // Organization is the owner's title after "->"; "LOGIN->SHANTI CLINIC" gives
-                // "SHANTI CLINIC". Without "->", IndexOf gives -1 and the text from the second
-                // character on is used.
+                // "SHANTI CLINIC".
                 organization = lgn.Text.Substring(lgn.Text.IndexOf("->") + 2);
                 this.Text = "REPRINT BILL->" + organization;
                 IniFile ini = new IniFile(@"C:\CLINICALAYURVEDAREPORTS\SETTING.ini");
@@ -82,8 +79,6 @@ namespace CLINICAL_AYURVEDA
             }
             finally
             {
-                // Fill opens and closes the connection itself when it starts closed, so Close here
-                // is a no-op in that case.
                 con.Close();
             }
         }
@@ -118,9 +113,6 @@ namespace CLINICAL_AYURVEDA
                 // are left out of the list.
                 string select = "select distinct BILLNO from TELRONO_BILL where BILLDATE=@BILLDATE and TRANSACTIONTYPE=@TRANSACTIONTYPE and STATUS<>'CANCELLED' and SESSION=@SESSION and FIRM=@FIRM";
                 da = new SqlDataAdapter(select, con);
-                // The picker text ("dd MMMM yyyy") parses back under the current culture to a date
-                // at 00:00. The equality match finds only rows whose BILLDATE carries no time
-                // part.
                 da.SelectCommand.Parameters.AddWithValue("@BILLDATE", Convert.ToDateTime(dateSELECT.Text));
                 da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
                 da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
@@ -226,10 +218,6 @@ namespace CLINICAL_AYURVEDA
             }
         }
 
-        /// <summary>
-        /// This runs on every keystroke and selection change, querying once per character typed. A
-        /// number with no rows leaves the grid empty.
-        /// </summary>
         private void cmbBILLNO_TextChanged(object sender, EventArgs e)
         {
             try
@@ -415,8 +403,6 @@ namespace CLINICAL_AYURVEDA
                 bheader = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLHEADER"].ToString();
                 bfooter = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLFOOTER"].ToString();
                 imagepath = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["IMAGEPATH"].ToString();
-                // A NULL PRINTIMAGE makes Convert.ToBoolean throw. The message box then shows
-                // and nothing prints.
                 printimage = Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
                 doctorname = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["DOCTORNAME"].ToString();
             }
@@ -435,8 +421,7 @@ namespace CLINICAL_AYURVEDA
             {
                 string select = "";
                 // When DEFGST is not "Y", the query also inner-joins TELRONO_PRODUCTMASTER on
-                // the product name. Only lines whose PARTICULARNAME equals a PRODUCTNAME
-                // print, and a name found in several products repeats the line.
+                // the product name.
                 if (defgst == "Y")
                 {
                     select = "select TELRONO_BILL.BILLNO,TELRONO_BILL.BILLDATE,TELRONO_BILL.PVID,TELRONO_BILL.PVTYPE,TELRONO_BILL.PARTICULARNAME,TELRONO_BILL.SHORTNAME,TELRONO_BILL.PRICE,TELRONO_BILL.MRP,TELRONO_BILL.QUANTITY,TELRONO_BILL.AMOUNT,TELRONO_BILL.TAX,TELRONO_BILL.TAXCODE,TELRONO_BILL.DISCPER,TELRONO_BILL.DISCAMT,TELRONO_BILL.TAXABLEAMT,TELRONO_BILL.NONTAXAMT,TELRONO_BILL.GST,TELRONO_BILL.SGSTPER,TELRONO_BILL.SGSTAMT,TELRONO_BILL.CGSTPER,TELRONO_BILL.CGSTAMT,TELRONO_BILL.CESSPER,TELRONO_BILL.CESSAMT,TELRONO_BILL.PARTICULARTYPE,TELRONO_BILL.ROUNDOFF,TELRONO_BILL.PREVBALAMOUNT,TELRONO_BILL.BALAMOUNT,TELRONO_BILL.RXDOCTOR,TELRONO_BILL.STATUS,TELRONO_BILL.SESSION,TELRONO_BILL.FIRM,TELRONO_PATEINT.Address,TELRONO_PATEINT.PateintName,TELRONO_PATEINT.MobileNo,TELRONO_PATEINT.Pincode,TELRONO_PATEINT.District,TELRONO_PATEINT.State,TELRONO_PATEINT.Tehsil from TELRONO_BILL INNER JOIN TELRONO_PATEINT ON TELRONO_BILL.PVID=TELRONO_PATEINT.PateintId WHERE TELRONO_BILL.BILLNO=@BILLNO AND TELRONO_BILL.STATUS<>@STATUS AND TELRONO_BILL.BILLDATE=@BILLDATE AND TELRONO_BILL.TRANSACTIONTYPE=@TRANSACTIONTYPE AND TELRONO_BILL.SESSION=@SESSION AND TELRONO_BILL.FIRM=@FIRM";
@@ -506,8 +491,6 @@ namespace CLINICAL_AYURVEDA
                 if (dt.Rows.Count > 0)
                 {
 
-                    // The parameter names differ from the bill branch but take the same
-                    // session and firm values.
                     string select2 = "SELECT SETTBILLMODE,SETTBILLAMOUNT FROM TELRONO_SETTBILLMASTER WHERE SETTBILLNO=@SETTBILLNO AND SETTBILLSTATUS<>@SETTBILLSTATUS AND SETTBILLDATE=@SETTBILLDATE AND SETTFORM=@SETTFORM AND SESSION=@SETTBILLSESSION AND FIRM=@SETTBILLFIRM";
                     daSETTBILL = new SqlDataAdapter(select2, con);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", cmbBILLNO.Text.Trim());
