@@ -725,7 +725,7 @@ namespace CLINICAL_AYURVEDA
                             // The whole entry is selected, so the next keystroke replaces the
                             // duplicate name. For "Asthma" the selection runs from 0 over 6
                             // characters.
-                            cmbDISEASENAME.Select(0, cmbDISEASENAME.Text.Trim().ToString().Length);
+                            cmbDISEASENAME.Select(0, cmbDISEASENAME.Text.Trim().Length);
                         }
                         else
                         {
@@ -733,7 +733,7 @@ namespace CLINICAL_AYURVEDA
                             // grids later read it back as the delete key.
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbDISEASENAME.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbDISEASENAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "DISEASE");
                             // The connection was closed after the check and is reopened only for
                             // this one command.
@@ -776,13 +776,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbMSNAME);
                             cmbMSNAME.Focus();
-                            cmbMSNAME.Select(0, cmbMSNAME.Text.Trim().ToString().Length);
+                            cmbMSNAME.Select(0, cmbMSNAME.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbMSNAME.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbMSNAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "MS");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -819,13 +819,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbREACHUS);
                             cmbREACHUS.Focus();
-                            cmbREACHUS.Select(0, cmbREACHUS.Text.Trim().ToString().Length);
+                            cmbREACHUS.Select(0, cmbREACHUS.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbREACHUS.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbREACHUS.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "REACHUS");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -862,13 +862,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbEDUCATION);
                             cmbEDUCATION.Focus();
-                            cmbEDUCATION.Select(0, cmbEDUCATION.Text.Trim().ToString().Length);
+                            cmbEDUCATION.Select(0, cmbEDUCATION.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbEDUCATION.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbEDUCATION.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "EDUCATION");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -905,13 +905,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbOCCUPATION);
                             cmbOCCUPATION.Focus();
-                            cmbOCCUPATION.Select(0, cmbOCCUPATION.Text.Trim().ToString().Length);
+                            cmbOCCUPATION.Select(0, cmbOCCUPATION.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbOCCUPATION.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbOCCUPATION.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "OCCUPATION");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -948,13 +948,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbTEST);
                             cmbTEST.Focus();
-                            cmbTEST.Select(0, cmbTEST.Text.Trim().ToString().Length);
+                            cmbTEST.Select(0, cmbTEST.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbTEST.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbTEST.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "TEST");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -991,13 +991,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbEXAMINATION);
                             cmbEXAMINATION.Focus();
-                            cmbEXAMINATION.Select(0, cmbEXAMINATION.Text.Trim().ToString().Length);
+                            cmbEXAMINATION.Select(0, cmbEXAMINATION.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbEXAMINATION.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbEXAMINATION.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "EXAMINATION");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -1034,13 +1034,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbLEADSTATUS);
                             cmbLEADSTATUS.Focus();
-                            cmbLEADSTATUS.Select(0, cmbLEADSTATUS.Text.Trim().ToString().Length);
+                            cmbLEADSTATUS.Select(0, cmbLEADSTATUS.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbLEADSTATUS.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbLEADSTATUS.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "LEAD STATUS");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -1266,7 +1266,7 @@ namespace CLINICAL_AYURVEDA
             if (e.KeyCode == Keys.Escape)
             {
                 // Escape asks the same question as the CLOSE button. Cancel leaves the form open.
-                DialogResult dr; dr = MessageBox.Show("DO YOU WANT TO CLOSE ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                DialogResult dr = MessageBox.Show("DO YOU WANT TO CLOSE ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (dr == DialogResult.OK)
                 {
                     this.Close();
