@@ -1,12 +1,12 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using L = System.Windows.Forms;
+using System.Windows.Forms;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 namespace CLINICAL_AYURVEDA.REPORT
 {
-    public partial class PRODUCTSALEPURCHASEFORM : L.Form
+    public partial class PRODUCTSALEPURCHASEFORM : Form
     {
 
         SqlConnection con;
@@ -31,7 +31,7 @@ namespace CLINICAL_AYURVEDA.REPORT
         /// so later edits to those combo boxes do not change the report. When ssn or fm is omitted,
         /// the query filters on an empty SESSION or FIRM.
         /// </summary>
-        public void SPDATA(L.ComboBox frmprdct, L.ComboBox toprdct, string fdate, string tdate, L.ComboBox rpttype,string ssn="",string fm="")
+        public void SPDATA(ComboBox frmprdct, ComboBox toprdct, string fdate, string tdate, ComboBox rpttype,string ssn="",string fm="")
         {
             fromproduct = frmprdct.Text;
             toproduct = toprdct.Text;
@@ -253,11 +253,11 @@ namespace CLINICAL_AYURVEDA.REPORT
             }
             catch (SqlException sqlexc)
             {
-                L.MessageBox.Show(sqlexc.Message);
+                MessageBox.Show(sqlexc.Message);
             }
             catch (Exception exc)
             {
-                L.MessageBox.Show(exc.Message);
+                MessageBox.Show(exc.Message);
             }
             finally
             {
