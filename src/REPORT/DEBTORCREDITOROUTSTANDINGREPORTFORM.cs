@@ -72,7 +72,7 @@ namespace CLINICAL_AYURVEDA.REPORT
         /// and with or without a reconciliation filter. It fills a fresh DataTable and binds the
         /// matching report file.
         /// </summary>
-        private void PAYMENTROUTEFORM_Load(object sender, EventArgs e)
+        private void DEBTORCREDITOROUTSTANDINGREPORTFORM_Load(object sender, EventArgs e)
         {
             try
             {
@@ -334,10 +334,10 @@ namespace CLINICAL_AYURVEDA.REPORT
             this.Controls.Add(this.crystalReportViewer1);
             this.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.Name = "PAYMENTROUTEFORM";
+            this.Name = "DEBTORCREDITOROUTSTANDINGREPORTFORM";
             this.Text = "DEBTOR/CREDITOR BALANCE";
             this.WindowState = FormWindowState.Maximized;
-            this.Load += new EventHandler(this.PAYMENTROUTEFORM_Load);
+            this.Load += new EventHandler(this.DEBTORCREDITOROUTSTANDINGREPORTFORM_Load);
             this.ResumeLayout(false);
         }
     }
