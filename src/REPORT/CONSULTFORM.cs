@@ -55,14 +55,11 @@ namespace CLINICAL_AYURVEDA.REPORT
 
             try
             {
-                // This text reaches the printout only through the report's SNO parameter.
                 sno = "Developed by TELRONO - +91-5550100100";
                 if(consulttype == "Consult")
                 {
                     // The inner join with TELRONO_PATEINTTEMT yields one row per medicine or
-                    // treatment entry of the consult, with the header columns repeated on each. A
-                    // consult with no such entries prints an empty main section. Filtering on Firm
-                    // keeps a consult with the same number from another organization out.
+                    // treatment entry of the consult, with the header columns repeated on each.
                     string qur = "select TELRONO_CONSULTID.ConsultNo,TELRONO_CONSULTID.CPateintId,TELRONO_CONSULTID.ConsultDate,TELRONO_CONSULTID.CInDate,TELRONO_CONSULTID.CInTime,TELRONO_CONSULTID.COutDate,TELRONO_CONSULTID.COutTime,TELRONO_CONSULTID.CComplaint,TELRONO_CONSULTID.CHistory,TELRONO_CONSULTID.CAdviseTest,TELRONO_CONSULTID.CDiagnosis,CDays,TELRONO_CONSULTID.CNextVisit,TELRONO_PATEINTTEMT.TENAME,TELRONO_PATEINTTEMT.TEREMARK,TELRONO_PATEINTTEMT.TEMTTYPE,TELRONO_PATEINT.PateintName,TELRONO_PATEINT.MobileNo,TELRONO_PATEINT.Age from TELRONO_CONSULTID INNER JOIN TELRONO_PATEINTTEMT ON TELRONO_CONSULTID.ConsultNo=TELRONO_PATEINTTEMT.TEMTCID INNER JOIN TELRONO_PATEINT on TELRONO_CONSULTID.CPateintId =TELRONO_PATEINT.PateintId where TELRONO_CONSULTID.ConsultNo=@ConsultNo and TELRONO_CONSULTID.Firm=@CFirm";
                     da = new SqlDataAdapter(qur, con);
 
@@ -101,18 +98,15 @@ namespace CLINICAL_AYURVEDA.REPORT
                     // The report stays open while the viewer shows it; closing the form releases it.
                     this.FormClosed += delegate { cryrpt.Close(); cryrpt.Dispose(); };
 
-                    // This is a fixed path. If the file is missing, Load throws, the catch below
-                    // shows the message, and the viewer stays empty.
                     cryrpt.Load(@"C:\CLINICALAYURVEDAREPORTS\CONSULTREPORT.rpt");
                     // Subreport indexes follow their order in the .rpt file: 0 is the medicine
                     // list and 1 is the treatment list.
                     cryrpt.Subreports[0].SetDataSource(dsMedicine.Tables["TELRONO_PATEINTTEMT"]);
                     cryrpt.Subreports[1].SetDataSource(dsTreatment.Tables["TELRONO_PATEINTTEMT"]);
                     cryrpt.SetDataSource(dt);
-                    // ORGANIZATION and SNO must match parameter names defined in the report file.
                     cryrpt.SetParameterValue("ORGANIZATION", organization);
-                        cryrpt.SetParameterValue("SNO", sno);
-                        crystalReportViewer1.ReportSource = cryrpt;
+                    cryrpt.SetParameterValue("SNO", sno);
+                    crystalReportViewer1.ReportSource = cryrpt;
 
                 }
                 else
@@ -131,8 +125,6 @@ namespace CLINICAL_AYURVEDA.REPORT
                     dt = new DataTable();
                     da.Fill(dt);
 
-                    // Medicines and treatments load exactly as for a consult, so a change here
-                    // needs the same change in the consult branch.
                     string qur1 = "select MEDNAME,MEDIAD as MEDIAD1,MEDIAT,MEDSPECI from TELRONO_PATEINTTEMT where TEMTCID=@TEMTCID and TEMTTYPE=@TEMTTYPE and TEMTFIRM=@TEMTFIRM";
                     da = new SqlDataAdapter(qur1, con);
                     da.SelectCommand.Parameters.AddWithValue("@TEMTCID", consultno);
@@ -172,7 +164,6 @@ namespace CLINICAL_AYURVEDA.REPORT
             }
             finally
             {
-                // Fill leaves con closed, and Close on a closed connection does nothing.
                 con.Close();
             }
         }

@@ -42,20 +42,15 @@ namespace CLINICAL_AYURVEDA.REPORT
 
             try
             {
-                // The header prints the date strings exactly as passed, not the parsed values.
                 header = "COURIER WISE ORDER BOOKED FROM DATE "+frmdt+" TO "+todt;
                 // Order columns that share names with patient columns are aliased (POPincode,
                 // PODistrict, POState, POTehsil, POA, POH, POW, Expr1) so the DataTable holds both
-                // sets under names the report binds to. The firm is only printed, not used to
-                // filter rows.
+                // sets under names the report binds to.
                 string quer = "SELECT TELRONO_PATEINT.PateintId, TELRONO_PATEINT.PateintName,TELRONO_PATEINT.PateintCO, TELRONO_PATEINT.MobileNo, TELRONO_PATEINT.Address,TELRONO_PATEINT.Address2, TELRONO_PATEINT.PinCode, TELRONO_PATEINT.District, TELRONO_PATEINT.Post, TELRONO_PATEINT.State, TELRONO_PATEINT.Age, TELRONO_PATEINT.Height, TELRONO_PATEINT.Weight, TELRONO_PATEINT.Medicine, TELRONO_ORDER.BookedDate, TELRONO_ORDER.Payment, TELRONO_ORDER.BookedBy, TELRONO_ORDER.BookedStatus, TELRONO_ORDER.OrderId, TELRONO_ORDER.Barcode, TELRONO_ORDER.DLUNDL,  TELRONO_PATEINT.Tehsil, TELRONO_PATEINT.AltMobileNo, TELRONO_PATEINT.RegisterDate, TELRONO_PATEINT.RegisterBy, TELRONO_ORDER.PaymentDate, TELRONO_ORDER.Medicine AS Expr1, TELRONO_ORDER.Time, TELRONO_ORDER.Amount, TELRONO_ORDER.Remark, TELRONO_ORDER.BKTIME, TELRONO_ORDER.CTIME,TELRONO_ORDER.Pincode as POPincode,TELRONO_ORDER.District as PODistrict,TELRONO_ORDER.State as POState,TELRONO_ORDER.Tehsil as POTehsil, TELRONO_ORDER.Age as POA, TELRONO_ORDER.Height as POH, TELRONO_ORDER.Weight as POW FROM TELRONO_ORDER INNER JOIN TELRONO_PATEINT ON TELRONO_ORDER.PateintId=TELRONO_PATEINT.PateintId where TELRONO_ORDER.BookedDate between @FRMDATE and @TODATE and TELRONO_ORDER.POSTBY=@POSTBY";
                 da = new SqlDataAdapter(quer, con);
                 
-                // Parsing uses the current culture. Unparsable text throws FormatException, which
-                // the general catch shows. BETWEEN includes both end dates.
                 da.SelectCommand.Parameters.AddWithValue("@FRMDATE", Convert.ToDateTime(frmdt));
                 da.SelectCommand.Parameters.AddWithValue("@TODATE", Convert.ToDateTime(todt));
-                // Only orders whose POSTBY is exactly "COURIER" are listed.
                 da.SelectCommand.Parameters.AddWithValue("@POSTBY", "COURIER");
 
                 dt = new DataTable();
@@ -64,11 +59,8 @@ namespace CLINICAL_AYURVEDA.REPORT
                 ReportDocument cryrpt = new ReportDocument();
                 // The report stays open while the viewer shows it; closing the form releases it.
                 this.FormClosed += delegate { cryrpt.Close(); cryrpt.Dispose(); };
-                // If this fixed-path file is missing, the catch shows the error and the viewer
-                // stays empty.
                 cryrpt.Load(@"C:\CLINICALAYURVEDAREPORTS\COURIERREPORT.rpt");
                 cryrpt.SetDataSource(dt);
-                // HEADER and ORGANIZATION must match parameter names in COURIERREPORT.rpt.
                 cryrpt.SetParameterValue("HEADER", header);
                 cryrpt.SetParameterValue("ORGANIZATION", organization);
                 crystalReportViewer1.ReportSource = cryrpt;

@@ -16,9 +16,6 @@ namespace CLINICAL_AYURVEDA.REPORT
     /// </summary>
     public class DEBTORCREDITOROUTSTANDINGREPORTFORM : Form
     {
-        /// <summary>
-        /// dlac is used only to obtain the connection string in the constructor.
-        /// </summary>
         DataLAccess dlac = new DataLAccess();
         SqlConnection con;
         SqlDataAdapter da;
@@ -77,36 +74,19 @@ namespace CLINICAL_AYURVEDA.REPORT
             try
             {
                 sno = "Developed by Sample Soft - 555-0100";
-                // Only the exact value "WD" applies the date range. Any other value, including
-                // null when DATA was never called, ignores frmdt and todt and reports every date.
                 if (wod == "WD")
                 {
-                    // The header is built from the date strings exactly as passed in, not from the
-                    // parsed dates. For example, "01/04/2023" and "31/03/2024" print as they were
-                    // typed.
                     header = "PENDING PAYMENT FROM " + frmdt + " TO " + todt;
 
-                    // Only "CREDITOR" selects supplier bills (AS/ASPURCHASE). Every other value,
-                    // including null, falls through to patient bills (AR/ARBILL).
                     if (pmtrt == "CREDITOR")
                     {
-                        // Only the exact, case-sensitive texts "Y" and "N" add the RECONSTATUS
-                        // filter. Any other combo text, including the default "All" or an empty
-                        // string, lists bills of every reconciliation status.
                         if (enbrecon == "Y" || enbrecon == "N")
                         {
-                            // The INNER JOIN on TELRONO_POPNBAL keeps a bill only when an
-                            // opening-balance row exists for the same party, firm and session. A
-                            // party with no such row disappears from the report, and several
-                            // matching rows repeat the bill once per row.
                             string sqlquery = "SELECT TELRONO_BILL.ARRECEIPTNO, TELRONO_BILL.PVID, TELRONO_BILL.PVNAME, TELRONO_BILL.AMOUNT, TELRONO_BILL.BILLDATE,TELRONO_BILL.STATUS, TELRONO_BILL.TRANSACTIONTYPE, TELRONO_BILL.FIRM, TELRONO_BILL.SESSION, TELRONO_BILL.DR, TELRONO_BILL.CR, TELRONO_BILL.BILLNO,TELRONO_ENTITY.Entity_Name,TELRONO_POPNBAL.OpnBalType,TELRONO_POPNBAL.OpnDebit,TELRONO_POPNBAL.OpnCredit FROM TELRONO_BILL INNER JOIN TELRONO_ENTITY ON TELRONO_BILL.PVNAME=TELRONO_ENTITY.Entity_Name INNER JOIN TELRONO_POPNBAL on TELRONO_BILL.PVID=TELRONO_POPNBAL.OpnPCode and TELRONO_BILL.FIRM=TELRONO_POPNBAL.OpnFirm and TELRONO_BILL.SESSION=TELRONO_POPNBAL.OpnSession where TELRONO_BILL.RECONSTATUS=@ReconStatus and TELRONO_BILL.FIRM=@Firm and TELRONO_BILL.SESSION=@Session and TELRONO_BILL.STATUS<>'CANCELLED' and (TELRONO_BILL.TRANSACTIONTYPE='AS' or TELRONO_BILL.TRANSACTIONTYPE='ASPURCHASE') and TELRONO_BILL.BILLDATE between @FRMDT and @TODT";
                             da = new SqlDataAdapter(sqlquery, con);
                             da.SelectCommand.Parameters.AddWithValue("@ReconStatus", enbrecon);
                             da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
                             da.SelectCommand.Parameters.AddWithValue("@Session", session);
-                            // Convert.ToDateTime parses with the current culture. Text it cannot
-                            // read throws FormatException, which the general catch shows as a
-                            // message, leaving the viewer empty.
                             da.SelectCommand.Parameters.AddWithValue("@FRMDT", Convert.ToDateTime(frmdt));
                             da.SelectCommand.Parameters.AddWithValue("@TODT", Convert.ToDateTime(todt));
                             dt = new DataTable();
@@ -114,13 +94,8 @@ namespace CLINICAL_AYURVEDA.REPORT
                             ReportDocument cryRpt = new ReportDocument();
                             // The report stays open while the viewer shows it; closing the form releases it.
                             this.FormClosed += delegate { cryRpt.Close(); cryRpt.Dispose(); };
-                            // Absolute path: the .rpt file has to exist at this location on every
-                            // machine that opens the form.
                             cryRpt.Load(@"C:\CLINICALAYURVEDAREPORTS\PAYMENTSUPPROUTEREPORT.rpt");
                             cryRpt.SetDataSource(dt);
-                            // The names FIRM, SNO and HEADER must match the parameters defined in
-                            // the .rpt file. A missing name throws, and the general catch handles
-                            // it.
                             cryRpt.SetParameterValue("FIRM", firm);
                             cryRpt.SetParameterValue("SNO", sno);
                             cryRpt.SetParameterValue("HEADER", header);
@@ -128,9 +103,6 @@ namespace CLINICAL_AYURVEDA.REPORT
                         }
                         else
                         {
-                            // This is identical to the query above except that RECONSTATUS is left
-                            // out. Any change to the columns, joins or filters has to be made in
-                            // all eight query strings.
                             string sqlquery = "SELECT TELRONO_BILL.ARRECEIPTNO, TELRONO_BILL.PVID, TELRONO_BILL.PVNAME, TELRONO_BILL.AMOUNT, TELRONO_BILL.BILLDATE,TELRONO_BILL.STATUS, TELRONO_BILL.TRANSACTIONTYPE, TELRONO_BILL.FIRM, TELRONO_BILL.SESSION, TELRONO_BILL.DR, TELRONO_BILL.CR, TELRONO_BILL.BILLNO,TELRONO_ENTITY.Entity_Name,TELRONO_POPNBAL.OpnBalType,TELRONO_POPNBAL.OpnDebit,TELRONO_POPNBAL.OpnCredit FROM TELRONO_BILL INNER JOIN TELRONO_ENTITY ON TELRONO_BILL.PVNAME=TELRONO_ENTITY.Entity_Name INNER JOIN TELRONO_POPNBAL on TELRONO_BILL.PVID=TELRONO_POPNBAL.OpnPCode and TELRONO_BILL.FIRM=TELRONO_POPNBAL.OpnFirm and TELRONO_BILL.SESSION=TELRONO_POPNBAL.OpnSession where TELRONO_BILL.FIRM=@Firm and TELRONO_BILL.SESSION=@Session and TELRONO_BILL.STATUS<>'CANCELLED' and (TELRONO_BILL.TRANSACTIONTYPE='AS' or TELRONO_BILL.TRANSACTIONTYPE='ASPURCHASE') and TELRONO_BILL.BILLDATE between @FRMDT and @TODT";
                             da = new SqlDataAdapter(sqlquery, con);
                             da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
@@ -153,10 +125,6 @@ namespace CLINICAL_AYURVEDA.REPORT
                     {
                         if (enbrecon == "Y" || enbrecon == "N")
                         {
-                            // Patients are matched to bills by id (PVID to PateintId), while the
-                            // creditor queries match suppliers by name. Renaming a supplier
-                            // therefore affects which bills appear, but renaming a patient does
-                            // not.
                             string sqlquery = "SELECT TELRONO_BILL.ARRECEIPTNO, TELRONO_BILL.PVID, TELRONO_BILL.PVNAME, TELRONO_BILL.AMOUNT, TELRONO_BILL.BILLDATE,TELRONO_BILL.STATUS, TELRONO_BILL.TRANSACTIONTYPE, TELRONO_BILL.FIRM, TELRONO_BILL.SESSION, TELRONO_BILL.DR, TELRONO_BILL.CR, TELRONO_BILL.BILLNO,TELRONO_PATEINT.PateintName,TELRONO_PATEINT.MobileNo,TELRONO_POPNBAL.OpnBalType,TELRONO_POPNBAL.OpnDebit,TELRONO_POPNBAL.OpnCredit FROM TELRONO_BILL INNER JOIN TELRONO_PATEINT ON TELRONO_BILL.PVID=TELRONO_PATEINT.PateintId INNER JOIN TELRONO_POPNBAL on TELRONO_BILL.PVID=TELRONO_POPNBAL.OpnPCode and TELRONO_BILL.FIRM=TELRONO_POPNBAL.OpnFirm and TELRONO_BILL.SESSION=TELRONO_POPNBAL.OpnSession where TELRONO_BILL.RECONSTATUS=@ReconStatus and TELRONO_BILL.FIRM=@Firm and TELRONO_BILL.SESSION=@Session and TELRONO_BILL.STATUS<>'CANCELLED' and (TELRONO_BILL.TRANSACTIONTYPE='AR' or TELRONO_BILL.TRANSACTIONTYPE='ARBILL') and TELRONO_BILL.BILLDATE between @FRMDT and @TODT";
                             da = new SqlDataAdapter(sqlquery, con);
                             da.SelectCommand.Parameters.AddWithValue("@ReconStatus", enbrecon);
@@ -203,8 +171,6 @@ namespace CLINICAL_AYURVEDA.REPORT
                     {
                         if (enbrecon == "Y" || enbrecon == "N")
                         {
-                            // Without a date range, the query still limits bills to the given firm
-                            // and session and excludes cancelled bills.
                             string sqlquery = "SELECT TELRONO_BILL.ARRECEIPTNO, TELRONO_BILL.PVID, TELRONO_BILL.PVNAME, TELRONO_BILL.AMOUNT, TELRONO_BILL.BILLDATE,TELRONO_BILL.STATUS, TELRONO_BILL.TRANSACTIONTYPE, TELRONO_BILL.FIRM, TELRONO_BILL.SESSION, TELRONO_BILL.DR, TELRONO_BILL.CR, TELRONO_BILL.BILLNO,TELRONO_ENTITY.Entity_Name,TELRONO_POPNBAL.OpnBalType,TELRONO_POPNBAL.OpnDebit,TELRONO_POPNBAL.OpnCredit FROM TELRONO_BILL INNER JOIN TELRONO_ENTITY ON TELRONO_BILL.PVNAME=TELRONO_ENTITY.Entity_Name INNER JOIN TELRONO_POPNBAL on TELRONO_BILL.PVID=TELRONO_POPNBAL.OpnPCode and TELRONO_BILL.FIRM=TELRONO_POPNBAL.OpnFirm and TELRONO_BILL.SESSION=TELRONO_POPNBAL.OpnSession where TELRONO_BILL.RECONSTATUS=@ReconStatus and TELRONO_BILL.FIRM=@Firm and TELRONO_BILL.SESSION=@Session and TELRONO_BILL.STATUS<>'CANCELLED' and (TELRONO_BILL.TRANSACTIONTYPE='AS' or TELRONO_BILL.TRANSACTIONTYPE='ASPURCHASE')";
                             da = new SqlDataAdapter(sqlquery, con);
                             da.SelectCommand.Parameters.AddWithValue("@ReconStatus", enbrecon);
@@ -289,9 +255,6 @@ namespace CLINICAL_AYURVEDA.REPORT
             }
             finally
             {
-                // Fill opens the connection itself and closes it again when it had opened it.
-                // Closing an already closed SqlConnection does nothing, so this line runs safely
-                // on every path.
                 con.Close();
             }
         }

@@ -49,14 +49,8 @@ namespace CLINICAL_AYURVEDA.REPORT
             try
             {
                 sno = "Developed by TELRONO - +00-0000000000";
-                // reporttype is null unless SPDATA ran before the form was shown, because Load
-                // fires on first show. The NullReferenceException then lands in the general catch
-                // and appears as a message box. The match is case-sensitive, so "Sale" falls
-                // through to the combined report.
                 if (reporttype.Equals("SALE"))
                 {
-                    // The header shows the date strings exactly as passed in, not the parsed
-                    // dates.
                     header = "PARTICULAR SALE FROM " + fromdate + " TO " + todate;
 
                     // The product range applies only when both combo boxes have text. If either is
@@ -65,37 +59,23 @@ namespace CLINICAL_AYURVEDA.REPORT
                     if (string.IsNullOrEmpty(fromproduct) || string.IsNullOrEmpty(toproduct))
                     {
                         string str = "select PARTICULARNAME,QUANTITY,TAXABLEAMT,NONTAXAMT,GST,AMOUNT from TELRONO_BILL where BILLDATE between @FROMDATE and @TODATE and PARTICULARTYPE=@PARTICULARTYPE and TRANSACTIONTYPE=@TRANSACTIONTYPE and STATUS<>@STATUS and SESSION=@SESSION and FIRM=@FIRM";
-                        // da and dt are replaced on every load, and only the latest table is bound
-                        // to the report.
                         da = new SqlDataAdapter(str, con);
-                        // Convert.ToDateTime parses with the current culture, so a date string in
-                        // another format throws FormatException, which the general catch reports.
-                        // BETWEEN includes both ends. If BILLDATE holds a time of day, rows later
-                        // than midnight on the end date fall outside.
                         da.SelectCommand.Parameters.AddWithValue("@FROMDATE", Convert.ToDateTime(fromdate));
                         da.SelectCommand.Parameters.AddWithValue("@TODATE", Convert.ToDateTime(todate));
                         da.SelectCommand.Parameters.AddWithValue("@PARTICULARTYPE", "MEDICINE");
                         da.SelectCommand.Parameters.AddWithValue("@TRANSACTIONTYPE", "BILL");
-                        // Rows whose STATUS is NULL are excluded as well, since a comparison with
-                        // NULL is never true in SQL.
                         da.SelectCommand.Parameters.AddWithValue("@STATUS", "CANCELLED");
                         da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
                         da.SelectCommand.Parameters.AddWithValue("@FIRM", firm);
                         dt = new DataTable();
                         da.Fill(dt);
-                        // With zero rows the viewer is left blank and no message is shown.
                         if (dt.Rows.Count > 0)
                         {
                             ReportDocument reportdocument = new ReportDocument();
                             // The report stays open while the viewer shows it; closing the form releases it.
                             this.FormClosed += delegate { reportdocument.Close(); reportdocument.Dispose(); };
-                            // The report file must exist at this fixed path on every machine. A
-                            // missing or unreadable file raises an exception that the general
-                            // catch shows.
                             reportdocument.Load(@"C:\CLINICALAYURVEDAREPORTS\PRODUCTSALEREPORT.rpt");
                             reportdocument.SetDataSource(dt);
-                            // These names must match the parameters defined in the .rpt file, or
-                            // SetParameterValue throws.
                             reportdocument.SetParameterValue("FIRM", firm);
                             reportdocument.SetParameterValue("HEADER", header);
                             reportdocument.SetParameterValue("SNO", sno);
@@ -104,9 +84,6 @@ namespace CLINICAL_AYURVEDA.REPORT
                     }
                     else
                     {
-                        // PARTICULARNAME BETWEEN compares text under the column's collation and
-                        // includes both ends. If the from name sorts after the to name, no rows
-                        // come back.
                         string str = "select PARTICULARNAME,QUANTITY,TAXABLEAMT,NONTAXAMT,GST,AMOUNT from TELRONO_BILL where PARTICULARNAME between @FROMPARTICULAR and @TOPARTICULAR and BILLDATE between @FROMDATE and @TODATE and PARTICULARTYPE=@PARTICULARTYPE and TRANSACTIONTYPE=@TRANSACTIONTYPE and STATUS<>@STATUS and SESSION=@SESSION and FIRM=@FIRM";
                         da = new SqlDataAdapter(str, con);
                         da.SelectCommand.Parameters.AddWithValue("@FROMPARTICULAR", fromproduct);
@@ -261,8 +238,6 @@ namespace CLINICAL_AYURVEDA.REPORT
             }
             finally
             {
-                // The connection is never opened here. Fill opens a closed connection itself and
-                // closes it again, so this Close is a no-op unless the connection was left open.
                 con.Close();
             }
         }
