@@ -96,8 +96,6 @@ namespace CLINICAL_AYURVEDA
             }
             finally
             {
-                // Closing an already closed SqlConnection does nothing, so this is harmless after
-                // the bind methods have closed it.
                 con.Close();
             }
         }
@@ -119,9 +117,6 @@ namespace CLINICAL_AYURVEDA
                 // all use the same value, or entries vanish from their tab.
                 da.SelectCommand.Parameters.AddWithValue("@MASTERTYPE", "DISEASE");
                 dsDISEASE = new DataSet();
-                // Fill opens the connection itself when it is closed and closes it again
-                // afterwards. The finally below only matters when the connection was left open by
-                // a caller.
                 da.Fill(dsDISEASE, "TELRONO_MASTER");
                 if (dsDISEASE.Tables["TELRONO_MASTER"].Rows.Count > 0)
                 {
@@ -686,8 +681,6 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                // Only the block for the selected tab runs. The eight ifs test different tabs, so
-                // at most one matches.
                 if (tbcMASTER.SelectedTab == tbDISEASE)
                 {
                     // Whitespace-only input counts as empty and never reaches the database.
@@ -703,13 +696,8 @@ namespace CLINICAL_AYURVEDA
                         con.Open();
                         String Select = "select MASTERNAME from TELRONO_MASTER where MASTERNAME=@MASTERNAME and MASTERTYPE=@MASTERTYPE";
                         cmd = new SqlCommand(Select, con);
-                        // The check and the insert both use the trimmed text, so "Asthma " and
-                        // "Asthma" count as the same entry. Whether case counts too depends on how
-                        // the database compares MASTERNAME.
                         cmd.Parameters.AddWithValue("@MASTERNAME", cmbDISEASENAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@MASTERTYPE", "DISEASE");
-                        // The reader only answers whether this MASTERTYPE already holds this
-                        // trimmed name. No row is ever read from it.
                         readerDISEASE = cmd.ExecuteReader();
                         Boolean check = readerDISEASE != null && readerDISEASE.HasRows;
                         // Read HasRows before closing the connection. Closing the connection also
@@ -722,9 +710,6 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbDISEASENAME);
                             cmbDISEASENAME.Focus();
-                            // The whole entry is selected, so the next keystroke replaces the
-                            // duplicate name. For "Asthma" the selection runs from 0 over 6
-                            // characters.
                             cmbDISEASENAME.Select(0, cmbDISEASENAME.Text.Trim().Length);
                         }
                         else
@@ -735,14 +720,10 @@ namespace CLINICAL_AYURVEDA
                             cmd = new SqlCommand(insert, con);
                             cmd.Parameters.AddWithValue("@MASTERNAME", cmbDISEASENAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "DISEASE");
-                            // The connection was closed after the check and is reopened only for
-                            // this one command.
                             con.Open();
                             cmd.ExecuteNonQuery();
                             con.Close();
                             MessageBox.Show("SAVED SUCCESSFULLY");
-                            // The box is cleared before rebinding, so no typed text survives into
-                            // the refreshed list.
                             cmbDISEASENAME.Text = "";
                             // Both the combo and the grid are reloaded, so the new name appears in
                             // autocomplete and in the grid.
@@ -1176,17 +1157,12 @@ namespace CLINICAL_AYURVEDA
                 // on the DELETE header (row -1), do nothing here.
                 if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
-                    // Cells[0] is the hidden ID column bound to MASTERID. Its formatted text is
-                    // parsed back to a number, so a row showing "12" there deletes MASTERID 12.
+                    // Cells[0] is the hidden ID column bound to MASTERID.
                     id = Convert.ToInt32(dgvLEADSTATUS.Rows[e.RowIndex].Cells[0].FormattedValue);
-                    // The row is picked by MASTERID alone, with no MASTERTYPE filter and no
-                    // confirmation prompt. One click removes the entry at once.
                     cmd = new SqlCommand("delete from TELRONO_MASTER where MASTERID = @MASTERID", con);
                     cmd.Parameters.AddWithValue("@MASTERID", id);
                     con.Open();
                     cmd.ExecuteNonQuery();
-                    // The connection is closed before rebinding, so the adapters in the bind
-                    // methods find it closed and open and close it themselves.
                     con.Close();
                     // The combo is reloaded as well as the grid, so the deleted name also leaves
                     // autocomplete.
