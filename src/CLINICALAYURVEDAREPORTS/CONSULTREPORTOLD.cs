@@ -28,7 +28,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
                 // cannot be found at load time.
                 return "CONSULTREPORTOLD.rpt";
             }
-            // The setter ignores assignments so the resource name stays fixed to this file.
             set
             {
                 // do nothing
@@ -75,8 +74,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         {
             get
             {
-                // Index 0 is the first section in the layout; an index past the last section
-                // throws at runtime rather than at compile time.
                 return this.ReportDefinition.Sections[0];
             }
         }
@@ -187,8 +184,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         {
             get
             {
-                // Group header and footer here sit at indexes 11 and 13 with the detail section
-                // Section3 between them, so the layout order is header, detail, footer.
                 return this.ReportDefinition.Sections[11];
             }
         }
@@ -253,8 +248,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         {
             get
             {
-                // SNO is the second parameter, so callers setting it through this property depend
-                // on ORGANIZATION staying first.
                 return this.DataDefinition.ParameterFields[1];
             }
         }
@@ -284,9 +277,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
             }
         }
         
-        /// <summary>
-        /// Returning false means cached copies do not share database logon details.
-        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public virtual bool ShareDBLogonInfo
@@ -307,8 +297,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         {
             get
             {
-                // The timeout comes from the shared default, so every report here expires from the
-                // cache after the same interval.
                 return CachedReportConstants.DEFAULT_TIMEOUT;
             }
             set
@@ -320,16 +308,12 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         public virtual ReportDocument CreateReport()
         {
             CONSULTREPORTOLD rpt = new CONSULTREPORTOLD();
-            // Passing the component's Site lets the new report resolve designer and container
-            // services the same way this component does.
             rpt.Site = this.Site;
             return rpt;
         }
         
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            // A null key makes the viewer fall back to its default cache key, so requests are not
-            // split by any custom value.
             string key = null;
             return key;
         }

@@ -37,7 +37,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         {
             get
             {
-                // False keeps database logon details separate between cached copies.
                 return false;
             }
             set
@@ -63,15 +62,12 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         public virtual ReportDocument CreateReport()
         {
             EMOPRINT rpt = new EMOPRINT();
-            // The report is given this component's Site so container services resolve for it as
-            // they do here.
             rpt.Site = this.Site;
             return rpt;
         }
         
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            // Null tells the viewer to use its default cache key.
             string key = null;
             return key;
         }

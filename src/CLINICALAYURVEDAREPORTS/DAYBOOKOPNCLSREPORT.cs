@@ -72,9 +72,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
             }
         }
         
-        /// <summary>
-        /// Index 1 is a second report header, so two report header sections come before Section2.
-        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CrystalDecisions.CrystalReports.Engine.Section ReportHeaderSection2
@@ -105,11 +102,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
             }
         }
         
-        /// <summary>
-        /// Group headers are listed by layout position, not by number: GroupHeaderSection4, 5 and 6
-        /// come before 3 and 2, and renumbering them to look sorted would point each property at
-        /// the wrong section.
-        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CrystalDecisions.CrystalReports.Engine.Section GroupHeaderSection4
@@ -170,10 +162,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
             }
         }
         
-        /// <summary>
-        /// Footers also follow layout order, 1, 2 then 4, so there are fewer footers than headers
-        /// and the numbers do not pair one to one.
-        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CrystalDecisions.CrystalReports.Engine.Section GroupFooterSection1
@@ -258,10 +246,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
             }
         }
         
-        /// <summary>
-        /// FROMDATE and TODATE at indexes 3 and 4 are separate from the DAYBOOKDETAIL date pair at
-        /// 5 and 6, so both pairs must be set for the report to receive all its dates.
-        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CrystalDecisions.Shared.IParameterField Parameter_FROMDATE
@@ -336,8 +320,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         {
             get
             {
-                // False keeps the database logon details of cached copies separate from each
-                // other.
                 return false;
             }
             set
@@ -352,8 +334,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         {
             get
             {
-                // Uses the shared default timeout so this report expires from the cache at the
-                // same interval as the others.
                 return CachedReportConstants.DEFAULT_TIMEOUT;
             }
             set
@@ -365,15 +345,12 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         public virtual ReportDocument CreateReport()
         {
             DAYBOOKOPNCLSREPORT rpt = new DAYBOOKOPNCLSREPORT();
-            // The new report takes this component's Site so it resolves container services in the
-            // same way.
             rpt.Site = this.Site;
             return rpt;
         }
         
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            // Returning null leaves the viewer on its default cache key.
             string key = null;
             return key;
         }

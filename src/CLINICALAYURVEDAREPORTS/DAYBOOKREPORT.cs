@@ -82,10 +82,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
             }
         }
         
-        /// <summary>
-        /// GroupHeaderSection2 comes before GroupHeaderSection1 in the layout; the names do not
-        /// give the order, the indexes do.
-        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CrystalDecisions.CrystalReports.Engine.Section GroupHeaderSection2
@@ -126,10 +122,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
             }
         }
         
-        /// <summary>
-        /// Footers close groups innermost first, 3, 1 then 2, mirroring the header order around the
-        /// detail section.
-        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CrystalDecisions.CrystalReports.Engine.Section GroupFooterSection3
@@ -228,8 +220,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CrystalDecisions.Shared.IParameterField Parameter_OPNBALAMT
         {
-            // Opening balance at index 4 and closing balance at index 5 are passed in as
-            // parameters, so any balance arithmetic happens before the report is printed.
             get
             {
                 return this.DataDefinition.ParameterFields[4];
@@ -301,7 +291,6 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         {
             get
             {
-                // Shares the default cache timeout with the other reports here.
                 return CachedReportConstants.DEFAULT_TIMEOUT;
             }
             set
@@ -313,14 +302,12 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
         public virtual ReportDocument CreateReport()
         {
             DAYBOOKREPORT rpt = new DAYBOOKREPORT();
-            // Passing the component's Site lets the report resolve the same container services.
             rpt.Site = this.Site;
             return rpt;
         }
         
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            // A null key keeps the viewer's default caching behaviour.
             string key = null;
             return key;
         }

@@ -3,8 +3,8 @@ namespace CLINICAL_AYURVEDA.CLINICALAYURVEDAREPORTS {
     
     
     /// <summary>
-    /// The typed report that CachedEMOPRINT creates, shaped like CONSULTREPORTOLD and the day book
-    /// reports. Its layout's sections and parameters are not in the project, so it names none.
+    /// The typed report that CachedEMOPRINT creates. It names none of its layout's sections or
+    /// parameters.
     /// </summary>
     public class EMOPRINT : ReportClass
     {
