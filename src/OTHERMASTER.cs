@@ -96,8 +96,6 @@ namespace CLINICAL_AYURVEDA
             }
             finally
             {
-                // Closing an already closed SqlConnection does nothing, so this is harmless after
-                // the bind methods have closed it.
                 con.Close();
             }
         }
@@ -119,9 +117,6 @@ namespace CLINICAL_AYURVEDA
                 // all use the same value, or entries vanish from their tab.
                 da.SelectCommand.Parameters.AddWithValue("@MASTERTYPE", "DISEASE");
                 dsDISEASE = new DataSet();
-                // Fill opens the connection itself when it is closed and closes it again
-                // afterwards. The finally below only matters when the connection was left open by
-                // a caller.
                 da.Fill(dsDISEASE, "TELRONO_MASTER");
                 if (dsDISEASE.Tables["TELRONO_MASTER"].Rows.Count > 0)
                 {
@@ -686,8 +681,6 @@ namespace CLINICAL_AYURVEDA
         {
             try
             {
-                // Only the block for the selected tab runs. The eight ifs test different tabs, so
-                // at most one matches.
                 if (tbcMASTER.SelectedTab == tbDISEASE)
                 {
                     // Whitespace-only input counts as empty and never reaches the database.
@@ -703,13 +696,8 @@ namespace CLINICAL_AYURVEDA
                         con.Open();
                         String Select = "select MASTERNAME from TELRONO_MASTER where MASTERNAME=@MASTERNAME and MASTERTYPE=@MASTERTYPE";
                         cmd = new SqlCommand(Select, con);
-                        // The check and the insert both use the trimmed text, so "Asthma " and
-                        // "Asthma" count as the same entry. Whether case counts too depends on how
-                        // the database compares MASTERNAME.
                         cmd.Parameters.AddWithValue("@MASTERNAME", cmbDISEASENAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@MASTERTYPE", "DISEASE");
-                        // The reader only answers whether this MASTERTYPE already holds this
-                        // trimmed name. No row is ever read from it.
                         readerDISEASE = cmd.ExecuteReader();
                         Boolean check = readerDISEASE != null && readerDISEASE.HasRows;
                         // Read HasRows before closing the connection. Closing the connection also
@@ -722,10 +710,7 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbDISEASENAME);
                             cmbDISEASENAME.Focus();
-                            // The whole entry is selected, so the next keystroke replaces the
-                            // duplicate name. For "Asthma" the selection runs from 0 over 6
-                            // characters.
-                            cmbDISEASENAME.Select(0, cmbDISEASENAME.Text.Trim().ToString().Length);
+                            cmbDISEASENAME.Select(0, cmbDISEASENAME.Text.Trim().Length);
                         }
                         else
                         {
@@ -733,16 +718,12 @@ namespace CLINICAL_AYURVEDA
                             // grids later read it back as the delete key.
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbDISEASENAME.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbDISEASENAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "DISEASE");
-                            // The connection was closed after the check and is reopened only for
-                            // this one command.
                             con.Open();
                             cmd.ExecuteNonQuery();
                             con.Close();
                             MessageBox.Show("SAVED SUCCESSFULLY");
-                            // The box is cleared before rebinding, so no typed text survives into
-                            // the refreshed list.
                             cmbDISEASENAME.Text = "";
                             // Both the combo and the grid are reloaded, so the new name appears in
                             // autocomplete and in the grid.
@@ -776,13 +757,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbMSNAME);
                             cmbMSNAME.Focus();
-                            cmbMSNAME.Select(0, cmbMSNAME.Text.Trim().ToString().Length);
+                            cmbMSNAME.Select(0, cmbMSNAME.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbMSNAME.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbMSNAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "MS");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -819,13 +800,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbREACHUS);
                             cmbREACHUS.Focus();
-                            cmbREACHUS.Select(0, cmbREACHUS.Text.Trim().ToString().Length);
+                            cmbREACHUS.Select(0, cmbREACHUS.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbREACHUS.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbREACHUS.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "REACHUS");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -862,13 +843,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbEDUCATION);
                             cmbEDUCATION.Focus();
-                            cmbEDUCATION.Select(0, cmbEDUCATION.Text.Trim().ToString().Length);
+                            cmbEDUCATION.Select(0, cmbEDUCATION.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbEDUCATION.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbEDUCATION.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "EDUCATION");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -905,13 +886,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbOCCUPATION);
                             cmbOCCUPATION.Focus();
-                            cmbOCCUPATION.Select(0, cmbOCCUPATION.Text.Trim().ToString().Length);
+                            cmbOCCUPATION.Select(0, cmbOCCUPATION.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbOCCUPATION.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbOCCUPATION.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "OCCUPATION");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -948,13 +929,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbTEST);
                             cmbTEST.Focus();
-                            cmbTEST.Select(0, cmbTEST.Text.Trim().ToString().Length);
+                            cmbTEST.Select(0, cmbTEST.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbTEST.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbTEST.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "TEST");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -991,13 +972,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbEXAMINATION);
                             cmbEXAMINATION.Focus();
-                            cmbEXAMINATION.Select(0, cmbEXAMINATION.Text.Trim().ToString().Length);
+                            cmbEXAMINATION.Select(0, cmbEXAMINATION.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbEXAMINATION.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbEXAMINATION.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "EXAMINATION");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -1034,13 +1015,13 @@ namespace CLINICAL_AYURVEDA
                             toolTip.ToolTipTitle = "DUPLICATE";
                             toolTip.Show("ALREADY EXIST..PLEASE TYPE ANOTHER ONE", cmbLEADSTATUS);
                             cmbLEADSTATUS.Focus();
-                            cmbLEADSTATUS.Select(0, cmbLEADSTATUS.Text.Trim().ToString().Length);
+                            cmbLEADSTATUS.Select(0, cmbLEADSTATUS.Text.Trim().Length);
                         }
                         else
                         {
                             string insert = "insert into TELRONO_MASTER(MASTERNAME,MASTERTYPE)values(@MASTERNAME,@MASTERTYPE)";
                             cmd = new SqlCommand(insert, con);
-                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbLEADSTATUS.Text.Trim().ToString());
+                            cmd.Parameters.AddWithValue("@MASTERNAME", cmbLEADSTATUS.Text.Trim());
                             cmd.Parameters.AddWithValue("@MASTERTYPE", "LEAD STATUS");
                             con.Open();
                             cmd.ExecuteNonQuery();
@@ -1176,17 +1157,12 @@ namespace CLINICAL_AYURVEDA
                 // on the DELETE header (row -1), do nothing here.
                 if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                 {
-                    // Cells[0] is the hidden ID column bound to MASTERID. Its formatted text is
-                    // parsed back to a number, so a row showing "12" there deletes MASTERID 12.
+                    // Cells[0] is the hidden ID column bound to MASTERID.
                     id = Convert.ToInt32(dgvLEADSTATUS.Rows[e.RowIndex].Cells[0].FormattedValue);
-                    // The row is picked by MASTERID alone, with no MASTERTYPE filter and no
-                    // confirmation prompt. One click removes the entry at once.
                     cmd = new SqlCommand("delete from TELRONO_MASTER where MASTERID = @MASTERID", con);
                     cmd.Parameters.AddWithValue("@MASTERID", id);
                     con.Open();
                     cmd.ExecuteNonQuery();
-                    // The connection is closed before rebinding, so the adapters in the bind
-                    // methods find it closed and open and close it themselves.
                     con.Close();
                     // The combo is reloaded as well as the grid, so the deleted name also leaves
                     // autocomplete.
@@ -1266,7 +1242,7 @@ namespace CLINICAL_AYURVEDA
             if (e.KeyCode == Keys.Escape)
             {
                 // Escape asks the same question as the CLOSE button. Cancel leaves the form open.
-                DialogResult dr; dr = MessageBox.Show("DO YOU WANT TO CLOSE ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                DialogResult dr = MessageBox.Show("DO YOU WANT TO CLOSE ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (dr == DialogResult.OK)
                 {
                     this.Close();
