@@ -13,10 +13,10 @@ namespace CLINICAL_AYURVEDA
             {
                 if (e.ColumnIndex == 5 && !string.IsNullOrEmpty(dgvUPLOADDOC.Rows[e.RowIndex].Cells[0].FormattedValue.ToString()))
                 {
-                    int DownloafID = Convert.ToInt32(dgvUPLOADDOC.Rows[e.RowIndex].Cells[0].FormattedValue);
+                    int DownloadID = Convert.ToInt32(dgvUPLOADDOC.Rows[e.RowIndex].Cells[0].FormattedValue);
                     string query = "select DocCFSubType,DocFileName, DocFileType,DocFileExtension, DocFileContent from TELRONO_PATEINTDOC where DocId=@DocId";
                     cmd = new SqlCommand(query, con);
-                    cmd.Parameters.AddWithValue("@DocId", DownloafID);
+                    cmd.Parameters.AddWithValue("@DocId", DownloadID);
                     con.Open();
                     SqlDataReader myReader = cmd.ExecuteReader();
                     byte[] bytes;
@@ -62,15 +62,15 @@ namespace CLINICAL_AYURVEDA
                         // holds con.
                         SqlConnection bcon = new SqlConnection(dlac.SqlCon.ConnectionString);
                         bcon.Open();
-                        var xy = new SqlBulkCopy(bcon)
+                        var bulkcopy = new SqlBulkCopy(bcon)
                         {
                             DestinationTableName = "PCSNP_PATEINTDOCTEMP"
                         };
                         // SqlBulkCopy has no column mappings here, so columns are matched by
                         // position, and PCSNP_PATEINTDOCTEMP must keep the same column order as
                         // TELRONO_PATEINTDOC.
-                        xy.WriteToServer(reader);
-                        xy.Close();
+                        bulkcopy.WriteToServer(reader);
+                        bulkcopy.Close();
                         bcon.Close();
                         con.Close();
 
