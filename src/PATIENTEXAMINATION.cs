@@ -473,7 +473,7 @@ namespace CLINICAL_AYURVEDA
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -604,7 +604,7 @@ namespace CLINICAL_AYURVEDA
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -831,7 +831,7 @@ namespace CLINICAL_AYURVEDA
                     fs = new FileStream(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png",
                            FileMode.Open, FileAccess.Read);
                     int len = Convert.ToInt32(fs.Length);
-                    Byte[] img1 = File.ReadAllBytes(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
+                    Byte[] filebytes = File.ReadAllBytes(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
                     string conttype = "";
                     // The examined name is always built with a ".png" suffix, so this switch
                     // always yields "image/png" whatever format was picked.
@@ -874,7 +874,7 @@ namespace CLINICAL_AYURVEDA
                     // 1500 bytes gives 1 and 900 bytes gives 0.
                     cmd.Parameters.AddWithValue("@DocFileSize", len / 1024);
                     cmd.Parameters.AddWithValue("@DocFileExtension", Path.GetExtension(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png"));
-                    cmd.Parameters.AddWithValue("@DocFileContent", img1);
+                    cmd.Parameters.AddWithValue("@DocFileContent", filebytes);
                     con.Open();
                     cmd.ExecuteNonQuery();
                     con.Close();
