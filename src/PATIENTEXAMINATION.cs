@@ -918,38 +918,31 @@ namespace CLINICAL_AYURVEDA
         /// </summary>
         private static Image ResizeImage(Image imgToResize, Size size)
         {
-            try
-            {
-                int sourceWidth = imgToResize.Width;
-                int sourceHeight = imgToResize.Height;
+            int sourceWidth = imgToResize.Width;
+            int sourceHeight = imgToResize.Height;
 
-                float nPercent = 0;
-                float nPercentW = 0;
-                float nPercentH = 0;
+            float nPercent = 0;
+            float nPercentW = 0;
+            float nPercentH = 0;
 
-                nPercentW = ((float)size.Width / (float)sourceWidth);
-                nPercentH = ((float)size.Height / (float)sourceHeight);
+            nPercentW = ((float)size.Width / (float)sourceWidth);
+            nPercentH = ((float)size.Height / (float)sourceHeight);
 
-                nPercent = Math.Min(nPercentW, nPercentH);
+            nPercent = Math.Min(nPercentW, nPercentH);
 
-                // The casts truncate toward zero, so the result can be a pixel short of the box.
-                int destWidth = (int)(sourceWidth * nPercent);
-                int destHeight = (int)(sourceHeight * nPercent);
+            // The casts truncate toward zero, so the result can be a pixel short of the box.
+            int destWidth = (int)(sourceWidth * nPercent);
+            int destHeight = (int)(sourceHeight * nPercent);
 
-                Bitmap b = new Bitmap(destWidth, destHeight);
-                Graphics g = Graphics.FromImage(b);
-                // High-quality bicubic interpolation keeps scanned text legible after a large
-                // downscale.
-                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+            Bitmap b = new Bitmap(destWidth, destHeight);
+            Graphics g = Graphics.FromImage(b);
+            // High-quality bicubic interpolation keeps scanned text legible after a large
+            // downscale.
+            g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-                g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
-                g.Dispose();
-                return (Image)b;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
+            g.Dispose();
+            return b;
         }
 
         /// <summary>
