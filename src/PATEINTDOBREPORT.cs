@@ -329,17 +329,13 @@ namespace CLINICAL_AYURVEDA
                 String underLine1 = "---------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------";
                 e.Graphics.DrawString(underLine1, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 0f, 110);
 
-                String name = "Patient Id";
-                e.Graphics.DrawString(name, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 10f, 135f);
+                e.Graphics.DrawString("Patient Id", new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 10f, 135f);
 
-                String mobfromdate = "Patient Name";
-                e.Graphics.DrawString(mobfromdate, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 150f, 135f);
+                e.Graphics.DrawString("Patient Name", new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 150f, 135f);
 
-                String mobtotodate = "Mobile No.";
-                e.Graphics.DrawString(mobtotodate, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 450f, 135f);
+                e.Graphics.DrawString("Mobile No.", new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 450f, 135f);
 
-                String azr = "DOB";
-                e.Graphics.DrawString(azr, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 620f, 135f);
+                e.Graphics.DrawString("DOB", new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 620f, 135f);
 
                 String underLine2 = "---------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------";
                 e.Graphics.DrawString(underLine2, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 0f, 160);
