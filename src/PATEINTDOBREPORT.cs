@@ -132,16 +132,16 @@ namespace CLINICAL_AYURVEDA
                     // digit run gives the month "03".
                     dob = dateDAILY.Text;
                     Regex extractor = new Regex(@"(\d+)");
-                    Match alphaMatch = extractor.Match(dob);
-                    day = alphaMatch.Value;
+                    Match dayMatch = extractor.Match(dob);
+                    day = dayMatch.Value;
 
                     Regex extractor1 = new Regex(@"[/](\d+)");
-                    Match alphaMatch1 = extractor1.Match(dob);
-                    mon = alphaMatch1.Value;
+                    Match monMatch = extractor1.Match(dob);
+                    mon = monMatch.Value;
 
                     Regex extractor2 = new Regex(@"(\d+)");
-                    Match alphaMatch2 = extractor2.Match(mon);
-                    month = alphaMatch2.Value;
+                    Match monthMatch = extractor2.Match(mon);
+                    month = monthMatch.Value;
 
                     dgvPATIENTDOB.DataSource = null;
 
