@@ -7,12 +7,12 @@ using CrystalDecisions.CrystalReports.Engine;
 
 namespace CLINICAL_AYURVEDA
 {
+    /// <summary>
+    /// Case-history screen covering patient search, completed consults and their follow-ups,
+    /// with a report view or printed slip for each.
+    /// </summary>
     public partial class PATIENTCASEHISTORY : Form
     {
-        /// <summary>
-        /// Case-history screen covering patient search, completed consults and their follow-ups,
-        /// with a report view or printed slip for each.
-        /// </summary>
         DataLAccess dlac = new DataLAccess();
         SqlConnection con = null;
         SqlDataAdapter da = null;
