@@ -178,8 +178,8 @@ namespace CLINICAL_AYURVEDA
                     dgvCONSULT.Columns[4].DataPropertyName = "CStatus";                
                     dgvCONSULT.DataSource = dtPCONSULT;
                 }}
-            catch (SqlException ex) { MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error); }
-            catch (Exception ex) { MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (SqlException ex) { MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             finally { con.Close(); }
         }
 
