@@ -61,7 +61,7 @@ namespace CLINICAL_AYURVEDA
             // dropped. Every query filters Firm by this value.
             organization = l.Text.Substring(l.Text.IndexOf("->") + 2);
             session = l.label13.Text;
-            peuid = l.lbluserlevel.Text;
+            peuid = l.lbluid.Text;
             this.Text = "PATIENT CASE HISTORY->" + organization;
             mname = Environment.MachineName;
         }
