@@ -70,8 +70,7 @@ namespace CLINICAL_AYURVEDA
             LOGIN wn = (LOGIN)Owner;
             date = wn.label9.Text;
             userlevel = wn.lbluserlevel.Text;
-            // Takes the caption text after "->", so "Main->North" gives "North". If there is no
-            // "->", IndexOf gives -1 and everything but the first character is taken.
+            // Takes the caption text after "->", so "Main->North" gives "North".
             organization = wn.Text.Substring(wn.Text.IndexOf("->") + 2);
             session = wn.label13.Text;
         }
@@ -247,8 +246,7 @@ namespace CLINICAL_AYURVEDA
                                 if(k==3)
                                 {
                                     // Grid row r goes to sheet row r + 6. The DOB column (index 3)
-                                    // is written as dd/MM/yyyy text. An empty or unparseable DOB
-                                    // throws, and the catch shows the message.
+                                    // is written as dd/MM/yyyy text.
                                     excel.Cells[r + 6, k + 1] = Convert.ToDateTime(dgvPATIENTDOB.Rows[r].Cells[k].Value.ToString()).ToString("dd/MM/yyyy");
                                 }
                                 else

@@ -51,14 +51,12 @@ namespace CLINICAL_AYURVEDA
 
         private void PATIENTCASEHISTORY_Load(object sender, EventArgs e)
         {
-            // The owner must be the LOGIN form. Any other owner throws on the cast, and a missing
-            // owner leaves l null.
+            // The owner must be the LOGIN form.
             LOGIN l = (LOGIN)this.Owner;
             date = l.label9.Text;
             userlevel = l.lbluserlevel.Text;
             // Takes the text after the first "->" in the login title, e.g. "LOGIN->CITY CLINIC"
-            // gives "CITY CLINIC". With no "->", IndexOf gives -1, so only the first character is
-            // dropped. Every query filters Firm by this value.
+            // gives "CITY CLINIC". Every query filters Firm by this value.
             organization = l.Text.Substring(l.Text.IndexOf("->") + 2);
             session = l.label13.Text;
             peuid = l.lbluid.Text;

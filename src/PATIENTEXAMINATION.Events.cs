@@ -139,8 +139,7 @@ namespace CLINICAL_AYURVEDA
                     nvdate = dateCONSULT.Value.Date.AddDays(Convert.ToInt32(txtNVDAYS.Text.Trim())).ToString("dd/MM/yyyy");
 
                     // This is an update, not an insert, so the consultation row for this ConsultNo
-                    // and Firm must already exist. If nothing matches, no row changes and the
-                    // success message still appears.
+                    // and Firm must already exist.
                     string query = "update TELRONO_CONSULTID set ConsultDate=@ConsultDate,COutDate=@COutDate,COutTime=@COutTime,CComplaint=@CComplaint,CHistory=@CHistory,CAdviseTesT=@CAdviseTest,CDiagnosis=@CDiagnosis,CFindings=@CFindings,CDays=@CDays," +
                     "CNextVisit=@CNextVisit,CHSSExtra=@CHSSExtra,CHSSPointA=@CHSSPointA,CHSSPointB=@CHSSPointB,CHSSPointC=@CHSSPointC,CHSSPointD=@CHSSPointD,CHSSScore=@CHSSScore,CStatus=@CStatus,CUid=@CUid where ConsultNo=@ConsultNo and Firm=@Firm";
                     cmd = new SqlCommand(query, con);
@@ -413,8 +412,6 @@ namespace CLINICAL_AYURVEDA
             }
             catch (SqlException se)
             {
-                // SQL errors are caught first, since a catch for the more specific exception must
-                // come before the general one.
                 MessageBox.Show(se.Message);
             }
             catch(Exception exa)

@@ -833,8 +833,7 @@ namespace CLINICAL_AYURVEDA
                     int len = Convert.ToInt32(fs.Length);
                     Byte[] filebytes = File.ReadAllBytes(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
                     string conttype = "";
-                    // The examined name is always built with a ".png" suffix, so this switch
-                    // always yields "image/png" whatever format was picked.
+                    // The content type follows the extension of the converted file.
                     switch (Path.GetExtension(Path.GetFileName(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png")))
                     {
                         case ".jpg":
@@ -870,8 +869,7 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@DocFileName", Path.GetFileName(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png"));
                     cmd.Parameters.AddWithValue("@DocFileType", conttype);
                     cmd.Parameters.AddWithValue("@DocFilePath", convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
-                    // The size is stored in whole kilobytes using integer division. For example,
-                    // 1500 bytes gives 1 and 900 bytes gives 0.
+                    // The size is stored in whole kilobytes.
                     cmd.Parameters.AddWithValue("@DocFileSize", len / 1024);
                     cmd.Parameters.AddWithValue("@DocFileExtension", Path.GetExtension(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png"));
                     cmd.Parameters.AddWithValue("@DocFileContent", filebytes);
@@ -930,7 +928,6 @@ namespace CLINICAL_AYURVEDA
 
             nPercent = Math.Min(nPercentW, nPercentH);
 
-            // The casts truncate toward zero, so the result can be a pixel short of the box.
             int destWidth = (int)(sourceWidth * nPercent);
             int destHeight = (int)(sourceHeight * nPercent);
 
