@@ -515,10 +515,10 @@ namespace CLINICAL_AYURVEDA
                         dgvTREATMENT.Rows.Add();
                         row = dgvTREATMENT.Rows.Count - 1;
                         dgvTREATMENT[1, row].Value = cmbTREATMENTNAME.Text.Trim();
-                        dgvTREATMENT[2, row].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                        dgvTREATMENT[3, row].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                        dgvTREATMENT[2, row].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                        dgvTREATMENT[3, row].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
                         // The amount is days times cost. For example, 7 days at 150 gives 1050.
-                        dgvTREATMENT[4, row].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                        dgvTREATMENT[4, row].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                         dgvTREATMENT.ClearSelection();
                         cmbTREATMENTNAME.Text = "";
                         txtDAYS.Text = "";
@@ -528,9 +528,9 @@ namespace CLINICAL_AYURVEDA
                     else
                     {
                         dgvTREATMENT[1, treatmentrowindex].Value = cmbTREATMENTNAME.Text.Trim();
-                        dgvTREATMENT[2, treatmentrowindex].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                        dgvTREATMENT[3, treatmentrowindex].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                        dgvTREATMENT[4, treatmentrowindex].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                        dgvTREATMENT[2, treatmentrowindex].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                        dgvTREATMENT[3, treatmentrowindex].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                        dgvTREATMENT[4, treatmentrowindex].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                         dgvTREATMENT.ClearSelection();
                         cmbTREATMENTNAME.Text = "";
                         txtDAYS.Text = "";
@@ -547,9 +547,9 @@ namespace CLINICAL_AYURVEDA
                             dgvTREATMENT.Rows.Add();
                             row = dgvTREATMENT.Rows.Count - 1;
                             dgvTREATMENT[1, row].Value = cmbTREATMENTNAME.Text.Trim();
-                            dgvTREATMENT[2, row].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                            dgvTREATMENT[3, row].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                            dgvTREATMENT[4, row].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                            dgvTREATMENT[2, row].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                            dgvTREATMENT[3, row].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                            dgvTREATMENT[4, row].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                             dgvTREATMENT.ClearSelection();
                             cmbTREATMENTNAME.Text = "";
                             txtDAYS.Text = "";
@@ -559,9 +559,9 @@ namespace CLINICAL_AYURVEDA
                         else
                         {
                             dgvTREATMENT[1, treatmentrowindex].Value = cmbTREATMENTNAME.Text.Trim();
-                            dgvTREATMENT[2, treatmentrowindex].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                            dgvTREATMENT[3, treatmentrowindex].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                            dgvTREATMENT[4, treatmentrowindex].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                            dgvTREATMENT[2, treatmentrowindex].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                            dgvTREATMENT[3, treatmentrowindex].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                            dgvTREATMENT[4, treatmentrowindex].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                             dgvTREATMENT.ClearSelection();
                             cmbTREATMENTNAME.Text = "";
                             txtDAYS.Text = "";
@@ -577,9 +577,9 @@ namespace CLINICAL_AYURVEDA
                         DataTable dty = dgvTREATMENT.DataSource as DataTable;
                         DataRow drow = dty.NewRow();
                         drow["TMTNAME"] = cmbTREATMENTNAME.Text.Trim();
-                        drow["TMTCOST"] = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                        drow["TMTDAYS"] = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                        drow["TMTAMOUNT"] = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                        drow["TMTCOST"] = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                        drow["TMTDAYS"] = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                        drow["TMTAMOUNT"] = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                         dty.Rows.Add(drow);
                         dgvTREATMENT.ClearSelection();
                         cmbTREATMENTNAME.Text = "";
@@ -591,9 +591,9 @@ namespace CLINICAL_AYURVEDA
                 else
                 {
                     dgvTREATMENT[1, treatmentrowindex].Value = cmbTREATMENTNAME.Text.Trim();
-                    dgvTREATMENT[2, treatmentrowindex].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                    dgvTREATMENT[3, treatmentrowindex].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                    dgvTREATMENT[4, treatmentrowindex].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                    dgvTREATMENT[2, treatmentrowindex].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                    dgvTREATMENT[3, treatmentrowindex].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                    dgvTREATMENT[4, treatmentrowindex].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                     dgvTREATMENT.ClearSelection();
                     cmbTREATMENTNAME.Text = "";
                     txtDAYS.Text = "";
