@@ -70,8 +70,7 @@ namespace CLINICAL_AYURVEDA
             LOGIN wn = (LOGIN)Owner;
             date = wn.label9.Text;
             userlevel = wn.lbluserlevel.Text;
-            // Takes the caption text after "->", so "Main->North" gives "North". If there is no
-            // "->", IndexOf gives -1 and everything but the first character is taken.
+            // Takes the caption text after "->", so "Main->North" gives "North".
             organization = wn.Text.Substring(wn.Text.IndexOf("->") + 2);
             session = wn.label13.Text;
         }
@@ -132,16 +131,16 @@ namespace CLINICAL_AYURVEDA
                     // digit run gives the month "03".
                     dob = dateDAILY.Text;
                     Regex extractor = new Regex(@"(\d+)");
-                    Match alphaMatch = extractor.Match(dob);
-                    day = alphaMatch.Value;
+                    Match dayMatch = extractor.Match(dob);
+                    day = dayMatch.Value;
 
                     Regex extractor1 = new Regex(@"[/](\d+)");
-                    Match alphaMatch1 = extractor1.Match(dob);
-                    mon = alphaMatch1.Value;
+                    Match monMatch = extractor1.Match(dob);
+                    mon = monMatch.Value;
 
                     Regex extractor2 = new Regex(@"(\d+)");
-                    Match alphaMatch2 = extractor2.Match(mon);
-                    month = alphaMatch2.Value;
+                    Match monthMatch = extractor2.Match(mon);
+                    month = monthMatch.Value;
 
                     dgvPATIENTDOB.DataSource = null;
 
@@ -247,8 +246,7 @@ namespace CLINICAL_AYURVEDA
                                 if(k==3)
                                 {
                                     // Grid row r goes to sheet row r + 6. The DOB column (index 3)
-                                    // is written as dd/MM/yyyy text. An empty or unparseable DOB
-                                    // throws, and the catch shows the message.
+                                    // is written as dd/MM/yyyy text.
                                     excel.Cells[r + 6, k + 1] = Convert.ToDateTime(dgvPATIENTDOB.Rows[r].Cells[k].Value.ToString()).ToString("dd/MM/yyyy");
                                 }
                                 else
@@ -329,17 +327,13 @@ namespace CLINICAL_AYURVEDA
                 String underLine1 = "---------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------";
                 e.Graphics.DrawString(underLine1, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 0f, 110);
 
-                String name = "Patient Id";
-                e.Graphics.DrawString(name, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 10f, 135f);
+                e.Graphics.DrawString("Patient Id", new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 10f, 135f);
 
-                String mobfromdate = "Patient Name";
-                e.Graphics.DrawString(mobfromdate, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 150f, 135f);
+                e.Graphics.DrawString("Patient Name", new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 150f, 135f);
 
-                String mobtotodate = "Mobile No.";
-                e.Graphics.DrawString(mobtotodate, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 450f, 135f);
+                e.Graphics.DrawString("Mobile No.", new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 450f, 135f);
 
-                String azr = "DOB";
-                e.Graphics.DrawString(azr, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 620f, 135f);
+                e.Graphics.DrawString("DOB", new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 620f, 135f);
 
                 String underLine2 = "---------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------";
                 e.Graphics.DrawString(underLine2, new Font("Tahoma", 9, FontStyle.Bold), Brushes.Black, 0f, 160);

@@ -7,12 +7,12 @@ using CrystalDecisions.CrystalReports.Engine;
 
 namespace CLINICAL_AYURVEDA
 {
+    /// <summary>
+    /// Case-history screen covering patient search, completed consults and their follow-ups,
+    /// with a report view or printed slip for each.
+    /// </summary>
     public partial class PATIENTCASEHISTORY : Form
     {
-        /// <summary>
-        /// Case-history screen covering patient search, completed consults and their follow-ups,
-        /// with a report view or printed slip for each.
-        /// </summary>
         DataLAccess dlac = new DataLAccess();
         SqlConnection con = null;
         SqlDataAdapter da = null;
@@ -51,17 +51,15 @@ namespace CLINICAL_AYURVEDA
 
         private void PATIENTCASEHISTORY_Load(object sender, EventArgs e)
         {
-            // The owner must be the LOGIN form. Any other owner throws on the cast, and a missing
-            // owner leaves l null.
+            // The owner must be the LOGIN form.
             LOGIN l = (LOGIN)this.Owner;
             date = l.label9.Text;
             userlevel = l.lbluserlevel.Text;
             // Takes the text after the first "->" in the login title, e.g. "LOGIN->CITY CLINIC"
-            // gives "CITY CLINIC". With no "->", IndexOf gives -1, so only the first character is
-            // dropped. Every query filters Firm by this value.
+            // gives "CITY CLINIC". Every query filters Firm by this value.
             organization = l.Text.Substring(l.Text.IndexOf("->") + 2);
             session = l.label13.Text;
-            peuid = l.lbluserlevel.Text;
+            peuid = l.lbluid.Text;
             this.Text = "PATIENT CASE HISTORY->" + organization;
             mname = Environment.MachineName;
         }
@@ -178,8 +176,8 @@ namespace CLINICAL_AYURVEDA
                     dgvCONSULT.Columns[4].DataPropertyName = "CStatus";                
                     dgvCONSULT.DataSource = dtPCONSULT;
                 }}
-            catch (SqlException ex) { MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error); }
-            catch (Exception ex) { MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (SqlException ex) { MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             finally { con.Close(); }
         }
 

@@ -473,7 +473,7 @@ namespace CLINICAL_AYURVEDA
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -515,10 +515,10 @@ namespace CLINICAL_AYURVEDA
                         dgvTREATMENT.Rows.Add();
                         row = dgvTREATMENT.Rows.Count - 1;
                         dgvTREATMENT[1, row].Value = cmbTREATMENTNAME.Text.Trim();
-                        dgvTREATMENT[2, row].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                        dgvTREATMENT[3, row].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                        dgvTREATMENT[2, row].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                        dgvTREATMENT[3, row].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
                         // The amount is days times cost. For example, 7 days at 150 gives 1050.
-                        dgvTREATMENT[4, row].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                        dgvTREATMENT[4, row].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                         dgvTREATMENT.ClearSelection();
                         cmbTREATMENTNAME.Text = "";
                         txtDAYS.Text = "";
@@ -528,9 +528,9 @@ namespace CLINICAL_AYURVEDA
                     else
                     {
                         dgvTREATMENT[1, treatmentrowindex].Value = cmbTREATMENTNAME.Text.Trim();
-                        dgvTREATMENT[2, treatmentrowindex].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                        dgvTREATMENT[3, treatmentrowindex].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                        dgvTREATMENT[4, treatmentrowindex].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                        dgvTREATMENT[2, treatmentrowindex].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                        dgvTREATMENT[3, treatmentrowindex].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                        dgvTREATMENT[4, treatmentrowindex].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                         dgvTREATMENT.ClearSelection();
                         cmbTREATMENTNAME.Text = "";
                         txtDAYS.Text = "";
@@ -547,9 +547,9 @@ namespace CLINICAL_AYURVEDA
                             dgvTREATMENT.Rows.Add();
                             row = dgvTREATMENT.Rows.Count - 1;
                             dgvTREATMENT[1, row].Value = cmbTREATMENTNAME.Text.Trim();
-                            dgvTREATMENT[2, row].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                            dgvTREATMENT[3, row].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                            dgvTREATMENT[4, row].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                            dgvTREATMENT[2, row].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                            dgvTREATMENT[3, row].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                            dgvTREATMENT[4, row].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                             dgvTREATMENT.ClearSelection();
                             cmbTREATMENTNAME.Text = "";
                             txtDAYS.Text = "";
@@ -559,9 +559,9 @@ namespace CLINICAL_AYURVEDA
                         else
                         {
                             dgvTREATMENT[1, treatmentrowindex].Value = cmbTREATMENTNAME.Text.Trim();
-                            dgvTREATMENT[2, treatmentrowindex].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                            dgvTREATMENT[3, treatmentrowindex].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                            dgvTREATMENT[4, treatmentrowindex].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                            dgvTREATMENT[2, treatmentrowindex].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                            dgvTREATMENT[3, treatmentrowindex].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                            dgvTREATMENT[4, treatmentrowindex].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                             dgvTREATMENT.ClearSelection();
                             cmbTREATMENTNAME.Text = "";
                             txtDAYS.Text = "";
@@ -577,9 +577,9 @@ namespace CLINICAL_AYURVEDA
                         DataTable dty = dgvTREATMENT.DataSource as DataTable;
                         DataRow drow = dty.NewRow();
                         drow["TMTNAME"] = cmbTREATMENTNAME.Text.Trim();
-                        drow["TMTCOST"] = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                        drow["TMTDAYS"] = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                        drow["TMTAMOUNT"] = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                        drow["TMTCOST"] = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                        drow["TMTDAYS"] = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                        drow["TMTAMOUNT"] = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                         dty.Rows.Add(drow);
                         dgvTREATMENT.ClearSelection();
                         cmbTREATMENTNAME.Text = "";
@@ -591,9 +591,9 @@ namespace CLINICAL_AYURVEDA
                 else
                 {
                     dgvTREATMENT[1, treatmentrowindex].Value = cmbTREATMENTNAME.Text.Trim();
-                    dgvTREATMENT[2, treatmentrowindex].Value = Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
-                    dgvTREATMENT[3, treatmentrowindex].Value = Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
-                    dgvTREATMENT[4, treatmentrowindex].Value = (Convert.ToInt32(txtDAYS.Text.Trim().Length) > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (Convert.ToInt32(txtCOST.Text.Trim().Length) > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
+                    dgvTREATMENT[2, treatmentrowindex].Value = txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0;
+                    dgvTREATMENT[3, treatmentrowindex].Value = txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0;
+                    dgvTREATMENT[4, treatmentrowindex].Value = (txtDAYS.Text.Trim().Length > 0 ? Convert.ToDouble(txtDAYS.Text.Trim()) : 0) * (txtCOST.Text.Trim().Length > 0 ? Convert.ToDouble(txtCOST.Text.Trim()) : 0);
                     dgvTREATMENT.ClearSelection();
                     cmbTREATMENTNAME.Text = "";
                     txtDAYS.Text = "";
@@ -604,7 +604,7 @@ namespace CLINICAL_AYURVEDA
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -831,10 +831,9 @@ namespace CLINICAL_AYURVEDA
                     fs = new FileStream(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png",
                            FileMode.Open, FileAccess.Read);
                     int len = Convert.ToInt32(fs.Length);
-                    Byte[] img1 = File.ReadAllBytes(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
+                    Byte[] filebytes = File.ReadAllBytes(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
                     string conttype = "";
-                    // The examined name is always built with a ".png" suffix, so this switch
-                    // always yields "image/png" whatever format was picked.
+                    // The content type follows the extension of the converted file.
                     switch (Path.GetExtension(Path.GetFileName(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png")))
                     {
                         case ".jpg":
@@ -870,11 +869,10 @@ namespace CLINICAL_AYURVEDA
                     cmd.Parameters.AddWithValue("@DocFileName", Path.GetFileName(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png"));
                     cmd.Parameters.AddWithValue("@DocFileType", conttype);
                     cmd.Parameters.AddWithValue("@DocFilePath", convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png");
-                    // The size is stored in whole kilobytes using integer division. For example,
-                    // 1500 bytes gives 1 and 900 bytes gives 0.
+                    // The size is stored in whole kilobytes.
                     cmd.Parameters.AddWithValue("@DocFileSize", len / 1024);
                     cmd.Parameters.AddWithValue("@DocFileExtension", Path.GetExtension(convertimagepath + Path.GetFileNameWithoutExtension(dlgrddoc.FileName) + ".png"));
-                    cmd.Parameters.AddWithValue("@DocFileContent", img1);
+                    cmd.Parameters.AddWithValue("@DocFileContent", filebytes);
                     con.Open();
                     cmd.ExecuteNonQuery();
                     con.Close();
@@ -918,38 +916,30 @@ namespace CLINICAL_AYURVEDA
         /// </summary>
         private static Image ResizeImage(Image imgToResize, Size size)
         {
-            try
-            {
-                int sourceWidth = imgToResize.Width;
-                int sourceHeight = imgToResize.Height;
+            int sourceWidth = imgToResize.Width;
+            int sourceHeight = imgToResize.Height;
 
-                float nPercent = 0;
-                float nPercentW = 0;
-                float nPercentH = 0;
+            float nPercent = 0;
+            float nPercentW = 0;
+            float nPercentH = 0;
 
-                nPercentW = ((float)size.Width / (float)sourceWidth);
-                nPercentH = ((float)size.Height / (float)sourceHeight);
+            nPercentW = ((float)size.Width / (float)sourceWidth);
+            nPercentH = ((float)size.Height / (float)sourceHeight);
 
-                nPercent = Math.Min(nPercentW, nPercentH);
+            nPercent = Math.Min(nPercentW, nPercentH);
 
-                // The casts truncate toward zero, so the result can be a pixel short of the box.
-                int destWidth = (int)(sourceWidth * nPercent);
-                int destHeight = (int)(sourceHeight * nPercent);
+            int destWidth = (int)(sourceWidth * nPercent);
+            int destHeight = (int)(sourceHeight * nPercent);
 
-                Bitmap b = new Bitmap(destWidth, destHeight);
-                Graphics g = Graphics.FromImage(b);
-                // High-quality bicubic interpolation keeps scanned text legible after a large
-                // downscale.
-                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+            Bitmap b = new Bitmap(destWidth, destHeight);
+            Graphics g = Graphics.FromImage(b);
+            // High-quality bicubic interpolation keeps scanned text legible after a large
+            // downscale.
+            g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-                g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
-                g.Dispose();
-                return (Image)b;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
+            g.Dispose();
+            return b;
         }
 
         /// <summary>
